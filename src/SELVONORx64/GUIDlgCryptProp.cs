@@ -1,0 +1,1138 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+using CG.Animation;
+
+namespace SELVONOR
+{
+    public unsafe partial class GUIDlgCryptProp : Form
+    {
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        public bool LSInitializeComponent()
+        {
+            bool bResult = true;
+
+            // Catch Exceptions !!! 
+            try
+            {
+                InitializeComponent();
+            }
+            catch
+            {
+                bResult = false; 
+            }
+
+            return bResult;
+        }
+
+        public void re_MouseHover(Object sender, System.EventArgs e)
+        {
+            Control ctlSender = null;
+
+            ctlSender = (Control)sender;
+            if (ctlSender != null)
+            {
+                ctlSender.BackColor = SystemColors.InactiveBorder;
+            }
+        }
+
+        public void re_MouseLeave(Object sender, System.EventArgs e)
+        {
+            Control ctlSender = null;
+
+            ctlSender = (Control)sender;
+            if (ctlSender != null)
+            {
+                ctlSender.BackColor = SystemColors.ButtonFace;
+            }
+        }
+
+        public TreeNode DoFindNode(TreeView ptvProp, TabPage pFindThisTab, bool* pbExist)
+        {
+            bool bParamsAreValid = true;
+            TreeNode pFindNodeResult = null;
+
+            bParamsAreValid = true;
+            pFindNodeResult = null;
+
+            // Parameter überprüfen
+            if ((ptvProp != null) && (pFindThisTab != null))
+            {
+                bParamsAreValid = true;
+            }
+            else
+            {
+                bParamsAreValid = false;
+            }
+
+            // Etwas gefunden?
+            if (pbExist != null)
+            {
+                *pbExist = false;
+            }
+
+            if (bParamsAreValid)
+            {
+                pFindNodeResult = CallFindRecursive(ptvProp, pFindThisTab, pbExist);
+            }
+
+            // Ergebnis
+            return pFindNodeResult;
+        }
+
+        public TreeNode SetFindRecursive(TreeNode treeNode, TabPage pFindThisTab, bool* pbExist)
+        {
+            bool bParamsAreValid = false;
+
+            IEnumerator AllNodes = null;
+            TabPage pTabPage = null;
+            TreeNode aNode = null;
+
+            TreeNode pFindNodeResult = null;
+
+            // Parameter überprüfen
+            if ((treeNode != null) && (pFindThisTab != null))
+            {
+                bParamsAreValid = true;
+            }
+
+            if (bParamsAreValid)
+            {
+                bParamsAreValid = true;
+                pTabPage = (TabPage)treeNode.Tag;
+                if ((pTabPage != null) && (pTabPage == pFindThisTab))
+                {
+                    bParamsAreValid = true;
+                }
+                else
+                {
+                    bParamsAreValid = false;
+                }
+
+                if (bParamsAreValid)
+                {
+                    if (pbExist != null)
+                    {
+                        *pbExist = true;
+                    }
+
+                    // Ergebnis
+                    return treeNode;
+                }
+
+                // weitersuchen ... in Kind-Nodes
+                AllNodes = treeNode.Nodes.GetEnumerator();
+                while (AllNodes.MoveNext())
+                {
+                    aNode = (TreeNode)AllNodes.Current;
+                    pFindNodeResult = SetFindRecursive(aNode, pFindThisTab, pbExist);
+                    if (pFindNodeResult != null)
+                    {
+                        return pFindNodeResult;
+                    }
+                }
+            
+            }
+
+            // Ergebnis
+            return null;
+        }
+
+        public TreeNode CallFindRecursive(TreeView treeView, TabPage pFindThisTab, bool* pbExist)
+        {
+            IEnumerator AllNodesSetNode = null;
+            TreeNodeCollection SetNode = null;
+
+            TreeNode aNode = null;
+            TreeNode pFindNodeResult = null;
+
+            SetNode = treeView.Nodes;
+            AllNodesSetNode = SetNode.GetEnumerator();
+            while (AllNodesSetNode.MoveNext())
+            {
+                aNode = (TreeNode)AllNodesSetNode.Current;
+                pFindNodeResult = SetFindRecursive(aNode, pFindThisTab, pbExist);
+                if (pFindNodeResult != null)
+                {
+                    return pFindNodeResult;
+                }
+            }
+
+            // Ergebnis
+            return null;
+        }
+
+        public bool DoSetEnabled(bool bEnable)
+        {
+            bool bResult = false;
+
+            // Wenn Enable true ist dann
+            if (bEnable)
+            {
+                tvProp.Enabled = true;
+                tabSettings.Enabled = tvProp.Enabled;
+                tvProp.BackColor = m_ptvPropBackColor;
+            }
+            else
+            {
+                tvProp.Enabled = false;
+                tabSettings.Enabled = tvProp.Enabled;
+                tvProp.BackColor = SystemColors.ButtonFace;
+            }
+
+            // Ergebnis
+            bResult = true;
+            return bResult;
+        }
+
+
+        public bool DoSaveTabManager(TabPage pTabPage)
+        {
+            IntPtr pMemMgr = IntPtr.Zero;
+            bool bParamsAreValid;
+            bool bResult;
+            string sVal = null;
+
+            bParamsAreValid = true;
+            pMemMgr = (IntPtr)ProtCOM.Module1.rut(4098);
+            sVal = null;
+
+            // Parameter überprüfen
+            if (pTabPage != null)
+            {
+                bParamsAreValid = true;
+            }
+            else
+            {
+                bParamsAreValid = false;
+            }
+
+            // Freigabe des Speichers
+            if (pMemMgr != IntPtr.Zero)
+            {
+                ProtCOM.Module1.rvn((void*)pMemMgr);
+            }
+            pMemMgr = IntPtr.Zero;
+
+            // Ergebnis
+            bResult = bParamsAreValid;
+            return bResult;
+        }
+
+        public bool DoReadSSOCardStatus(bool bSetEnabled)
+        {
+            bool bResult = false;
+
+            // Alles aus ....
+            tvProp.Enabled = false;
+            tabSettings.Enabled = tvProp.Enabled;
+
+            System.Drawing.Color temp = tvProp.BackColor;
+
+            tvProp.BackColor = SystemColors.ButtonFace;
+
+            ProtCOM.Module1.rwv(IntPtr.Zero, 0, 0);
+            Application.DoEvents();
+
+            // Besonderheit ... bei CG6CE ist es besser alles von der Initialisierung erledigen zu lassen,
+            // ohne dass der User mit einer Kartenauswahl von sich aus genervt wird.
+
+            m_bIsSSOAdminCard = ProtCOM.Module1.sif(m_pLSOwner, IntPtr.Zero, 0, true, false, true);
+
+            // Verzeichnis mit den Steuerdateien
+            m_bIsSSOEnvWriteProtected = ProtCOM.Module1.sie(m_pLSOwner, IntPtr.Zero, null);
+
+            // Zustand des Polices Verzeichnisses
+            m_bIsSSOEnvValid = ProtCOM.Module1.sid(m_pLSOwner);
+
+            // Revision der Steuerdatei
+            m_bIsSSOConfigFileValid = ProtCOM.Module1.sic(m_pLSOwner, IntPtr.Zero, true);
+
+            if (bSetEnabled)
+            {
+                tvProp.Enabled = true;
+                tabSettings.Enabled = tvProp.Enabled;
+                tvProp.BackColor = temp;
+            }
+
+            bResult = true;
+            return bResult;
+        }
+
+        private void btnFacebook_Click(object sender, System.EventArgs e)
+        {
+            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+        }
+
+        private void btnTwitter_Click(object sender, System.EventArgs e)
+        {
+            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+        }
+
+        private unsafe void btnSupport_Click(System.Object sender, System.EventArgs e)
+        {
+            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_MAIL_Support(m_pLSOwner, 0), false);
+        }
+
+        private void btnShop_Click(object sender, System.EventArgs e)
+        {
+            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, 0), false);
+        }
+
+        private void btnClose_Click(object sender, System.EventArgs e)
+        {
+            Close();
+        }
+
+        private unsafe void GUIDlgCryptProp_Shown(object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            // GUI stellen
+            if (Visible)
+            {
+                this.TopMost = true;
+                ProtCOM.Module1.rww(50);
+                this.TopMost = false;
+                toolStrip.Visible = true;
+
+                btnMinimize.Text = "0";
+                btnMaximize.Text = "1";
+                btnClose.Text = "r";
+                toolStripOLE.Visible = true;
+                toolStripSharedDrive.Visible = true;
+                toolStripCryptDrive.Visible = true;
+                toolStripLogon1.Visible = true;
+                toolStripLogon2.Visible = true;
+                toolStripSSO1.Visible = true;
+                toolStripSSO2.Visible = true;
+                toolStripSSO3.Visible = true;
+                toolStripSSO4.Visible = true;
+                toolStripCryptMail.Visible = true;
+                toolStripKeySafe.Visible = true;
+                toolStripKeyMgmt1.Visible = true;
+                toolStripKeyMgmt2.Visible = true;
+                toolStripAdmin1.Visible = true;
+                toolStripAllgemein1.Visible = true;
+                tbbtnRunAsAdmin.Visible = (!m_bRegAccessAdm && ProtCOM.Module1.sap(m_pLSOwner));
+                btnClose.Text = "r";
+                // Falls die Tab-Seite per Kommandozeile vorgegeben wurde,
+                // verzweige direkt auf den korrekten Tab
+                if ((tvProp != null) && (tvProp.Nodes.Count > 0))
+                {
+                    pFindNode = null;
+                    switch (m_dwExpandOption)
+                    {
+                        case 1:
+                            pFindNode = DoFindNode(tvProp, tabOLE, null);
+                            break;
+                        case 2:
+                            pFindNode = DoFindNode(tvProp, tabManager, null);
+                            break;
+                        case 8:
+                            if (m_dwExecOption == 4)
+                            {
+                                pFindNode = DoFindNode(tvProp, tabSharedDrive1, null);
+                            }
+                            else
+                            {
+                                pFindNode = DoFindNode(tvProp, tabSharedDrive, null);
+                            }
+                            break;
+                        case 1024:
+                            if (m_dwExecOption == 2)
+                            {
+                                pFindNode = DoFindNode(tvProp, tabCryptDrive1, null);
+                            } else
+                            {
+                                pFindNode = DoFindNode(tvProp, tabCryptDrive, null);
+                            }
+
+                            break;
+                        case 16:
+                            if (m_dwExecOption == 1)
+                            {
+                                pFindNode = DoFindNode(tvProp, tabLogon1, null);
+                            }
+                            else
+                            {
+                                pFindNode = DoFindNode(tvProp, tabLogon, null);
+                            }
+                            break;
+                        case 32:
+                            pFindNode = DoFindNode(tvProp, tabCryptMail, null);
+                            break;
+                        case 64:
+                            pFindNode = DoFindNode(tvProp, tabKeyMgmt, null);
+                            break;
+                        case 128:
+                            pFindNode = DoFindNode(tvProp, tabAdmin, null);
+                            break;
+                        case 256:
+                            pFindNode = DoFindNode(tvProp, tabAllgemein, null);
+                            break;
+                        case 2048:
+                            pFindNode = DoFindNode(tvProp, tabAllgemein1, null);
+                            break;
+                        case 512:
+                            pFindNode = DoFindNode(tvProp, tabAdmin, null);
+                            break;
+                        case 8192:
+                            if (m_dwExecOption == 8)
+                            {
+                                pFindNode = DoFindNode(tvProp, tabKeySafe1, null);
+                            }
+                            else
+                            {
+                                pFindNode = DoFindNode(tvProp, tabKeySafe, null);
+                            }
+                            break;
+                        case 16384:
+                            pFindNode = DoFindNode(tvProp, tabSSO, null);
+                            break;
+                        default:
+                            break;
+                    }
+                    if (pFindNode != null)
+                    {
+                        // Additional
+                        tvProp.SelectedNode = pFindNode;
+                    }
+
+                    // default
+                    if ((tvProp.SelectedNode == null) && (tvProp.Nodes.Count > 0))
+                    {
+                        tvProp.SelectedNode = tvProp.Nodes[0];
+                    }
+                }
+                // Schalter der das OnShow Handling verhindert hat.
+                m_bOnStartUp = false;
+
+                // Wenn Autoclose angegeben ist dann
+                if (m_bAutoClose)
+                {
+                    // Ggf. das Fenster schliessen
+                    Close();
+                }
+                else
+                {
+                    // Update
+                    ProtCOM.Module1.rdl(m_pGUIProp);
+
+                    // Beschriftung der letzten Summe ...
+                    ProtCOM.Module1.rye(m_pLSOwner, IntPtr.Zero, 0x3);
+
+                    // Ggf. das Timing einschalten
+                    tmrOperationUpdate.Enabled = true;
+                }
+            }
+        }
+
+        private void tvProp_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+        {
+            if (e != null)
+            {
+                if (e.Node != null)
+                {
+                    if (e.Node.Tag != null)
+                    {
+                        DoReadTabFromReg((TabPage)e.Node.Tag);
+                    }
+                }
+            }
+        }
+
+        private void tvProp_BeforeSelect(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
+        {
+            if (tvProp != null)
+            {
+                if (tvProp.SelectedNode != null)
+                {
+                    if (tvProp.SelectedNode.Tag != null)
+                    {
+                        DoSaveTabToReg((TabPage)tvProp.SelectedNode.Tag);
+                    }
+                }
+            }
+        }
+
+        private void btnUpdate_Click(object sender, System.EventArgs e)
+        {
+            if (tvProp != null)
+            {
+                if (tvProp.SelectedNode != null)
+                {
+                    DoSaveTabToReg((TabPage)tvProp.SelectedNode.Tag);
+                    DoReadTabFromReg((TabPage)tvProp.SelectedNode.Tag);
+                }
+            }
+        }
+
+        private unsafe void btntabOLEExtended_Click(object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabOLE1, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        private unsafe void reManagerPlugIn_Click(object sender, System.EventArgs e)
+        {
+            byte bIsConnected;
+
+            if (ProtCOM.Module1.rzl(m_pLSOwner))
+            {
+                bIsConnected = 0;
+            }
+            else
+            {
+                bIsConnected = 1;
+            }
+
+            if (ProtCOM.Module1.rkg(m_pGUIProp, (bIsConnected != 0 ? true : false), true, true))
+            {
+                DoReadTabManager(tabManager, true);
+            }
+        }
+
+        private unsafe void btntabSharedDriveExtended_Click(object sender, EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabSharedDrive1, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        // lvSharedDrive_KeyDown
+        private void lvSharedDrive_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyValue == (int)Keys.Return)
+            {
+                if (tbSharedDriveModify.Enabled)
+                {
+                    tbSharedDriveModify_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Escape)
+            {
+                // Programm beenden
+                Close();
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Delete)
+            {
+                // Entfernen ...
+                if (tbSharedDriveRemove.Enabled)
+                {
+                    tbSharedDriveRemove_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+        }
+
+        private unsafe void btntabCryptDriveExtended_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabCryptDrive1, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        private unsafe void tbCryptDriveCheck_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptDriveCheck.Enabled = false;
+
+            ProtCOM.Module1.rkz(m_pGUIProp, lvCryptDrive, true);
+
+            tbCryptDriveCheck.Enabled = true;
+        }
+
+        private unsafe void tbCryptDriveShortCut_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptDriveShortCut.Enabled = false;
+
+            ProtCOM.Module1.rky(m_pGUIProp, lvCryptDrive, false, true, IntPtr.Zero);
+
+            tbCryptDriveShortCut.Enabled = true;
+        }
+
+        private unsafe void tbCryptDriveOpen_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptDriveOpen.Enabled = false;
+
+            ProtCOM.Module1.rks(m_pGUIProp, lvCryptDrive, IntPtr.Zero, true);
+
+            tbCryptDriveOpen.Enabled = true;
+        }
+
+        private unsafe void tbCryptDriveClose_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptDriveClose.Enabled = false;
+
+            ProtCOM.Module1.rks(m_pGUIProp, lvCryptDrive, IntPtr.Zero, false);
+
+            tbCryptDriveClose.Enabled = true;
+        }
+
+        // lvCryptDrive_KeyDown
+        private void lvCryptDrive_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyValue == (int)Keys.Return)
+            {
+                if (tbCryptDriveModify.Enabled)
+                {
+                    tbCryptDriveModify_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Escape)
+            {
+                // Programm beenden
+                Close();
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Delete)
+            {
+                // Entfernen ...
+                if (tbCryptDriveRemove.Enabled)
+                {
+                    tbCryptDriveRemove_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+        }
+
+        private unsafe void btntabLogonAccounts_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabLogon1, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        private unsafe void btntabLogonExtended_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabLogon2, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        // tvLogonAccounts_KeyDown
+        private void tvLogonAccounts_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyValue == (int)Keys.Return)
+            {
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Escape)
+            {
+                // Programm beenden ...
+                Close();
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Delete)
+            {
+                // Entfernen ...
+                if (tbLogonRmvAccount.Enabled)
+                {
+                    tbLogonRmvAccount_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+        }
+
+        private unsafe void tbSSOReset_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSSOReset.Enabled = false;
+            btntabSSOReset.Enabled = tbSSOReset.Enabled;
+            tbSSOReset4.Enabled = tbSSOReset.Enabled;
+
+            ProtCOM.Module1.rym(m_pLSOwner, true);
+
+            ProtCOM.Module1.rln(m_pGUIProp);
+
+            tbSSOReset.Enabled = true;
+            btntabSSOReset.Enabled = tbSSOReset.Enabled;
+            tbSSOReset4.Enabled = tbSSOReset.Enabled;
+        }
+
+        private unsafe void btntabSSOAccounts_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabSSO2, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        private unsafe void btntabSSOExtended_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabSSO4, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        // lvSSOApplications_KeyDown
+        private void lvSSOApplications_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyValue == (int)Keys.Return)
+            {
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Escape)
+            {
+                Close();
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Delete)
+            {
+                // Entfernen ...
+                if (tbSSOAppRmv.Enabled)
+                {
+                    tbSSOAppRmv_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+        }
+
+        // tvSSOAccounts_KeyDown
+        private void tvSSOAccounts_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyValue == (int)Keys.Return)
+            {
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Escape)
+            {
+                Close();
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Delete)
+            {
+                // Entfernen ...
+                if (tbSSORmvUser.Enabled)
+                {
+                    tbSSORmvUser_Click(sender, null);
+                } else if (tbSSORmvApplication.Enabled)
+                {
+                    tbSSORmvApplication_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+
+        }
+
+        // rbSSOUserInActive_CheckedChanged
+        private void rbSSOUserInActive_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            rbSSOUserActive_CheckedChanged(sender, e);
+        }
+
+        // rbSSOUserLocked_CheckedChanged
+        private void rbSSOUserLocked_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            rbSSOUserActive_CheckedChanged(sender, e);
+        }
+
+        // btnSSOPasswortSichtbar_Click
+        private unsafe void btnSSOPasswortSichtbar_Click(System.Object sender, System.EventArgs e)
+        {
+            String sMessage = null;
+
+            sMessage = null;
+
+            switch (edtSSOLogonPass.PasswordChar)
+            {
+                case (char)0:
+                    // Anzeige des Textes ausschalten ...
+                    edtSSOLogonPass.PasswordChar = '*';
+                    // Unsere "Hilfe"
+                    sMessage = new string(ProtCOM.Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
+                    toolTip.SetToolTip(btnSSOPasswortSichtbar, sMessage);
+                    break;
+                case '*':
+                    // Anzeige des Textes einschalten ...
+                    edtSSOLogonPass.PasswordChar = '\0';
+                    // Unsere "Hilfe"
+                    sMessage = new string(ProtCOM.Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
+                    toolTip.SetToolTip(btnSSOPasswortSichtbar, sMessage);
+                    break;
+                default:
+                    // Anzeige des Textes einschalten ...
+                    edtSSOLogonPass.PasswordChar = '\0';
+                    // Unsere "Hilfe"
+                    sMessage = new string(ProtCOM.Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
+                    toolTip.SetToolTip(btnSSOPasswortSichtbar, sMessage);
+                    break;
+            }
+            edtSSOLogonPass.Focus();
+        }
+
+        private void tvSSOCards_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyValue == (int)Keys.Return)
+            {
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Escape)
+            {
+                Close();
+                e.Handled = true;
+            }
+            else if (e.KeyValue == (int)Keys.Delete)
+            {
+                // Entfernen ...
+                if (tbSSOCardRmvCard.Enabled)
+                {
+                    tbSSOCardRmvCard_Click(sender, null);
+                } else if (tbSSOCardRmvUser.Enabled)
+                {
+                    tbSSOCardRmvUser_Click(sender, null);
+                } else if (tbSSOCardRmvApp.Enabled)
+                {
+                    tbSSOCardRmvApp_Click(sender, null);
+                }
+                e.Handled = true;
+            }
+        }
+
+        private unsafe void tbSSOCardChgCard_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode tnSelNode = null;
+
+            tbSSOCardChgCard.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum bearbeiten
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                if (ProtCOM.Module1.rma(m_pGUIProp, tvSSOCards, true))
+                {
+                    DoReadTabSSO(tabSSO3, true);
+                }
+            }
+
+            DoSetEnabled(true);
+            tbSSOCardChgCard.Enabled = true;
+        }
+
+        private unsafe void tbSSOCardRmvCard_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode tnSelNode = null;
+
+            tbSSOCardRmvCard.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum bearbeiten
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                if (ProtCOM.Module1.rmb(m_pGUIProp, tvSSOCards, true))
+                {
+                    DoReadTabSSO(tabSSO3, true);
+                }
+            }
+
+            DoSetEnabled(true);
+            tbSSOCardRmvCard.Enabled = true;
+        }
+
+        private unsafe void tbSSOCardAddUser_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSSOCardAddUser.Enabled = false;
+            DoSetEnabled(false);
+
+            if (ProtCOM.Module1.rlu(m_pGUIProp, null, tvSSOCards, true, false))
+            {
+                DoReadTabSSO(tabSSO3, true);
+            }
+
+            DoSetEnabled(true);
+            tbSSOCardRmvCard.Enabled = true;
+            tbSSOCardAddUser.Enabled = true;
+        }
+
+        private unsafe void tbSSOCardCpyUser_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode tnSelNode = null;
+            TSSOAccountItem pSSOAccountItem = null;
+
+            tbSSOCardCpyUser.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum bearbeiten
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
+                if (pSSOAccountItem != null)
+                {
+                    if (ProtCOM.Module1.rlu(m_pGUIProp, null, tvSSOCards, false, false))
+                    {
+                        DoReadTabSSO(tabSSO3, true);
+                    }
+                }
+            }
+
+            DoSetEnabled(true);
+            tbSSOCardCpyUser.Enabled = true;
+        }
+
+        private unsafe void tbSSOCardRmvUser_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode tnSelNode = null;
+            TSSOAccountItem pSSOAccountItem = null;
+
+            tbSSOCardRmvUser.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum bearbeiten
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
+                if (pSSOAccountItem != null)
+                {
+                    if (ProtCOM.Module1.rlv(m_pGUIProp, null, tvSSOCards, false))
+                    {
+                        DoReadTabSSO(tabSSO3, true);
+                    }
+                }
+            }
+
+            DoSetEnabled(true);
+        }
+
+        private unsafe void tbSSOCardAddApp_Click(System.Object sender, System.EventArgs e)
+        {
+            TSSOAccountItem pSSOAccountItem = null;
+            TreeNode tnSelNode = null;
+            TAPMCardSSO* pAPMCardSSO = null;
+
+            tbSSOCardAddApp.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum bearbeiten
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
+                if (pSSOAccountItem != null)
+                {
+                    if (pSSOAccountItem.bValid)
+                    {
+                        pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
+                        if (pAPMCardSSO != null)
+                        {
+                            if (ProtCOM.Module1.rlr(m_pGUIProp, null, tvSSOCards, false))
+                            {
+                                DoReadTabSSO(tabSSO3, true);
+                            }
+                        }
+                    }
+                }
+            }
+
+            DoSetEnabled(true);
+            tbSSOCardAddApp.Enabled = true;
+        }
+
+        private unsafe void tbSSOCardRmvApp_Click(System.Object sender, System.EventArgs e)
+        {
+            TSSOAccountItem pSSOAccountItem = null;
+            TreeNode tnSelNode = null;
+            TAPMCardSSO* pAPMCardSSO = null;
+
+            tbSSOCardRmvApp.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum bearbeiten
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
+                if (pSSOAccountItem != null)
+                {
+                    if (pSSOAccountItem.bValid)
+                    {
+                        pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
+                        if (pAPMCardSSO != null)
+                        {
+                            if (ProtCOM.Module1.rls(m_pGUIProp, null, tvSSOCards, true))
+                            {
+                                DoReadTabSSO(tabSSO3, true);
+                            }
+                        }
+                    }
+                }
+            }
+
+            DoSetEnabled(true);
+        }
+
+        // rbSSOCardActive_CheckedChanged
+        private unsafe void rbSSOCardActive_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            TreeNode tnSelNode = null;
+            uint dwActive = 0;
+            TSSOAccountItem pSSOAccountItem = null;
+            TAPMCardSSO* pAPMCardSSO = null;
+
+            // Für das Update verwendeter Node ...
+            tnSelNode = tvSSOCards.SelectedNode;
+            if (tnSelNode != null)
+            {
+                // Steuerfiles OK?
+                pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
+                if (pSSOAccountItem != null)
+                {
+                    // User Struktur überhaupt Valide?
+                    if (pSSOAccountItem.bValid)
+                    {
+                        // Steuerfile Karte Valid?
+                        pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
+                        if (pAPMCardSSO != null)
+                        {
+                            // Daten Lesen und ggf. Wert übernehmen ...
+                            dwActive = 0;
+                            if (rbSSOCardActive.Checked)
+                            {
+                                dwActive = 1;
+                            }
+                            else if (rbSSOCardInActive.Checked)
+                            {
+                                dwActive = 2;
+                            }
+                            else if (rbSSOCardLocked.Checked)
+                            {
+                                dwActive = 3;
+                            }
+                            switch (dwActive)
+                            {
+                                case 1:
+                                    tnSelNode.ImageIndex = 1;
+                                    tnSelNode.SelectedImageIndex = tnSelNode.ImageIndex;
+                                    break;
+                                case 2:
+                                    tnSelNode.ImageIndex = 0;
+                                    tnSelNode.SelectedImageIndex = tnSelNode.ImageIndex;
+                                    break;
+                                case 3:
+                                    tnSelNode.ImageIndex = 2;
+                                    tnSelNode.SelectedImageIndex = tnSelNode.ImageIndex;
+                                    break;
+                                default:
+                                    tnSelNode.ImageIndex = 0;
+                                    tnSelNode.SelectedImageIndex = tnSelNode.ImageIndex;
+                                    break;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        // rbSSOCardInActive_CheckedChanged
+        private void rbSSOCardInActive_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            rbSSOCardActive_CheckedChanged(sender, e);
+        }
+
+        // rbSSOCardLocked_CheckedChanged
+        private void rbSSOCardLocked_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            rbSSOCardActive_CheckedChanged(sender, e);
+        }
+
+        private unsafe void btnSSOCardDefineAdmCard_Click(System.Object sender, System.EventArgs e)
+        {
+            btnSSOCardDefineAdmCard.Enabled = false;
+            DoSetEnabled(false);
+
+            if (ProtCOM.Module1.rlz(m_pGUIProp))
+            {
+                // Kartenauswahl neu übernehmen ...
+                DoReadTabSSO(tabSSO3, true);
+            }
+
+            DoSetEnabled(true);
+        }
+
+        private unsafe void btntabCryptMailExtended_Click(System.Object sender, System.EventArgs e)
+        {
+            TreeNode pFindNode = null;
+
+            pFindNode = DoFindNode(tvProp, tabCryptMail1, null);
+            if (pFindNode != null)
+            {
+                // Additional
+                tvProp.SelectedNode = pFindNode;
+            }
+        }
+
+        private unsafe void tbCryptMailMapi_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptMailMapi.Enabled = false;
+
+            reCryptMailMapi.Enabled = tbCryptMailMapi.Enabled;
+
+            // Um die Registry zu rufen
+            ProtCOM.Module1.rmg(m_pGUIProp);
+
+            tbCryptMailMapi.Enabled = true;
+
+            reCryptMailMapi.Enabled = tbCryptMailMapi.Enabled;
+        }
+
+        private unsafe void tbCryptMailReset_Click(System.Object sender, System.EventArgs e)
+        {
+            String sEmailText = null;
+
+            sEmailText = null;
+
+            tbCryptMailReset.Enabled = false;
+
+            // Neue Vorgabe wiederherstellen
+            sEmailText = new string(ProtCOM.Module1.XLS_TXT_EMAILTEXT6(m_pLSOwner, IntPtr.Zero, true));
+            reCryptMailText.Text = sEmailText;
+
+            sEmailText = null;
+
+            tbCryptMailReset.Enabled = true;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace ZaldeTia
+{
+	[UnsafeValueType]
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Sequential, Size = 6112)]
+	internal struct TDynInputErrorMsg
+	{
+		long original25;
+	}
+}

@@ -1,0 +1,499 @@
+namespace SELVONOR
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.ExceptionServices;
+    using System.Windows.Forms;
+
+    public partial class GUIDlgAddDrive : System.Windows.Forms.Form 
+    {
+        private System.ComponentModel.Container components;
+
+        private Panel pnlInfoHeader;
+
+        private Label lblInfoHead;
+
+        private Panel pnlInfoButton;
+
+        private Button btnAddImage;
+
+        private Label lblName;
+
+        private TextBox edtDisplayName;
+
+        private Label lblLetter;
+
+        private ComboBox cmbLetters;
+
+        private Label lblSize;
+
+        private TextBox edtPartionSize;
+
+        private Button btnMax;
+
+        private Label lblPartials;
+
+        private ComboBox cmbPartials;
+
+        private Button btnBrowse;
+
+        private TextBox edtImageFile;
+
+        private CheckBox chkOpenExplorer;
+
+        private SaveFileDialog saveFileDialog;
+
+        private ToolStrip toolStrip;
+
+        private ToolStripButton btnClose;
+
+        private ToolStripLabel lblTitle;
+
+        private ToolStripDropDownButton toolStripDropDownMenu;
+
+        private ToolStripMenuItem tbbtnHelp;
+
+        private ToolStripMenuItem btnReg;
+
+        private ToolStripMenuItem tbbtnDSGVO;
+
+        private ToolStripMenuItem datenschutzverordnungToolStripMenuItem;
+
+        private Button btnCancel;
+
+        public uint m_dwOption;
+
+        public bool m_bGlobalAbort;
+
+        public unsafe TLSDriveImage* m_pLSDriveImage;
+
+        public unsafe bool* m_pbAbort;
+
+        public unsafe TLSFile* m_pLSFile;
+
+        public unsafe SByte* m_pProductID;
+
+        public unsafe SByte* m_pUsrNam;
+
+        public unsafe HWND__* m_hWndParent;
+
+        public unsafe TLSUserConfig* m_pLSUserConfig;
+
+        public unsafe TLSErrHandler* m_pLSErrHandler;
+
+        public unsafe TLSOwner* m_pLSOwner;
+
+        public unsafe TLSSkin* m_pLSSkin;
+
+        public bool m_bLocPointValid;
+
+        public Point m_LocPoint;
+
+        public FormBorderStyle m_FormBorderStyle;
+
+        public String m_pHeadTextStr;
+
+        private unsafe void ReleaseResources()
+        {
+            m_pHeadTextStr = null;
+            if (m_pProductID != null)
+            {
+                Methods.FreeMemPtr((void*)m_pProductID);
+            }
+            m_pProductID = null;
+            if (m_pUsrNam != null)
+            {
+                Methods.FreeMemPtr((void*)m_pUsrNam);
+            }
+            m_pUsrNam = null;
+            if (m_pLSOwner != null)
+            {
+                TLSOwner* num4;
+
+                num4 = m_pLSOwner;
+                Methods.LSDestroy(num4);
+            }
+            m_pLSOwner = null;
+            if (m_pLSFile != null)
+            {
+                TLSFile* num5;
+
+                num5 = m_pLSFile;
+                Methods.LSFileDone(num5);
+            }
+            m_pLSFile = null;
+            if (m_pLSUserConfig != null)
+            {
+                Methods.delete((void*)m_pLSUserConfig, 732ul);
+            }
+            m_pLSUserConfig = null;
+            if (m_pLSSkin != null)
+            {
+                Methods.delete((void*)m_pLSSkin, 200ul);
+            }
+            m_pLSSkin = null;
+            if (components != null)
+            {
+                IDisposable disposable = components;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources;
+
+            ToolStripItem[] array;
+
+            ToolStripItem[] toolStripItem;
+
+            resources = null;
+            array = null;
+            toolStripItem = null;
+            resources = new ComponentResourceManager(typeof(GUIDlgAddDrive));
+            this.pnlInfoHeader = new Panel();
+            this.toolStrip = new ToolStrip();
+            this.toolStripDropDownMenu = new ToolStripDropDownButton();
+            this.tbbtnHelp = new ToolStripMenuItem();
+            this.btnReg = new ToolStripMenuItem();
+            this.tbbtnDSGVO = new ToolStripMenuItem();
+            this.lblTitle = new ToolStripLabel();
+            this.btnClose = new ToolStripButton();
+            this.lblInfoHead = new Label();
+            this.pnlInfoButton = new Panel();
+            this.btnAddImage = new Button();
+            this.btnCancel = new Button();
+            this.lblName = new Label();
+            this.edtDisplayName = new TextBox();
+            this.lblLetter = new Label();
+            this.cmbLetters = new ComboBox();
+            this.lblSize = new Label();
+            this.edtPartionSize = new TextBox();
+            this.btnMax = new Button();
+            this.lblPartials = new Label();
+            this.cmbPartials = new ComboBox();
+            this.btnBrowse = new Button();
+            this.edtImageFile = new TextBox();
+            this.chkOpenExplorer = new CheckBox();
+            this.saveFileDialog = new SaveFileDialog();
+            this.pnlInfoHeader.SuspendLayout();
+            this.toolStrip.SuspendLayout();
+            this.pnlInfoButton.SuspendLayout();
+            base.SuspendLayout();
+            this.pnlInfoHeader.BackColor = SystemColors.ControlDarkDark;
+            resources.ApplyResources(this.pnlInfoHeader, "pnlInfoHeader");
+            this.pnlInfoHeader.Controls.Add(this.toolStrip);
+            this.pnlInfoHeader.Controls.Add(this.lblInfoHead);
+            this.pnlInfoHeader.Name = "pnlInfoHeader";
+            this.pnlInfoHeader.MouseMove += new MouseEventHandler(pnlInfoHeader_MouseMove);
+            this.pnlInfoHeader.MouseDown += new MouseEventHandler(pnlInfoHeader_MouseDown);
+            resources.ApplyResources(this.toolStrip, "toolStrip");
+            this.toolStrip.BackColor = SystemColors.ControlDarkDark;
+            this.toolStrip.GripMargin = new Padding(0);
+            this.toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+            this.toolStrip.ImageScalingSize = new Size(32, 32);
+            array = new ToolStripItem[]
+            {
+                this.toolStripDropDownMenu,
+                this.lblTitle,
+                this.btnClose
+            };
+            this.toolStrip.Items.AddRange(array);
+            this.toolStrip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            this.toolStrip.Name = "toolStrip";
+            this.toolStrip.MouseDown += new MouseEventHandler(pnlInfoHeader_MouseDown);
+            this.toolStrip.MouseMove += new MouseEventHandler(pnlInfoHeader_MouseMove);
+            this.toolStripDropDownMenu.BackColor = Color.Transparent;
+            this.toolStripDropDownMenu.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            toolStripItem = new ToolStripItem[]
+            {
+                this.tbbtnHelp,
+                this.btnReg,
+                this.tbbtnDSGVO
+            };
+            this.toolStripDropDownMenu.DropDownItems.AddRange(toolStripItem);
+            resources.ApplyResources(this.toolStripDropDownMenu, "toolStripDropDownMenu");
+            this.toolStripDropDownMenu.Name = "toolStripDropDownMenu";
+            resources.ApplyResources(this.tbbtnHelp, "tbbtnHelp");
+            this.tbbtnHelp.Name = "tbbtnHelp";
+            this.tbbtnHelp.Click += new EventHandler(btnHelp_Click);
+            resources.ApplyResources(this.btnReg, "btnReg");
+            this.btnReg.Name = "btnReg";
+            this.btnReg.Click += new EventHandler(btnReg_Click);
+            resources.ApplyResources(this.tbbtnDSGVO, "tbbtnDSGVO");
+            this.tbbtnDSGVO.Name = "tbbtnDSGVO";
+            this.tbbtnDSGVO.Click += new EventHandler(tbbtnDSGVO_Click);
+            this.lblTitle.ForeColor = SystemColors.ControlLight;
+            this.lblTitle.Name = "lblTitle";
+            resources.ApplyResources(this.lblTitle, "lblTitle");
+            this.lblTitle.MouseMove += new MouseEventHandler(pnlInfoHeader_MouseMove);
+            this.lblTitle.MouseDown += new MouseEventHandler(pnlInfoHeader_MouseDown);
+            this.btnClose.Alignment = ToolStripItemAlignment.Right;
+            this.btnClose.AutoToolTip = false;
+            this.btnClose.BackColor = SystemColors.ControlDarkDark;
+            this.btnClose.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            resources.ApplyResources(this.btnClose, "btnClose");
+            this.btnClose.ForeColor = SystemColors.ControlLight;
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Click += new EventHandler(btnClose_Click);
+            resources.ApplyResources(this.lblInfoHead, "lblInfoHead");
+            this.lblInfoHead.BackColor = Color.Transparent;
+            this.lblInfoHead.ForeColor = SystemColors.ControlLight;
+            this.lblInfoHead.Name = "lblInfoHead";
+            this.lblInfoHead.MouseMove += new MouseEventHandler(pnlInfoHeader_MouseMove);
+            this.lblInfoHead.MouseDown += new MouseEventHandler(pnlInfoHeader_MouseDown);
+            this.pnlInfoButton.BackColor = SystemColors.ControlDarkDark;
+            resources.ApplyResources(this.pnlInfoButton, "pnlInfoButton");
+            this.pnlInfoButton.Controls.Add(this.btnAddImage);
+            this.pnlInfoButton.Controls.Add(this.btnCancel);
+            this.pnlInfoButton.Name = "pnlInfoButton";
+            resources.ApplyResources(this.btnAddImage, "btnAddImage");
+            this.btnAddImage.ForeColor = SystemColors.ControlLight;
+            this.btnAddImage.Name = "btnAddImage";
+            this.btnAddImage.UseVisualStyleBackColor = true;
+            this.btnAddImage.Click += new EventHandler(btnAddImage_Click);
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.ForeColor = SystemColors.ControlLight;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(btnCancel_Click);
+            resources.ApplyResources(this.lblName, "lblName");
+            this.lblName.Name = "lblName";
+            resources.ApplyResources(this.edtDisplayName, "edtDisplayName");
+            this.edtDisplayName.Name = "edtDisplayName";
+            resources.ApplyResources(this.lblLetter, "lblLetter");
+            this.lblLetter.Name = "lblLetter";
+            this.cmbLetters.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbLetters.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbLetters, "cmbLetters");
+            this.cmbLetters.Name = "cmbLetters";
+            resources.ApplyResources(this.lblSize, "lblSize");
+            this.lblSize.Name = "lblSize";
+            resources.ApplyResources(this.edtPartionSize, "edtPartionSize");
+            this.edtPartionSize.Name = "edtPartionSize";
+            this.edtPartionSize.Leave += new EventHandler(edtPartionSize_Leave);
+            resources.ApplyResources(this.btnMax, "btnMax");
+            this.btnMax.Name = "btnMax";
+            this.btnMax.UseVisualStyleBackColor = true;
+            this.btnMax.Click += new EventHandler(btnMax_Click);
+            resources.ApplyResources(this.lblPartials, "lblPartials");
+            this.lblPartials.Name = "lblPartials";
+            this.cmbPartials.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbPartials.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbPartials, "cmbPartials");
+            this.cmbPartials.Name = "cmbPartials";
+            this.cmbPartials.SelectedIndexChanged += new EventHandler(cmbPartials_SelectedIndexChanged);
+            resources.ApplyResources(this.btnBrowse, "btnBrowse");
+            this.btnBrowse.Name = "btnBrowse";
+            this.btnBrowse.UseVisualStyleBackColor = true;
+            this.btnBrowse.Click += new EventHandler(btnBrowse_Click);
+            resources.ApplyResources(this.edtImageFile, "edtImageFile");
+            this.edtImageFile.Name = "edtImageFile";
+            resources.ApplyResources(this.chkOpenExplorer, "chkOpenExplorer");
+            this.chkOpenExplorer.Checked = true;
+            this.chkOpenExplorer.CheckState = CheckState.Checked;
+            this.chkOpenExplorer.Name = "chkOpenExplorer";
+            this.chkOpenExplorer.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this, "$this");
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ControlBox = false;
+            base.Controls.Add(this.chkOpenExplorer);
+            base.Controls.Add(this.edtImageFile);
+            base.Controls.Add(this.btnBrowse);
+            base.Controls.Add(this.cmbPartials);
+            base.Controls.Add(this.lblPartials);
+            base.Controls.Add(this.btnMax);
+            base.Controls.Add(this.edtPartionSize);
+            base.Controls.Add(this.lblSize);
+            base.Controls.Add(this.cmbLetters);
+            base.Controls.Add(this.lblLetter);
+            base.Controls.Add(this.edtDisplayName);
+            base.Controls.Add(this.lblName);
+            base.Controls.Add(this.pnlInfoButton);
+            base.Controls.Add(this.pnlInfoHeader);
+            base.DoubleBuffered = true;
+            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "GUIDlgAddDrive";
+            base.Deactivate += new EventHandler(GUIDlgAddDrive_Deactivate);
+            base.Shown += new EventHandler(this.GUIDlgAddDrive_Shown);
+            base.Activated += new EventHandler(GUIDlgAddDrive_Activated);
+            base.FormClosing += new FormClosingEventHandler(GUIDlgAddDrive_FormClosing);
+            this.pnlInfoHeader.ResumeLayout(false);
+            this.toolStrip.ResumeLayout(false);
+            this.toolStrip.PerformLayout();
+            this.pnlInfoButton.ResumeLayout(false);
+            this.pnlInfoButton.PerformLayout();
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        public bool LSInitializeComponent()
+        {
+            bool result;
+
+            result = true;
+            try
+            {
+                this.InitializeComponent();
+            }
+            catch
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        private void GUIDlgAddDrive_Shown(object sender, EventArgs e)
+        {
+            if (base.Visible)
+            {
+                base.TopMost = true;
+                Methods.LSSleep(50u);
+                base.TopMost = false;
+            }
+            this.StartDialog();
+        }
+
+        private unsafe void btnReg_Click(object sender, EventArgs e)
+        {
+            Methods.XLS_CheckDemoExpire(this.m_pLSOwner, null, true);
+            this.btnReg.Visible = !Methods.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true);
+        }
+
+        private unsafe void btnHelp_Click(object sender, EventArgs e)
+        {
+            switch (this.m_dwOption)
+            {
+                case 1u:
+                case 2u:
+                case 3u:
+                    Methods.LSOpenHelp(this.m_pLSOwner, null, 31u, false);
+                    break;
+                case 4u:
+                case 5u:
+                case 6u:
+                    Methods.LSOpenHelp(this.m_pLSOwner, null, 56u, false);
+                    break;
+                case 7u:
+                case 8u:
+                case 9u:
+                    Methods.LSOpenHelp(this.m_pLSOwner, null, 57u, false);
+                    break;
+            }
+        }
+
+        private void btnAddImage_Click(object sender, EventArgs e)
+        {
+            this.btnAddImage.Enabled = false;
+            Methods.LSSleep(100u);
+            switch (this.m_dwOption)
+            {
+                case 1u:
+                case 2u:
+                case 3u:
+                    this.DoAddPDrive();
+                    break;
+                case 4u:
+                case 5u:
+                case 6u:
+                    this.DoAddDDrive();
+                    break;
+                case 7u:
+                case 8u:
+                case 9u:
+                    this.DoAddKeySafe();
+                    break;
+            }
+            this.btnAddImage.Enabled = true;
+        }
+
+        private unsafe void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.btnCancel.Enabled = false;
+            Methods.LSSleep(100u);
+            this.m_bGlobalAbort = true;
+            if (this.m_pbAbort != null)
+            {
+                *this.m_pbAbort = this.m_bGlobalAbort;
+            }
+            base.Close();
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            switch (this.m_dwOption)
+            {
+                case 1u:
+                case 2u:
+                case 3u:
+                    this.DoBrowse(false);
+                    break;
+                case 4u:
+                case 5u:
+                case 6u:
+                    this.DoBrowse(true);
+                    break;
+                case 7u:
+                case 8u:
+                case 9u:
+                    this.DoBrowse(true);
+                    break;
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.btnCancel_Click(sender, e);
+        }
+
+        private void pnlInfoHeader_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e != null && e.Button == MouseButtons.Left)
+            {
+                this.m_LocPoint = e.Location;
+                this.m_bLocPointValid = true;
+            }
+        }
+
+        private void pnlInfoHeader_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (this.m_bLocPointValid && e != null && e.Button == MouseButtons.Left)
+            {
+                this.Left += e.Location.X - this.m_LocPoint.X;
+                this.Top += e.Location.Y - this.m_LocPoint.Y;
+            }
+        }
+
+        private void GUIDlgAddDrive_Deactivate(object sender, EventArgs e)
+        {
+            this.m_bLocPointValid = false;
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.ReleaseResources();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+public class tag_TAPMLSCertNode
+{
+	public bool bValid;
+
+	public unsafe TLSCertNode* pLSCertNode;
+}
+
+public partial class TAPMLSCertNode : tag_TAPMLSCertNode, System.IDisposable
+{
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			tlf();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+}
