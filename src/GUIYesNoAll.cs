@@ -298,6 +298,55 @@ namespace SELVONOR
 			this.btnAbbruch_Click(sender, e);
 		}
 
+		private unsafe void GUIYesNoAll_Activated(object sender, EventArgs e)
+		{
+			this.lblTitle.Text = this.Text;
+			if (this.m_pTmpStr != null)
+			{
+				this.redtMsg.Text = new string(this.m_pTmpStr);
+			}
+		}
+
+		private unsafe void GUIYesNoAll_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			this.m_bGlobalAbort = this.m_AskYesNoAll == tag_TLSEvent.Cancel;
+			if (this.m_pbAbort != null)
+			{
+				*this.m_pbAbort = this.m_bGlobalAbort;
+			}
+		}
+
+		private void DoAnswer(tag_TLSEvent answer)
+		{
+			this.m_AskYesNoAll = answer;
+			this.Close();
+		}
+
+		private void btnJa_Click(object sender, EventArgs e)
+		{
+			this.DoAnswer(tag_TLSEvent.Yes);
+		}
+
+		private void btnJaAlle_Click(object sender, EventArgs e)
+		{
+			this.DoAnswer(tag_TLSEvent.YesAll);
+		}
+
+		private void btnNein_Click(object sender, EventArgs e)
+		{
+			this.DoAnswer(tag_TLSEvent.No);
+		}
+
+		private void btnNeinAlle_Click(object sender, EventArgs e)
+		{
+			this.DoAnswer(tag_TLSEvent.NoAll);
+		}
+
+		private void btnAbbruch_Click(object sender, EventArgs e)
+		{
+			this.DoAnswer(tag_TLSEvent.Cancel);
+		}
+
 		private void GUIYesNoAll_Deactivate(object sender, EventArgs e)
 		{
 			this.m_bLocPointValid = false;

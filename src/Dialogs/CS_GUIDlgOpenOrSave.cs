@@ -37,17 +37,17 @@ namespace SELVONOR
 
         unsafe private void ReleaseResources()
         {
-            if(m_pProductID != null) { NativeMethods.ZERO_MEMORY(m_pProductID); }
+            if(m_pProductID != null) { Module1.rvn(m_pProductID); }
             m_pProductID = null;
-            if(m_pUsrNam != null) { NativeMethods.ZERO_MEMORY(m_pUsrNam); }
+            if(m_pUsrNam != null) { Module1.rvn(m_pUsrNam); }
             m_pUsrNam = null;
-            if(m_pLSOwner != null) { NativeMethods.__calloc_release(m_pLSOwner); }
+            if(m_pLSOwner != null) { Module1.ruv(m_pLSOwner); }
             m_pLSOwner = null;
-            if(m_pLSFile != null) { NativeMethods.__calloc_release_file(m_pLSFile); }
+            if(m_pLSFile != null) { Module1.rvs(m_pLSFile); }
             m_pLSFile = null;
-            if(m_pLSUserConfig != null) { NativeMethods.delete(m_pLSUserConfig, 732); }
+            if(m_pLSUserConfig != null) { Module1.delete(m_pLSUserConfig, 732); }
             m_pLSUserConfig = null;
-            if(m_pLSSkin != null) { NativeMethods.delete(m_pLSSkin, 200); }
+            if(m_pLSSkin != null) { Module1.delete(m_pLSSkin, 200); }
             m_pLSSkin = null;
             if(components != null) { components.Dispose(); }
         }
@@ -197,7 +197,7 @@ namespace SELVONOR
             if (Visible == true)
             {
                 TopMost = true;
-                NativeMethods.Sleep(50);
+                Module1.rww(50);
                 TopMost = false;
             }
         }

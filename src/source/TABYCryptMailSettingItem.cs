@@ -21,7 +21,7 @@ public class TABYCryptMailSettingItem : tag_TABYCryptMailSettingItem, IDisposabl
     {
         if (base.pAPMTVProp != null)
         {
-            Tools.delete(base.pAPMTVProp, 280L);
+            Module1.delete(base.pAPMTVProp, 280L);
         }
         base.pAPMTVProp = null;
     }

@@ -22,7 +22,7 @@ public class TABYLogonAccountsItem : tag_TABYLogonAccountsItem, IDisposable
     {
         if (base.pAPMLogonAccounts != null)
         {
-            Tools.delete(base.pAPMLogonAccounts, 0xff8L);
+            Module1.delete(base.pAPMLogonAccounts, 0xff8L);
         }
         base.pAPMLogonAccounts = null;
     }

@@ -22,7 +22,7 @@ public class TABYLogonSettingItem : tag_TABYLogonSettingItem, IDisposable
     {
         if (base.pAPMTVProp != null)
         {
-            Tools.delete(base.pAPMTVProp, 280L);
+            Module1.delete(base.pAPMTVProp, 280L);
         }
         base.pAPMTVProp = null;
     }

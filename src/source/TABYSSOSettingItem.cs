@@ -22,7 +22,7 @@ public class TABYSSOSettingItem : tag_TABYSSOSettingItem, IDisposable
     {
         if (base.pAPMTVProp != null)
         {
-            Tools.delete(base.pAPMTVProp, 280L);
+            Module1.delete(base.pAPMTVProp, 280L);
         }
         base.pAPMTVProp = null;
     }

@@ -22,7 +22,7 @@ public class TABYWipeInternetItem : tag_TABYWipeInternetItem, IDisposable
     {
         if (base.pAPMWipeInternetSettings != null)
         {
-            Tools.delete(base.pAPMWipeInternetSettings, 0x10cL);
+            Module1.delete(base.pAPMWipeInternetSettings, 0x10cL);
         }
         base.pAPMWipeInternetSettings = null;
     }

@@ -20,6 +20,15 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, System.IDisposable
 		}
 	}
 
+	private unsafe void tle()
+	{
+		if (pLSCertItem != null)
+		{
+			Module1.delete(pLSCertItem, (ulong)sizeof(TLSCertItem));
+		}
+		pLSCertItem = null;
+	}
+
 	public void Dispose()
 	{
 		Dispose(true);

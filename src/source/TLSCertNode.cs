@@ -20,6 +20,15 @@ public partial class TAPMLSCertNode : tag_TAPMLSCertNode, System.IDisposable
 		}
 	}
 
+	private unsafe void tlf()
+	{
+		if (pLSCertNode != null)
+		{
+			Module1.delete(pLSCertNode, (ulong)sizeof(TLSCertNode));
+		}
+		pLSCertNode = null;
+	}
+
 	public void Dispose()
 	{
 		Dispose(true);

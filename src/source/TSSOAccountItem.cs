@@ -23,12 +23,12 @@ public class TSSOAccountItem : tag_TSSOAccountItem, IDisposable
     {
         if (base.pAPMLogonSSO != null)
         {
-            Tools.delete(base.pAPMLogonSSO, 0x9d8L);
+            Module1.delete(base.pAPMLogonSSO, 0x9d8L);
         }
         base.pAPMLogonSSO = null;
         if (base.pAPMCardSSO != null)
         {
-            Tools.delete(base.pAPMCardSSO, 0x754L);
+            Module1.delete(base.pAPMCardSSO, 0x754L);
         }
         base.pAPMCardSSO = null;
     }

@@ -24,7 +24,7 @@ public class TSSOItem : tag_TSSOItem, IDisposable
     {
         if ((base.pLSSingleSignOnINI != null) && base.bAlloced)
         {
-            Tools.delete(base.pLSSingleSignOnINI, 0x11c4L);
+            Module1.delete(base.pLSSingleSignOnINI, 0x11c4L);
         }
         base.pLSSingleSignOnINI = null;
     }

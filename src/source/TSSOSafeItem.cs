@@ -22,7 +22,7 @@ using System.Runtime.InteropServices;
         {
             if (base.pAPMLogonSAFE != null)
             {
-                Tools.delete(base.pAPMLogonSAFE, 0x1210L);
+                Module1.delete(base.pAPMLogonSAFE, 0x1210L);
             }
             base.pAPMLogonSAFE = null;
         }

@@ -22,7 +22,7 @@ public class TABYOLEItem : tag_TABYOLEItem, IDisposable
     {
         if (base.pAPMOleSettingsTV != null)
         {
-            Tools.delete(base.pAPMOleSettingsTV, 0x10cL);
+            Module1.delete(base.pAPMOleSettingsTV, 0x10cL);
         }
         base.pAPMOleSettingsTV = null;
     }

@@ -22,7 +22,7 @@ public class TABYSymmSettingItem : tag_TABYSymmSettingItem, IDisposable
     {
         if (base.pAPMTVProp != null)
         {
-            Tools.delete(base.pAPMTVProp, 280L);
+            Module1.delete(base.pAPMTVProp, 280L);
         }
         base.pAPMTVProp = null;
     }

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+/// <summary>Drives a dialog as a user would: runs the call on an STA thread and, once the form is open, acts on it.</summary>
+internal static class Ui
+{
+	/// <summary>Runs <paramref name="call"/>; <paramref name="act"/> gets the first form that opens (called again while it returns false).</summary>
+	public static void Drive(Action call, Func<Form, bool> act)
+	{
+		Exception error = null;
+		var thread = new Thread(() =>
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += (s, e) =>
+			{
+				Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+				if (form == null)
+				{
+					return;
+				}
+				timer.Stop();
+				if (form.Tag as string != "activated")
+				{
+					form.Tag = "activated";
+					// Xvfb has no window manager to hand the window the focus: raise what activation raises.
+					typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+					timer.Start();
+					return;
+				}
+				try
+				{
+					if (act(form))
+					{
+						return;
+					}
+				}
+				catch (Exception ex)
+				{
+					error = ex;
+					form.Close();
+					return;
+				}
+				timer.Start();
+			};
+			timer.Start();
+			try
+			{
+				call();
+			}
+			catch (Exception ex)
+			{
+				error = error ?? ex;
+			}
+			timer.Stop();
+		});
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.Start();
+		Assert.True(thread.Join(60000), "the dialog did not close");
+		if (error != null)
+		{
+			throw new Exception("in the dialog", error);
+		}
+	}
+
+	/// <summary>A control or field of the form by its name.</summary>
+	public static T Get<T>(object form, string name)
+	{
+		for (Type t = form.GetType(); t != null; t = t.BaseType)
+		{
+			FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (f != null)
+			{
+				return (T)f.GetValue(form);
+			}
+		}
+		throw new MissingFieldException(form.GetType().Name, name);
+	}
+
+	public static void Click(object form, string button)
+	{
+		object b = Get<object>(form, button);
+		if (b is Button button1)
+		{
+			button1.PerformClick();
+		}
+		else
+		{
+			((ToolStripItem)b).PerformClick();
+		}
+	}
+
+	public static unsafe sbyte* Str(string s) => Module1.NewString(s);
+
+	public static unsafe string Read(sbyte* s) => s == null ? null : new string(s);
+}
