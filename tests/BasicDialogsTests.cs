@@ -38,4 +38,121 @@ public unsafe class BasicDialogsTests
 		Assert.Equal(tag_TLSEvent.Cancel, got);
 		Assert.True(*abort);
 	}
+
+	[Fact]
+	public void ErrorMsgShowsItsMessageAndAnswersYes()
+	{
+		bool got = false;
+		string message = null;
+		bool saveVisible = true;
+		Ui.Drive(() => got = Module1.STA_DoInputErrorMsg(null, null, Ui.Str("Error"), Ui.Str("Yes"), Ui.Str("No"), null, Ui.Str("Disk full"), null), form =>
+		{
+			message = Ui.Get<RichTextBox>(form, "redtMsg").Text;
+			saveVisible = Ui.Get<Button>(form, "btnClose").Visible;
+			Ui.Click(form, "btnJa");
+			return true;
+		});
+		Assert.True(got);
+		Assert.Equal("Disk full", message);
+		Assert.False(saveVisible);
+	}
+
+	[Fact]
+	public void ErrorMsgAnsweredNoIsFalse()
+	{
+		bool got = true;
+		Ui.Drive(() => got = Module1.STA_DoInputErrorMsg(null, null, Ui.Str("Error"), Ui.Str("Yes"), Ui.Str("No"), Ui.Str("Close"), Ui.Str("?"), null), form =>
+		{
+			Ui.Click(form, "btnNein");
+			return true;
+		});
+		Assert.False(got);
+	}
+
+	[Fact]
+	public void OpenOrSaveOpenIsNoSaveAndNoAbort()
+	{
+		bool* save = stackalloc bool[1];
+		bool* abort = stackalloc bool[1];
+		*save = true;
+		*abort = true;
+		sbyte* saveTo = stackalloc sbyte[260];
+		string shown = null;
+		bool got = false;
+		Ui.Drive(() => got = Module1.STA_DoInputOpenOrSave(null, null, Ui.Str("/tmp/report.pdf"), saveTo, save, abort), form =>
+		{
+			shown = Ui.Get<RichTextBox>(form, "redtMsg").Text;
+			Ui.Click(form, "btnOpen");
+			return true;
+		});
+		Assert.True(got);
+		Assert.False(*save);
+		Assert.False(*abort);
+		Assert.Equal("/tmp/report.pdf", shown);
+	}
+
+	[Fact]
+	public void OpenOrSaveCancelAborts()
+	{
+		bool* save = stackalloc bool[1];
+		bool* abort = stackalloc bool[1];
+		bool got = true;
+		Ui.Drive(() => got = Module1.STA_DoInputOpenOrSave(null, null, Ui.Str("a.txt"), null, save, abort), form =>
+		{
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Assert.False(got);
+		Assert.True(*abort);
+	}
+
+	[Fact]
+	public void ImportSaveHandsBackTheChoice()
+	{
+		tag_TLSEvent got = tag_TLSEvent.LSEVENT_NONE;
+		string importText = null;
+		Ui.Drive(() => got = Module1.STA_DoInputImportSave(null, null, 0, Ui.Str("Import the file"), Ui.Str("Save the file")), form =>
+		{
+			importText = Ui.Get<RadioButton>(form, "rbImport").Text;
+			Ui.Get<RadioButton>(form, "rbSave").Checked = true;
+			Ui.Click(form, "btnForward");
+			return true;
+		});
+		Assert.Equal(tag_TLSEvent.Save, got);
+		Assert.Equal("Import the file", importText);
+	}
+
+	[Fact]
+	public void ImportSaveCancelled()
+	{
+		tag_TLSEvent got = tag_TLSEvent.LSEVENT_NONE;
+		Ui.Drive(() => got = Module1.STA_DoInputImportSave(null, null, 0, Ui.Str("Import"), Ui.Str("Save")), form =>
+		{
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Assert.Equal(tag_TLSEvent.Cancel, got);
+	}
+
+	[Fact]
+	public void WaitSignalsReadyAndClosesWhenItsHandleIsCleared()
+	{
+		uint* handle = (uint*)Module1.malloc(4);
+		bool* ready = (bool*)Module1.malloc(1);
+		bool got = false;
+		string caption = null;
+		Ui.Drive(() => got = Module1.STA_DoWait(null, null, Ui.Str("Loading"), handle, ready), form =>
+		{
+			if (!*ready)
+			{
+				return false;
+			}
+			caption = form.Text;
+			Assert.NotEqual(0u, *handle);
+			*handle = 0;
+			return true;
+		});
+		Assert.True(got);
+		Assert.Equal("Loading", caption);
+	}
 }

@@ -202,6 +202,29 @@ namespace SELVONOR
             }
         }
 
+        unsafe private void GUIDlgOpenOrSave_Activated(object sender, System.EventArgs e)
+        {
+            lblTitle.Text = Text;
+            if (m_pFileName != null) { redtMsg.Text = new string(m_pFileName); }
+        }
+
+        unsafe private bool DoSelectSaveTo()
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                if (m_pFileName != null) { dlg.FileName = System.IO.Path.GetFileName(new string(m_pFileName)); }
+                if (dlg.ShowDialog(this) != DialogResult.OK) { return false; }
+                byte[] path = System.Text.Encoding.Default.GetBytes(dlg.FileName);
+                if (m_pSaveTo != null)
+                {
+                    System.Runtime.InteropServices.Marshal.Copy(path, 0, (System.IntPtr)m_pSaveTo, System.Math.Min(path.Length, 259));
+                    m_pSaveTo[System.Math.Min(path.Length, 259)] = 0;
+                }
+                if (m_pbSave != null) { *m_pbSave = true; }
+                return true;
+            }
+        }
+
         private void GUIDlgOpenOrSave_FormClosing(object sender, FormClosingEventArgs e)
         {
             unsafe

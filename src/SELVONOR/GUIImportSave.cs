@@ -288,6 +288,19 @@ namespace SELVONOR
 			return result;
 		}
 
+		private unsafe void GUIImportSave_Activated(object sender, EventArgs e)
+		{
+			this.lblTitle.Text = this.Text;
+			if (this.m_pImportText != null)
+			{
+				this.rbImport.Text = new string(this.m_pImportText);
+			}
+			if (this.m_pSaveText != null)
+			{
+				this.rbSave.Text = new string(this.m_pSaveText);
+			}
+		}
+
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			this.m_LSEvent = tag_TLSEvent.Cancel;

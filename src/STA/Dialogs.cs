@@ -71,4 +71,118 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool STA_DoInputErrorMsg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIErrorMsg dlg = new GUIErrorMsg())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pTmpStr = pMessage;
+				dlg.m_bGlobalAbort = true;
+				if (dlg.LSInitializeComponent())
+				{
+					if (pCaption != null)
+					{
+						dlg.Text = new string(pCaption);
+					}
+					SetButton(dlg, "btnJa", pCaptionJA);
+					SetButton(dlg, "btnNein", pCaptionNein);
+					SetButton(dlg, "btnClose", pCaptionSchliessen);
+					dlg.ShowDialog();
+					result = !dlg.m_bGlobalAbort;
+				}
+			}
+		});
+		return result;
+	}
+
+	/// <summary>Labels a dialog's button with the caller's caption, or hides it where the caller gives none.</summary>
+	private static unsafe void SetButton(Form dlg, string name, sbyte* pCaption)
+	{
+		Control button = dlg.Controls.Find(name, true)[0];
+		button.Visible = pCaption != null;
+		if (pCaption != null)
+		{
+			button.Text = new string(pCaption);
+		}
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool STA_DoInputOpenOrSave(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFile, sbyte* pSaveTo, bool* pbSave, bool* pbAbort)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIDlgOpenOrSave dlg = new GUIDlgOpenOrSave())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pFileName = pFile;
+				dlg.m_pSaveTo = pSaveTo;
+				dlg.m_pbSave = pbSave;
+				dlg.m_pAbort = pbAbort;
+				if (pbSave != null)
+				{
+					*pbSave = false;
+				}
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = !dlg.m_bGlobalAbort;
+				}
+			}
+		});
+		return result;
+	}
+
+	internal static unsafe tag_TLSEvent STA_DoInputImportSave(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, sbyte* pImportText, sbyte* pSaveText)
+	{
+		tag_TLSEvent result = tag_TLSEvent.Cancel;
+		RunOnSta(() =>
+		{
+			using (GUIImportSave dlg = new GUIImportSave())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_dwOption = dwOption;
+				dlg.m_pImportText = pImportText;
+				dlg.m_pSaveText = pSaveText;
+				dlg.m_LSEvent = tag_TLSEvent.Cancel;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = dlg.m_LSEvent;
+				}
+			}
+		});
+		return result;
+	}
+
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	internal static unsafe bool STA_DoWait(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, uint* pdwHandle, bool* pbReady)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (WaitFrm dlg = new WaitFrm())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_WaitDlgCap = CopyString(pCaption);
+				dlg.m_pdwHandle = pdwHandle;
+				dlg.m_pbReady = pbReady;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = true;
+				}
+			}
+		});
+		return result;
+	}
 }

@@ -29,21 +29,21 @@ namespace SELVONOR
 
 		private bool m_bRegAccessAdm;
 
-		private unsafe HWND__* m_hWndParent;
+		internal unsafe HWND__* m_hWndParent;
 
 		private bool m_bGlobalAbort;
 
 		private unsafe TLSErrHandler* m_pLSErrHandler;
 
-		private unsafe TLSOwner* m_pLSOwner;
+		internal unsafe TLSOwner* m_pLSOwner;
 
-		private unsafe uint* m_pdwHandle;
+		internal unsafe uint* m_pdwHandle;
 
-		private unsafe bool* m_pbReady;
+		internal unsafe bool* m_pbReady;
 
 		private uint m_dwValue;
 
-		private unsafe sbyte* m_WaitDlgCap;
+		internal unsafe sbyte* m_WaitDlgCap;
 
 		private unsafe sbyte* m_LastDlgCap;
 
@@ -168,6 +168,69 @@ namespace SELVONOR
 				*m_pbReady = true;
 			}
 			TopMost = false;
+		}
+
+		private unsafe void TfrmDoCaller_Shown(object sender, EventArgs e)
+		{
+			TopMost = true;
+			if (m_WaitDlgCap != null)
+			{
+				Text = new string(m_WaitDlgCap);
+			}
+			if (m_pdwHandle != null)
+			{
+				*m_pdwHandle = (uint)Handle.ToInt64();
+			}
+			tmrStartUp.Start();
+		}
+
+		private unsafe void tmrCheckCloseEvent_Tick(object sender, EventArgs e)
+		{
+			if (m_pdwHandle != null && *m_pdwHandle == 0)
+			{
+				tmrCheckCloseEvent.Stop();
+				DoWaitClose(true);
+			}
+		}
+
+		private void tmrClose_Tick(object sender, EventArgs e)
+		{
+			tmrClose.Stop();
+			Close();
+		}
+
+		private void TfrmDoCaller_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			tmrStartUp.Stop();
+			tmrCheckCloseEvent.Stop();
+		}
+
+		private unsafe void tgr()
+		{
+			if (m_pLSOwner != null)
+			{
+				Module1.ruv(m_pLSOwner);
+			}
+			m_pLSOwner = null;
+			if (m_WaitDlgCap != null)
+			{
+				Module1.rvn(m_WaitDlgCap);
+			}
+			m_WaitDlgCap = null;
+			if (m_LastDlgCap != null)
+			{
+				Module1.rvn(m_LastDlgCap);
+			}
+			m_LastDlgCap = null;
+			if (m_pLSUserConfig != null)
+			{
+				Module1.delete(m_pLSUserConfig, 732uL);
+			}
+			m_pLSUserConfig = null;
+			if (components != null)
+			{
+				components.Dispose();
+			}
 		}
 
 		private void lblLoading_MouseDown(object sender, MouseEventArgs e)

@@ -364,6 +364,40 @@ using global::System.Windows.Forms;
             return componentInitialized;
         }
 
+        unsafe private void GUIErrorMsg_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+            if (this.m_pTmpStr != null)
+            {
+                this.redtMsg.Text = new string(this.m_pTmpStr);
+            }
+        }
+        unsafe private void GUIErrorMsg_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.tmrStartup.Enabled = false;
+        }
+        private void DoJa()
+        {
+            this.m_bGlobalAbort = false;
+            this.Close();
+        }
+        private void DoNein()
+        {
+            this.m_bGlobalAbort = true;
+            this.Close();
+        }
+        private void DoCloseDialog()
+        {
+            this.m_bGlobalAbort = true;
+            this.Close();
+        }
+        private void DoSaveMsg()
+        {
+            if (this.saveFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                global::System.IO.File.WriteAllText(this.saveFileDialog.FileName, this.redtMsg.Text);
+            }
+        }
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.DoCloseDialog();
