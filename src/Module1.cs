@@ -81,7 +81,7 @@ internal unsafe static void rge(TLSCheckCertItem *a)
 {
  if (*(long*)(a) != 0)
  {
-  rvn(*(long*)(a));
+  rvn((void*)*(long*)(a));
  }
  *(long*)(a) = 0;
 }

@@ -22,7 +22,7 @@ namespace ZaldeTia
 
 	[UnsafeValueType]
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential, Size = 48)]
+	[StructLayout(LayoutKind.Sequential, Size = 800)]
 	public struct TLSStringList
 	{
 		long original;
@@ -199,9 +199,9 @@ namespace ZaldeTia
 	[UnsafeValueType]
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	public struct TWipeInfoEnv
+	public unsafe struct TWipeInfoEnv
 	{
-		long original;
+		public void* pInternetEnum;
 	}
 
 	[UnsafeValueType]

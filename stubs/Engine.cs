@@ -287,4 +287,48 @@ internal partial class Module1
 	{
 		return 0;
 	}
+
+	// The engine's lists: a count, a capacity and an array of items at the head of the list's struct. A string
+	// list is a list whose items are strings of the engine's.
+	internal static unsafe uint rve(TLSList* list)
+	{
+		return list == null ? 0u : (uint)*(long*)list;
+	}
+
+	internal static unsafe void* rvd(TLSList* list, uint index)
+	{
+		return index < rve(list) ? (*(void***)((byte*)list + 16))[index] : null;
+	}
+
+	internal static unsafe void List_Add(TLSList* list, void* item)
+	{
+		long count = *(long*)list;
+		long capacity = *((long*)list + 1);
+		void** items = *(void***)((byte*)list + 16);
+		if (count == capacity)
+		{
+			capacity = Math.Max(8, capacity * 2);
+			void** grown = (void**)malloc((ulong)(capacity * sizeof(void*)));
+			for (long i = 0; i < count; i++)
+			{
+				grown[i] = items[i];
+			}
+			free(items);
+			items = grown;
+			*((long*)list + 1) = capacity;
+			*(void***)((byte*)list + 16) = items;
+		}
+		items[count] = item;
+		*(long*)list = count + 1;
+	}
+
+	internal static unsafe sbyte* ryg(TLSStringList* list, uint index)
+	{
+		return (sbyte*)rvd((TLSList*)list, index);
+	}
+
+	internal static unsafe void StringList_Add(TLSStringList* list, string s)
+	{
+		List_Add((TLSList*)list, NewString(s));
+	}
 }

@@ -128,6 +128,6 @@ public struct _GUID
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 public struct LanguageSupport
 {
-	long original;
+	public long _NativeDll;
 }
 
