@@ -660,6 +660,137 @@ namespace SELVONOR
             btnCreate.Enabled = true;
         }
 
+        private unsafe void GUIDlgSelfCert_Shown(Object sender, EventArgs e)
+        {
+            if (!Visible)
+            {
+                return;
+            }
+            lblTitle.Text = Text;
+            btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(m_pLSOwner, m_pProductID, false);
+            cmbKeyStrong.Items.Clear();
+            cmbKeyStrong.Items.AddRange(new object[] { "1024 Bit", "2048 Bit", "3072 Bit", "4096 Bit" });
+            cmbKeyStrong.SelectedIndex = (int)Math.Min(m_dwRSAKeyIndex, 3u);
+            cmbDigest.Items.Clear();
+            cmbDigest.Items.AddRange(new object[] { "SHA-1", "SHA-256", "SHA-384", "SHA-512" });
+            cmbDigest.SelectedIndex = 1;
+            cmbCountry.Items.Clear();
+            cmbCountry.Items.AddRange(new object[] { "", "AT", "CH", "DE", "FR", "GB", "IT", "NL", "US" });
+            cmbCountry.SelectedIndex = 0;
+            edtZertifikatsinhaber.Text = m_pSubject != null ? new string(m_pSubject) : "";
+            edtEMailadresse.Text = m_pEmail != null ? new string(m_pEmail) : "";
+            edtSerialNumber.Text = m_dwSerialNumber.ToString();
+            edtValidDays.Text = m_dwValidTime.ToString();
+            m_bZertifikatsinhaber = edtZertifikatsinhaber.Text.Length > 0;
+            btnCreate.Enabled = m_bZertifikatsinhaber;
+            m_ClassInitReady = true;
+        }
+
+        private void edtZertifikatsinhaber_TextChanged(Object sender, EventArgs e)
+        {
+            m_bZertifikatsinhaber = edtZertifikatsinhaber.Text.Trim().Length > 0;
+            btnCreate.Enabled = m_bZertifikatsinhaber;
+        }
+
+        private static void AddNamePart(System.Text.StringBuilder name, string key, string value)
+        {
+            value = value.Trim();
+            if (value.Length == 0)
+            {
+                return;
+            }
+            if (name.Length > 0)
+            {
+                name.Append(", ");
+            }
+            name.Append(key).Append('=');
+            name.Append(value.IndexOfAny(new char[] { ',', '+', '=', '"', ';', '<', '>' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value);
+        }
+
+        private void DoErstellen()
+        {
+            uint dwSerialNumber;
+            uint dwValidTime;
+            if (!m_bZertifikatsinhaber)
+            {
+                edtZertifikatsinhaber.Focus();
+                return;
+            }
+            if (!uint.TryParse(edtSerialNumber.Text.Trim(), out dwSerialNumber))
+            {
+                edtSerialNumber.Focus();
+                return;
+            }
+            if (!uint.TryParse(edtValidDays.Text.Trim(), out dwValidTime) || dwValidTime == 0)
+            {
+                edtValidDays.Focus();
+                return;
+            }
+            m_dwSerialNumber = dwSerialNumber;
+            m_dwValidTime = dwValidTime;
+            m_dwRSAKeyIndex = (uint)Math.Max(cmbKeyStrong.SelectedIndex, 0);
+            System.Text.StringBuilder name = new System.Text.StringBuilder();
+            AddNamePart(name, "CN", edtZertifikatsinhaber.Text);
+            AddNamePart(name, "E", edtEMailadresse.Text);
+            AddNamePart(name, "OU", edtDepartment.Text);
+            AddNamePart(name, "O", edtOrganisation.Text);
+            AddNamePart(name, "L", edtTown.Text);
+            AddNamePart(name, "S", edtState.Text);
+            AddNamePart(name, "C", cmbCountry.Text);
+            if (DoSaveOwnCert(name.ToString()))
+            {
+                m_bGlobalAbort = false;
+                Close();
+            }
+        }
+
+        private unsafe bool DoSaveOwnCert(string subject)
+        {
+            bool result;
+            sbyte* pSubject = Module1.NewString(subject);
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                result = Module1.XLS_CreateSelfCertificate(m_pLSOwner, pSubject, m_pAlias, m_dwSerialNumber, 1024u * (m_dwRSAKeyIndex + 1), m_dwValidTime, (uint)Math.Max(cmbDigest.SelectedIndex, 0), null);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                Module1.rvn(pSubject);
+            }
+            return result;
+        }
+
+        private unsafe void tbbtnDSGVO_Click(Object sender, EventArgs e)
+        {
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+        }
+
+        private unsafe void tbbtnChkUpdate_Click(Object sender, EventArgs e)
+        {
+            tbbtnChkUpdate.Enabled = false;
+            Module1.XLS_CheckForUpdate(m_pLSOwner, m_pProductID, false);
+            tbbtnChkUpdate.Enabled = true;
+        }
+
+        private unsafe void btnAdminCall_Click(Object sender, EventArgs e)
+        {
+            if (Module1.XLS_RunAsAdmin(m_pLSOwner, m_hWndParent))
+            {
+                btnCancel_Click(sender, e);
+            }
+        }
+
+        private unsafe void linkHomepage_Click(Object sender, EventArgs e)
+        {
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
+        }
+
+        private unsafe void linkAndroidShop_Click(Object sender, EventArgs e)
+        {
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_ANDROIDSHOPLINK(m_pLSOwner), false);
+        }
+
         private unsafe void tbbtnSupport_Click(Object sender, EventArgs e)
         {
             Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);

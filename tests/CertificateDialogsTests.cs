@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+
+public unsafe class CertificateDialogsTests
+{
+	/// <summary>With SNAP_DIR set, saves a picture of the form (each control drawn in turn, as Mono draws no children) to look at by eye.</summary>
+	private static void Snap(Form form, string name)
+	{
+		string dir = Environment.GetEnvironmentVariable("SNAP_DIR");
+		if (dir == null)
+		{
+			return;
+		}
+		using (var bmp = new System.Drawing.Bitmap(form.ClientSize.Width, form.ClientSize.Height))
+		{
+			Draw(form, bmp, form);
+			bmp.Save(Path.Combine(dir, name + ".png"));
+		}
+	}
+
+	private static void Draw(Form form, System.Drawing.Bitmap bmp, Control control)
+	{
+		foreach (Control child in control.Controls)
+		{
+			if (child.Visible && child.Width > 0 && child.Height > 0)
+			{
+				var at = form.PointToClient(child.PointToScreen(System.Drawing.Point.Empty));
+				child.DrawToBitmap(bmp, new System.Drawing.Rectangle(at, child.Size));
+				Draw(form, bmp, child);
+			}
+		}
+	}
+
+	[Fact]
+	public void SelfCertCreatesTheCertificateAsEntered()
+	{
+		TLSOwner* owner = Module1.CreateOwner();
+		uint serial = 0x5E000000u + (uint)Module1.FLS_GetRandom(0xFFFFFF);
+		bool created = false;
+		Ui.Drive(() => created = Module1.STA_DoInputCreateCertificate(owner, null, Ui.Str("Erika Muster"), Ui.Str("erika@example.com"), Ui.Str("erika"), serial, 0, 30), form =>
+		{
+			Snap(form, "selfcert");
+			Ui.Get<TextBox>(form, "edtOrganisation").Text = "Muster AG";
+			Ui.Click(form, "btnCreate");
+			return true;
+		});
+		string file = Path.Combine(Module1.CertStoreDir(), serial.ToString("X8") + ".cer");
+		try
+		{
+			Assert.True(created);
+			var cert = new X509Certificate2(file);
+			Assert.Equal("Erika Muster", cert.GetNameInfo(X509NameType.SimpleName, false));
+			Assert.Equal("erika@example.com", cert.GetNameInfo(X509NameType.EmailName, false));
+			Assert.Contains("O=Muster AG", cert.Subject);
+			Assert.Equal(serial.ToString("X8"), cert.SerialNumber);
+			Assert.Equal(1024, cert.PublicKey.Key.KeySize);
+			Assert.InRange((cert.NotAfter - DateTime.Now).TotalDays, 29, 31);
+			Assert.Equal(1L, *(long*)owner);
+		}
+		finally
+		{
+			File.Delete(file);
+			File.Delete(Path.ChangeExtension(file, ".key"));
+			Module1.ruv(owner);
+		}
+	}
+
+	[Fact]
+	public void SelfCertNeedsAHolderAndCancelCreatesNothing()
+	{
+		bool created = true;
+		bool canCreate = true;
+		Ui.Drive(() => created = Module1.STA_DoInputCreateCertificate(null, null, null, null, null, 7, 1, 365), form =>
+		{
+			canCreate = Ui.Get<ToolStripButton>(form, "btnCreate").Enabled;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.False(canCreate);
+		Assert.False(created);
+		Assert.False(File.Exists(Path.Combine(Module1.CertStoreDir(), "00000007.cer")));
+	}
+}
