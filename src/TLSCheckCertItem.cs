@@ -9,5 +9,8 @@ namespace ZaldeTia
 	public struct TLSCheckCertItem
 	{
 		long original46;
+
+		/// <summary>Its place in the list of certificates checked (the first 8 bytes hold the certificate's file, a string that Module1.rge frees).</summary>
+		public uint dwIndex;
 	}
 }

@@ -105,7 +105,8 @@ internal partial class Module1
 		byte[] tbs = new byte[tbsEnd - tbsStart];
 		Array.Copy(raw, tbsStart, tbs, 0, tbs.Length);
 		pos = tbsEnd;
-		pos += ReadHeader(raw, ref pos);
+		int algLen = ReadHeader(raw, ref pos);
+		pos += algLen;
 		int sigLen = ReadHeader(raw, ref pos) - 1;
 		byte[] sig = new byte[sigLen];
 		Array.Copy(raw, pos + 1, sig, 0, sigLen);
@@ -337,5 +338,37 @@ internal partial class Module1
 	internal static unsafe bool XLS_RunAsAdmin(TLSOwner* owner, HWND__* hWnd)
 	{
 		return false;
+	}
+
+	/// <summary>Shows a certificate's details, as Windows' certificate viewer would: here in a message box.</summary>
+	internal static unsafe bool XLS_ShowCertInfo(TLSOwner* owner, HWND__* hWnd, TLSCryptCert* pCert)
+	{
+		X509Certificate2 cert = LoadCryptCert(pCert);
+		if (cert == null)
+		{
+			return false;
+		}
+		System.Windows.Forms.MessageBox.Show(cert.ToString(true), cert.GetNameInfo(X509NameType.SimpleName, false));
+		return true;
+	}
+
+	// Until src/Module1.cs is built (it defines these two, and TAPMLSCheckCertItem calls rgf), they stand here; delete them then.
+	internal static unsafe void rge(TLSCheckCertItem* a)
+	{
+		if (*(sbyte**)a != null)
+		{
+			rvn(*(sbyte**)a);
+		}
+		*(sbyte**)a = null;
+	}
+
+	internal static unsafe void* rgf(TLSCheckCertItem* a, uint A_0)
+	{
+		rge(a);
+		if ((A_0 & 1) != 0)
+		{
+			delete(a, 16);
+		}
+		return a;
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 
@@ -81,5 +82,74 @@ public unsafe class CertificateDialogsTests
 		Assert.False(canCreate);
 		Assert.False(created);
 		Assert.False(File.Exists(Path.Combine(Module1.CertStoreDir(), "00000007.cer")));
+	}
+
+	/// <summary>A self-signed certificate made for the test in the engine's store, named in the record.</summary>
+	private static string MakeCert(TLSCryptCert* record, string subject)
+	{
+		uint serial = 0x7E000000u + (uint)Module1.FLS_GetRandom(0xFFFFFF);
+		Assert.True(Module1.XLS_CreateSelfCertificate(null, Ui.Str(subject), null, serial, 1024, 10, 1, record));
+		return new string(record->szFile);
+	}
+
+	private static void Forget(string file)
+	{
+		File.Delete(file);
+		File.Delete(Path.ChangeExtension(file, ".key"));
+	}
+
+	[Fact]
+	public void CheckCertRefusesAMissingCertificateUntilItIsRemoved()
+	{
+		TLSCryptCert* certs = stackalloc TLSCryptCert[2];
+		string file = MakeCert(certs, "CN=Max Muster, E=max@example.com");
+		Module1.CopyToField(certs[1].szFile, 1024, Path.Combine(Path.GetTempPath(), "no-such-cert.cer"));
+		bool* abort = stackalloc bool[1];
+		bool goOn = false, couldGoOn = true;
+		string[] states = null;
+		Ui.Drive(() => goOn = Module1.STA_DoInputCheckCertificate(null, null, Ui.Str("CheckCertTest"), certs, 2, abort), form =>
+		{
+			Snap(form, "checkcert");
+			var lv = Ui.Get<ListView>(form, "lvCert");
+			couldGoOn = Ui.Get<Button>(form, "btnWeiter").Enabled;
+			states = new[] { lv.Items[0].SubItems[4].Text, lv.Items[1].SubItems[4].Text };
+			lv.Items.Cast<ListViewItem>().First(i => i.SubItems[4].Text == "Not found").Selected = true;
+			Ui.Click(form, "btnRemove");
+			Ui.Click(form, "btnWeiter");
+			return true;
+		});
+		try
+		{
+			Assert.False(couldGoOn);
+			Assert.Contains("Valid", states);
+			Assert.Contains("Not found", states);
+			Assert.True(goOn);
+			Assert.False(*abort);
+			using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Security\CheckCertTest"))
+			{
+				Assert.Equal(new[] { new X509Certificate2(file).Thumbprint }, (string[])key.GetValue("CheckedCerts"));
+			}
+		}
+		finally
+		{
+			Forget(file);
+		}
+	}
+
+	[Fact]
+	public void CheckCertCancelledAborts()
+	{
+		TLSCryptCert* certs = stackalloc TLSCryptCert[1];
+		string file = MakeCert(certs, "CN=Max Muster");
+		bool* abort = stackalloc bool[1];
+		bool goOn = true;
+		Ui.Drive(() => goOn = Module1.STA_DoInputCheckCertificate(null, null, Ui.Str("CheckCertTest"), certs, 1, abort), form =>
+		{
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Forget(file);
+		Assert.False(goOn);
+		Assert.True(*abort);
 	}
 }

@@ -28,4 +28,47 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	/// <summary>A copy of the caller's certificate records, for a dialog that frees what it is handed.</summary>
+	internal static unsafe TLSCryptCert* CopyCryptCerts(TLSCryptCert* pLSCryptCert, uint dwCryptCert)
+	{
+		if (pLSCryptCert == null || dwCryptCert == 0)
+		{
+			return null;
+		}
+		TLSCryptCert* copy = (TLSCryptCert*)malloc((ulong)(sizeof(TLSCryptCert) * dwCryptCert));
+		for (uint i = 0; i < dwCryptCert; i++)
+		{
+			copy[i] = pLSCryptCert[i];
+		}
+		return copy;
+	}
+
+	internal static unsafe bool STA_DoInputCheckCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
+	{
+		bool result = false;
+		if (pbAbort != null)
+		{
+			*pbAbort = true;
+		}
+		RunOnSta(() =>
+		{
+			using (GUIDlgCheckCert dlg = new GUIDlgCheckCert())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pRegKey = pRegKey;
+				dlg.m_pLSCryptCert = CopyCryptCerts(pLSCryptCert, dwCryptCert);
+				dlg.m_dwCryptCert = dlg.m_pLSCryptCert == null ? 0 : dwCryptCert;
+				dlg.m_pAbort = pbAbort;
+				dlg.m_bGlobalAbort = true;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = dlg.m_bGoOn;
+				}
+			}
+		});
+		return result;
+	}
 }

@@ -491,6 +491,186 @@ namespace SELVONOR
             return result;
         }
 
+        private static readonly string[] m_CertStates = { "Valid", "Expired", "Not yet valid", "Not found", "Signature invalid" };
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private unsafe bool DoStartUp()
+        {
+            TCertInfoRec* pInfo = null;
+            TAPMLSCheckCertItem tAPMLSCheckCertItem = null;
+            ListViewItem listViewItem = null;
+            uint num = 0u;
+            this.Cursor = Cursors.WaitCursor;
+            this.ClearCheckCertList();
+            if (this.lvCert.Columns.Count == 0)
+            {
+                this.lvCert.Columns.Add("Certificate", 200);
+                this.lvCert.Columns.Add("E-mail", 160);
+                this.lvCert.Columns.Add("Serial number", 110);
+                this.lvCert.Columns.Add("Valid to", 120);
+                this.lvCert.Columns.Add("State", 100);
+            }
+            pInfo = Module1.New<TCertInfoRec>();
+            this.lvCert.BeginUpdate();
+            while (this.m_pLSCryptCert != null && num < this.m_dwCryptCert)
+            {
+                Module1.XLS_GetCertInfo(this.m_pLSOwner, this.m_pLSCryptCert + num, pInfo);
+                listViewItem = this.lvCert.Items.Add(new string(pInfo->szSubject));
+                listViewItem.SubItems.Add(new string(pInfo->szEmail));
+                listViewItem.SubItems.Add(new string(pInfo->szSerial));
+                listViewItem.SubItems.Add(new string(pInfo->szValidTo));
+                listViewItem.SubItems.Add(m_CertStates[Math.Min(pInfo->dwStatus, 4u)]);
+                listViewItem.StateImageIndex = pInfo->dwStatus == 0 ? 0 : 1;
+                listViewItem.ForeColor = pInfo->dwStatus == 0 ? SystemColors.WindowText : Color.Red;
+                tAPMLSCheckCertItem = new TAPMLSCheckCertItem();
+                tAPMLSCheckCertItem.pLSCheckCertItem = Module1.New<TLSCheckCertItem>();
+                *(sbyte**)tAPMLSCheckCertItem.pLSCheckCertItem = Module1.NewString(new string(this.m_pLSCryptCert[num].szFile));
+                tAPMLSCheckCertItem.pLSCheckCertItem->dwIndex = num;
+                tAPMLSCheckCertItem.bValid = pInfo->dwStatus == 0;
+                listViewItem.Tag = tAPMLSCheckCertItem;
+                if (pInfo->dwStatus != 0)
+                {
+                    this.m_bCertNotExist = true;
+                }
+                num += 1u;
+            }
+            this.lvCert.EndUpdate();
+            Module1.delete(pInfo);
+            this.btnWeiter.Enabled = !this.m_bCertNotExist && this.lvCert.Items.Count > 0;
+            this.btnRemove.Enabled = false;
+            this.btnInfo.Enabled = false;
+            this.Cursor = Cursors.Default;
+            return this.lvCert.Items.Count > 0;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private unsafe bool DoUpdateCheckFile()
+        {
+            TLSCryptCert* pCerts = null;
+            uint num = 0u;
+            bool result = false;
+            if (this.m_pLSCryptCert == null || this.lvCert.Items.Count == 0 || this.m_bCertNotExist)
+            {
+                return false;
+            }
+            pCerts = (TLSCryptCert*)Module1.malloc((ulong)(sizeof(TLSCryptCert) * this.lvCert.Items.Count));
+            foreach (ListViewItem listViewItem in this.lvCert.Items)
+            {
+                pCerts[num] = this.m_pLSCryptCert[((TAPMLSCheckCertItem)listViewItem.Tag).pLSCheckCertItem->dwIndex];
+                num += 1u;
+            }
+            result = Module1.XLS_UpdateCertCheckList(this.m_pLSOwner, this.m_pRegKey, pCerts, num);
+            Module1.free(pCerts);
+            return result;
+        }
+
+        private void DoRemoveCert()
+        {
+            ListViewItem listViewItem = this.GetFirstSelcted(this.lvCert);
+            if (listViewItem == null)
+            {
+                return;
+            }
+            IDisposable disposable = listViewItem.Tag as IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+            listViewItem.Tag = null;
+            this.lvCert.Items.Remove(listViewItem);
+            this.m_bCertNotExist = false;
+            foreach (ListViewItem item in this.lvCert.Items)
+            {
+                if (!((TAPMLSCheckCertItem)item.Tag).bValid)
+                {
+                    this.m_bCertNotExist = true;
+                }
+            }
+            this.btnWeiter.Enabled = !this.m_bCertNotExist && this.lvCert.Items.Count > 0;
+        }
+
+        private unsafe void DoShowCertInfo()
+        {
+            ListViewItem listViewItem = this.GetFirstSelcted(this.lvCert);
+            if (listViewItem != null && listViewItem.Tag != null)
+            {
+                Module1.XLS_ShowCertInfo(this.m_pLSOwner, (HWND__*)this.Handle.ToPointer(), this.m_pLSCryptCert + ((TAPMLSCheckCertItem)listViewItem.Tag).pLSCheckCertItem->dwIndex);
+            }
+        }
+
+        private unsafe void DoCertMgr()
+        {
+            // the engine's store is a folder of X.509 files: the certificates picked there join the list
+            string[] files = null;
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.InitialDirectory = Module1.CertStoreDir();
+                dlg.Filter = "X.509 (*.cer;*.crt;*.der)|*.cer;*.crt;*.der|*.*|*.*";
+                dlg.Multiselect = true;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                files = dlg.FileNames;
+            }
+            TLSCryptCert* pAll = (TLSCryptCert*)Module1.malloc((ulong)(sizeof(TLSCryptCert) * (this.m_dwCryptCert + files.Length)));
+            for (uint i = 0u; i < this.m_dwCryptCert; i++)
+            {
+                pAll[i] = this.m_pLSCryptCert[i];
+            }
+            for (int i = 0; i < files.Length; i++)
+            {
+                Module1.CopyToField(pAll[this.m_dwCryptCert + i].szFile, 1024, files[i]);
+            }
+            if (this.m_pLSCryptCert != null)
+            {
+                Module1.rvn(this.m_pLSCryptCert);
+            }
+            this.m_pLSCryptCert = pAll;
+            this.m_dwCryptCert += (uint)files.Length;
+            this.DoStartUp();
+        }
+
+        private void lvCert_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+        {
+            this.btnRemove.Enabled = this.lvCert.SelectedItems.Count > 0;
+            this.btnInfo.Enabled = this.btnRemove.Enabled;
+        }
+
+        private void GUIDlgCheckCert_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+        }
+
+        private void APMSaveWindowRect()
+        {
+            if (this.WindowState != FormWindowState.Normal)
+            {
+                return;
+            }
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Security\\Windows\\" + this.Name))
+            {
+                key.SetValue("Rect", string.Format("{0},{1},{2},{3}", this.Left, this.Top, this.Width, this.Height));
+            }
+        }
+
+        private void btnMaximize_Click(object sender, EventArgs e)
+        {
+            this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            this.btnMaximize.Text = this.WindowState == FormWindowState.Maximized ? "2" : "1";
+        }
+
+        private unsafe void btnReg_Click(object sender, EventArgs e)
+        {
+            Module1.ryk(this.m_pLSOwner, null, true);
+            this.btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(this.m_pLSOwner, this.m_pProductID, false);
+        }
+
+        private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+        }
+
         private void GUIDlgCheckCert_Shown(object sender, EventArgs e)
         {
             if (this.Visible)
@@ -519,7 +699,7 @@ namespace SELVONOR
         {
             this.m_bGoOn = this.DoUpdateCheckFile();
 
-            Module1.rvr(this.m_pLSOwner, 0L, this.m_bGoOn, this.m_bGlobalAbort, Module1.XLS_INFO_UPDATE_CERT_FAILED(this.m_pLSOwner));
+            Module1.rvr(this.m_pLSOwner, null, this.m_bGoOn, this.m_bGlobalAbort, Module1.XLS_INFO_UPDATE_CERT_FAILED(this.m_pLSOwner));
             this.m_bGlobalAbort = false;
 
             if (this.m_pAbort != null)
