@@ -152,4 +152,27 @@ public unsafe class CertificateDialogsTests
 		Assert.False(goOn);
 		Assert.True(*abort);
 	}
+
+	[Fact]
+	public void CrlInfoListsTheCertificateAndTheSerialAskedFor()
+	{
+		TLSCryptCert* cert = stackalloc TLSCryptCert[1];
+		string file = MakeCert(cert, "CN=Max Muster");
+		string serial = new X509Certificate2(file).SerialNumber;
+		bool done = false;
+		string[] lines = null;
+		Ui.Drive(() => done = Module1.STA_DoInputDlgCRLInfo(null, null, cert, 1, Ui.Str("00000001")), form =>
+		{
+			Snap(form, "crlinfo");
+			lines = Ui.Get<ListView>(form, "lvCRLInfo").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+			Ui.Click(form, "btnWeiter");
+			return true;
+		});
+		Forget(file);
+		Assert.True(done);
+		Assert.Contains("Certificate: CN=Max Muster", lines);
+		Assert.Contains("Serial number: " + serial, lines);
+		Assert.Contains("Serial number asked for: 00000001 (differs)", lines);
+		Assert.Contains("No CRL distribution point", lines);
+	}
 }

@@ -71,4 +71,27 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	internal static unsafe bool STA_DoInputDlgCRLInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIDlgCrlInfo dlg = new GUIDlgCrlInfo())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pLSCryptCert = pLSCryptCert;
+				dlg.m_dwCryptCert = dwCryptCert;
+				dlg.m_pSerialStr = pSerialStr;
+				dlg.m_bGlobalAbort = true;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = !dlg.m_bGlobalAbort;
+				}
+			}
+		});
+		return result;
+	}
 }

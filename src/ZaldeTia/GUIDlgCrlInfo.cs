@@ -50,22 +50,22 @@ namespace SELVONOR
             this.m_CryptHandle = null;
             if (this.m_pProductID != null)
             {
-                Module1.FreeMemory(this.m_pProductID);
+                Module1.free(this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                Module1.FreeMemory(this.m_pUsrNam);
+                Module1.free(this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Module1.FreeOwner(this.m_pLSOwner);
+                Module1.ruv(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Module1.FreeFile(this.m_pLSFile);
+                Module1.rvs(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
@@ -146,7 +146,7 @@ namespace SELVONOR
             this.btnWeiter.Name = "btnWeiter";
             this.btnWeiter.Size = new Size(160, 0x3e);
             this.btnWeiter.TabIndex = 2;
-            this.btnWeiter.Text = "1Weiter";
+            this.btnWeiter.Text = "Continue";
             this.btnWeiter.TextImageRelation = TextImageRelation.ImageAboveText;
             this.btnWeiter.UseVisualStyleBackColor = true;
             this.btnWeiter.Click += new EventHandler(this.btnWeiter_Click);
@@ -170,7 +170,7 @@ namespace SELVONOR
             this.lblInfoHead.Name = "lblInfoHead";
             this.lblInfoHead.Size = new Size(720, 70);
             this.lblInfoHead.TabIndex = 11;
-            this.lblInfoHead.Text = "1lblInfoHead";
+            this.lblInfoHead.Text = "Revocation list (CRL) information";
             this.toolStripTools.AutoSize = false;
             this.toolStripTools.BackColor = SystemColors.ControlDarkDark;
             this.toolStripTools.BackgroundImageLayout = ImageLayout.None;
@@ -229,7 +229,7 @@ namespace SELVONOR
             this.lblTitle.ForeColor = SystemColors.ControlLight;
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new Size(0x2b, 0x25);
-            this.lblTitle.Text = "1Title";
+            this.lblTitle.Text = "CRL information";
             this.lblTitle.MouseMove += new MouseEventHandler(this.toolStripTools_MouseMove);
             this.lblTitle.DoubleClick += new EventHandler(this.lblTitle_DoubleClick);
             this.lblTitle.MouseDown += new MouseEventHandler(this.toolStripTools_MouseDown);
@@ -348,10 +348,86 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                Module1.Sleep(50);
+                Module1.rww(50);
                 base.TopMost = false;
                 this.DoListCRLInfo();
             }
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool DoListCRLInfo()
+        {
+            uint num = 0;
+            string serial = null;
+            this.DoClearListView();
+            if (this.lvCRLInfo.Columns.Count == 0)
+            {
+                this.lvCRLInfo.Columns.Add("CRL information", 560);
+            }
+            this.m_pCertInfoRec = Module1.New<TCertInfoRec>();
+            while ((this.m_pLSCryptCert != null) && (num < this.m_dwCryptCert))
+            {
+                bool bRead = Module1.XLS_GetCertInfo(this.m_pLSOwner, this.m_pLSCryptCert + num, this.m_pCertInfoRec);
+                this.AddLine(("Certificate: " + new string(this.m_pCertInfoRec->szSubject)), bRead ? 0u : 1u);
+                if (bRead)
+                {
+                    serial = new string(this.m_pCertInfoRec->szSerial);
+                    this.AddLine(("Issuer: " + new string(this.m_pCertInfoRec->szIssuer)), 0);
+                    this.AddLine(("Serial number: " + serial), 0);
+                    this.AddLine(("Valid to: " + new string(this.m_pCertInfoRec->szValidTo)), (this.m_pCertInfoRec->dwStatus == 0) ? 0u : 1u);
+                    if ((this.m_pSerialStr != null) && (new string(this.m_pSerialStr).Length > 0))
+                    {
+                        bool bSame = string.Equals(new string(this.m_pSerialStr).Replace(" ", ""), serial, StringComparison.OrdinalIgnoreCase);
+                        this.AddLine(("Serial number asked for: " + new string(this.m_pSerialStr) + (bSame ? "" : " (differs)")), bSame ? 0u : 1u);
+                    }
+                    string points = new string(this.m_pCertInfoRec->szCrlPoints);
+                    if (points.Length == 0)
+                    {
+                        this.AddLine(("No CRL distribution point"), 1);
+                    }
+                    else
+                    {
+                        foreach (string point in points.Split('\n'))
+                        {
+                            this.AddLine(("CRL distribution point: " + point), 0);
+                        }
+                    }
+                }
+                num++;
+            }
+            Module1.delete(this.m_pCertInfoRec);
+            this.m_pCertInfoRec = null;
+            return this.lvCRLInfo.Items.Count > 0;
+        }
+
+        private unsafe void AddLine(string text, uint dwIconIndex)
+        {
+            sbyte* pCaption = Module1.NewString(text);
+            this.DoAddEntry(pCaption, dwIconIndex);
+            Module1.rvn(pCaption);
+        }
+
+        private void GUIDlgCrlInfo_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+        }
+
+        private void APMSaveWindowRect()
+        {
+            if (base.WindowState != FormWindowState.Normal)
+            {
+                return;
+            }
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Security\Windows\" + base.Name))
+            {
+                key.SetValue("Rect", string.Format("{0},{1},{2},{3}", base.Left, base.Top, base.Width, base.Height));
+            }
+        }
+
+        private void btnMaximize_Click(object sender, EventArgs e)
+        {
+            base.WindowState = (base.WindowState == FormWindowState.Maximized) ? FormWindowState.Normal : FormWindowState.Maximized;
+            this.btnMaximize.Text = (base.WindowState == FormWindowState.Maximized) ? "2" : "1";
         }
 
         private unsafe void btnWeiter_Click(object sender, EventArgs e)
