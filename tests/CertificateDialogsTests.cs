@@ -4,6 +4,9 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 
+// Ui.Drive acts on the last form open in the process: dialogs of two test classes must not be open at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public unsafe class CertificateDialogsTests
 {
 	/// <summary>With SNAP_DIR set, saves a picture of the form (each control drawn in turn, as Mono draws no children) to look at by eye.</summary>
