@@ -4,6 +4,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
+// Dialog tests share Application.OpenForms: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>Drives a dialog as a user would: runs the call on an STA thread and, once the form is open, acts on it.</summary>
 internal static class Ui
 {
