@@ -74,6 +74,10 @@ namespace SELVONOR
 
 		public string m_plblOS;
 
+		public bool m_bShowSure;
+
+		public bool m_bShowNext = true;
+
 		[HandleProcessCorruptedStateExceptions]
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool LSInitializeComponent()
@@ -400,6 +404,30 @@ namespace SELVONOR
 		private void GUIDonate_Deactivate(object sender, EventArgs e)
 		{
 			this.m_bLocPointValid = false;
+		}
+
+		private void GUIDonate_Activated(object sender, EventArgs e)
+		{
+			this.lblTitle.Text = this.Text;
+			this.chkbShowNext.Visible = this.m_bShowSure;
+		}
+
+		private void GUIDonate_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (this.m_bShowSure)
+			{
+				this.m_bShowNext = this.chkbShowNext.Checked;
+			}
+		}
+
+		private unsafe void linkHomepage_Click(object sender, EventArgs e)
+		{
+			Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
+		}
+
+		private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+		{
+			Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
 		}
 
 		private unsafe void btnDonate_Click(object sender, EventArgs e)

@@ -59,20 +59,20 @@ namespace SELVONOR
 
         unsafe private void ReleaseResources()
         {
-            if(m_pProductID != null) { NativeMethods.ZERO_MEMORY(m_pProductID); }
+            if(m_pProductID != null) { Module1.rvn(m_pProductID); }
             m_pProductID = null;
-            if(m_pUsrNam != null) { NativeMethods.ZERO_MEMORY(m_pUsrNam); }
+            if(m_pUsrNam != null) { Module1.rvn(m_pUsrNam); }
             m_pUsrNam = null;
-            if(m_pPassword != null) { NativeMethods.ZERO_MEMORY(m_pPassword); }
+            if(m_pPassword != null) { Module1.rvn(m_pPassword); }
             m_pPassword = null;
 
-            if(m_pLSOwner != null) { NativeMethods.__calloc_release(m_pLSOwner); }
+            if(m_pLSOwner != null) { Module1.ruv(m_pLSOwner); }
             m_pLSOwner = null;
-            if(m_pLSFile != null) { NativeMethods.__calloc_release_file(m_pLSFile); }
+            if(m_pLSFile != null) { Module1.rvs(m_pLSFile); }
             m_pLSFile = null;
-            if(m_pLSUserConfig != null) { NativeMethods.delete(m_pLSUserConfig, 732); }
+            if(m_pLSUserConfig != null) { Module1.delete(m_pLSUserConfig, 732); }
             m_pLSUserConfig = null;
-            if(m_pLSSkin != null) { NativeMethods.delete(m_pLSSkin, 200); }
+            if(m_pLSSkin != null) { Module1.delete(m_pLSSkin, 200); }
             m_pLSSkin = null;
             if(components != null) { components.Dispose(); }
         }
@@ -318,7 +318,7 @@ namespace SELVONOR
             if (Visible == true)
             {
                 TopMost = true;
-                NativeMethods.Sleep(50);
+                Module1.rww(50);
                 TopMost = false;
             }
         }
@@ -375,6 +375,149 @@ namespace SELVONOR
             {
                 m_bTmrValid = false;
             }
+        }
+
+        private void GUIDlgKeyGenerator_Activated(object sender, System.EventArgs e)
+        {
+            if (cmbAnzahl.Items.Count == 0)
+            {
+                cmbAnzahl.Items.AddRange(new object[] { "8", "10", "12", "16", "20", "24", "32", "48", "64" });
+                cboxAlle.Checked = true;
+                cmbAnzahl.SelectedIndex = 3;
+            }
+        }
+
+        private unsafe void GUIDlgKeyGenerator_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            tmrKeyGenerator.Stop();
+            m_bTmrValid = false;
+            if (m_pAbort != null)
+            {
+                *m_pAbort = m_bGlobalAbort;
+            }
+        }
+
+        private void cmbAnzahl_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (cmbAnzahl.SelectedIndex >= 0)
+            {
+                m_udAnzahl = UInt32.Parse(cmbAnzahl.SelectedItem.ToString());
+            }
+            DoShowSicherheit();
+        }
+
+        private void tmrKeyGenerator_Tick(object sender, System.EventArgs e)
+        {
+            if (!m_bTmrValid || pbGenerierung.Value >= pbGenerierung.Maximum)
+            {
+                tmrKeyGenerator.Stop();
+                m_bGenerator = false;
+                return;
+            }
+            pbGenerierung.Value = pbGenerierung.Value + 1;
+        }
+
+        private string[] DoGetZeichen()
+        {
+            System.Collections.Generic.List<string> zeichen = new System.Collections.Generic.List<string>();
+            if (cboxGrossbuchstaben.Checked) { zeichen.Add("ABCDEFGHIJKLMNOPQRSTUVWXYZ"); }
+            if (cboxKleinbuchstaben.Checked) { zeichen.Add("abcdefghijklmnopqrstuvwxyz"); }
+            if (cboxZahlen.Checked) { zeichen.Add("0123456789"); }
+            if (cboxSonderzeichen.Checked) { zeichen.Add("!#$%&*+-=?@_~.,:;()[]{}"); }
+            return zeichen.ToArray();
+        }
+
+        private void DoCheckedAlleButton()
+        {
+            if (cboxAlle.Checked)
+            {
+                cboxGrossbuchstaben.Checked = true;
+                cboxKleinbuchstaben.Checked = true;
+                cboxZahlen.Checked = true;
+                cboxSonderzeichen.Checked = true;
+            }
+            cboxGrossbuchstaben.Enabled = !cboxAlle.Checked;
+            cboxKleinbuchstaben.Enabled = !cboxAlle.Checked;
+            cboxZahlen.Enabled = !cboxAlle.Checked;
+            cboxSonderzeichen.Enabled = !cboxAlle.Checked;
+            DoShowSicherheit();
+        }
+
+        // Strength of the chosen length and character classes in bits; a change drops the password made before.
+        private unsafe void DoShowSicherheit()
+        {
+            int iZeichen = 0;
+            foreach (string s in DoGetZeichen())
+            {
+                iZeichen += s.Length;
+            }
+            double dBits = (iZeichen > 0) ? m_udAnzahl * Math.Log(iZeichen, 2) : 0;
+            pbSicherheit.Value = (int)Math.Min(dBits * 100 / 128, 100);
+            Label[] stufen = { lblsehrniedrig, lblniedrig, lblnormal, lblhoch, lblsehrhoch, lblExtrem };
+            int iStufe = (dBits < 28) ? 0 : (dBits < 36) ? 1 : (dBits < 60) ? 2 : (dBits < 80) ? 3 : (dBits < 128) ? 4 : 5;
+            for (int i = 0; i < stufen.Length; i++)
+            {
+                stufen[i].ForeColor = (i == iStufe) ? Color.Green : SystemColors.GrayText;
+            }
+            btnCreatPwd.Enabled = (iZeichen > 0 && m_udAnzahl > 0);
+            if (m_pPassword != null) { Module1.rvn(m_pPassword); }
+            m_pPassword = null;
+            m_bTmrValid = false;
+            pbGenerierung.Value = 0;
+        }
+
+        // Makes a password of the chosen length from the chosen classes (each at least once), stirred by the mouse position.
+        private unsafe void DoCreatPasswort(int iX, int iY)
+        {
+            string[] zeichen = DoGetZeichen();
+            if (zeichen.Length == 0 || m_udAnzahl < zeichen.Length)
+            {
+                m_bTmrValid = false;
+                return;
+            }
+            string sAlle = String.Concat(zeichen);
+            int iMaus = (iX * 7919 + iY) & 0xFFFF;
+            char[] pwd = new char[m_udAnzahl];
+            do
+            {
+                for (int i = 0; i < pwd.Length; i++)
+                {
+                    pwd[i] = sAlle[(Module1.FLS_GetRandom(sAlle.Length) + iMaus) % sAlle.Length];
+                }
+            }
+            while (!Array.TrueForAll(zeichen, s => new string(pwd).IndexOfAny(s.ToCharArray()) >= 0));
+            if (m_pPassword != null) { Module1.rvn(m_pPassword); }
+            m_pPassword = (sbyte*)Module1.malloc(m_udAnzahl + 1);
+            for (int i = 0; i < pwd.Length; i++)
+            {
+                m_pPassword[i] = (sbyte)pwd[i];
+            }
+            m_pPassword[m_udAnzahl] = 0;
+            Array.Clear(pwd, 0, pwd.Length);
+            m_bGenerator = true;
+            m_bTmrValid = true;
+            pbGenerierung.Maximum = (int)m_udAnzahl;
+            pbGenerierung.Value = 0;
+            tmrKeyGenerator.Start();
+        }
+
+        // Hands the password back to the caller (one is made first if the mouse made none) and closes.
+        private unsafe void DoCreatePassword()
+        {
+            if (m_pPassword == null)
+            {
+                DoCreatPasswort(Module1.FLS_GetRandom(imgPassGen.Width) + 1, Module1.FLS_GetRandom(imgPassGen.Height) + 1);
+            }
+            if (m_pPassword == null)
+            {
+                return;
+            }
+            if (m_pResultPwd != null)
+            {
+                Module1.strcpy(m_pResultPwd, m_pPassword);
+            }
+            m_bGlobalAbort = false;
+            Close();
         }
 
         private void GUIDlgKeyGenerator_Deactivate(object sender, System.EventArgs e)

@@ -29,6 +29,8 @@ namespace SELVONOR
 
 		public unsafe sbyte* m_pModID;
 
+		public bool m_bRegOK;
+
 		public bool m_bLocPointValid;
 
 		public System.Drawing.Point m_LocPoint;
@@ -210,6 +212,52 @@ namespace SELVONOR
 					btnReg.Focus();
 				}
 			}
+		}
+
+		private unsafe void GUIDlgInAppReg_Activated(object sender, EventArgs e)
+		{
+			if (m_pThisMod != null)
+			{
+				Text = new string(m_pThisMod);
+			}
+			lblTitle.Text = Text;
+			btnReg.Enabled = edtKey.TextLength > 0;
+		}
+
+		private unsafe void GUIDlgInAppReg_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			m_bRegOK = Module1.XLS_IsRegOK(m_pLSOwner, m_pModID, true);
+		}
+
+		private unsafe void btnReg_Click(object sender, EventArgs e)
+		{
+			sbyte* pKey = (sbyte*)Marshal.StringToHGlobalAnsi(edtKey.Text).ToPointer();
+			bool bRegOK = Module1.XLS_RegisterKey(m_pLSOwner, m_pModID, null, pKey);
+			Marshal.FreeHGlobal((IntPtr)pKey);
+			if (bRegOK)
+			{
+				Close();
+			}
+			else
+			{
+				edtKey.SelectAll();
+				edtKey.Focus();
+			}
+		}
+
+		private unsafe void btnShop_Click(object sender, EventArgs e)
+		{
+			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pModID), false);
+		}
+
+		private unsafe void linkHomepage_Click(object sender, EventArgs e)
+		{
+			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
+		}
+
+		private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+		{
+			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
 		}
 
 		private void GUIDlgInAppReg_Deactivate(object sender, EventArgs e)

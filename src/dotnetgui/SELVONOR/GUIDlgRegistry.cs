@@ -7,6 +7,7 @@ namespace SELVONOR
     using System.Runtime.InteropServices;
     using System.Runtime.ExceptionServices;
     using System.Windows.Forms;
+    using Microsoft.Win32;
 
     public partial class GUIDlgRegistry : Form
     {
@@ -351,23 +352,23 @@ namespace SELVONOR
 
         private unsafe void btnSupport_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, 0L), false);
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
         }
 
         private unsafe void btnShop_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, 0L), false);
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
         }
 
         private unsafe void btnOnlineReg_Click(object sender, EventArgs e)
         {
             if (this.m_bRabattDay)
             {
-                Module1.rzi(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_RABATTURL(this.m_pLSOwner, 0L), false);
+                Module1.rzi(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_RABATTURL(this.m_pLSOwner, null), false);
             }
             else
             {
-                Module1.rzi(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_URL(this.m_pLSOwner, 0L), false);
+                Module1.rzi(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_URL(this.m_pLSOwner, null), false);
             }
         }
 
@@ -436,7 +437,7 @@ namespace SELVONOR
 
         private unsafe void btnAbout_Click(object sender, EventArgs e)
         {
-            Module1.rxz(this.m_pLSOwner, 0L, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, 0L, false), false);
+            Module1.rxz(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), false);
         }
 
         private unsafe void reText_LinkClicked(object sender, LinkClickedEventArgs e)
@@ -498,6 +499,88 @@ namespace SELVONOR
             }
         }
 
+        private unsafe string DoGetRegPath()
+        {
+            return "Software\\" + new string(Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, this.m_pProductID, false)) + "\\Registration";
+        }
+
+        // Reads the name and key entered before from the registry.
+        private void DoReadFromReg()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(this.DoGetRegPath()))
+            {
+                if (key != null)
+                {
+                    this.edtName.Text = key.GetValue("Name", "") as string;
+                    this.edtKey.Text = key.GetValue("Key", "") as string;
+                }
+            }
+        }
+
+        // Saves the name and key entered to the registry.
+        private void DoSaveToReg()
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(this.DoGetRegPath()))
+            {
+                key.SetValue("Name", this.edtName.Text);
+                key.SetValue("Key", this.edtKey.Text);
+            }
+        }
+
+        private void GUIDlgRegistry_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+            if ((this.edtName.TextLength == 0) && (this.edtKey.TextLength == 0))
+            {
+                this.DoReadFromReg();
+            }
+            this.btnReg.Enabled = (this.edtName.TextLength > 0) && (this.edtKey.TextLength > 0);
+        }
+
+        private void GUIDlgRegistry_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.LSEvent == tag_TLSEvent.LSEVENT_NONE)
+            {
+                this.LSEvent = tag_TLSEvent.LSEVENT_CANCEL;
+            }
+        }
+
+        private unsafe void btnReg_Click(object sender, EventArgs e)
+        {
+            this.DoSaveToReg();
+            sbyte* pName = (sbyte*) Marshal.StringToHGlobalAnsi(this.edtName.Text).ToPointer();
+            sbyte* pKey = (sbyte*) Marshal.StringToHGlobalAnsi(this.edtKey.Text).ToPointer();
+            bool flag = Module1.XLS_RegisterKey(this.m_pLSOwner, this.m_pProductID, pName, pKey);
+            Marshal.FreeHGlobal((IntPtr) ((void*) pName));
+            Marshal.FreeHGlobal((IntPtr) ((void*) pKey));
+            if (flag)
+            {
+                this.LSEvent = tag_TLSEvent.LSEVENT_OK;
+                this.Close();
+            }
+            else
+            {
+                this.edtKey.SelectAll();
+                this.edtKey.Focus();
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.LSEvent = tag_TLSEvent.LSEVENT_CANCEL;
+            this.Close();
+        }
+
+        private unsafe void linkHomepage_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
+        }
+
+        private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.btnCancel_Click(sender, e);
@@ -511,7 +594,7 @@ namespace SELVONOR
         private unsafe void btnDonate_Click(object sender, EventArgs e)
         {
             this.btnDonate.Enabled = false;
-            Module1.rya(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, 0L, false), true, false);
+            Module1.rya(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
             this.btnDonate.Enabled = true;
         }
 

@@ -56,32 +56,32 @@ namespace SELVONOR
         {
             if (this.m_pProductID != null)
             {
-                Tools.rvn(this.m_pProductID);
+                Module1.rvn(this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                Tools.rvn(this.m_pUsrNam);
+                Module1.rvn(this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Tools.ruv(this.m_pLSOwner);
+                Module1.ruv(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Tools.rvs(this.m_pLSFile);
+                Module1.rvs(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
             {
-                Tools.delete(this.m_pLSUserConfig, 0x2dcL);
+                Module1.delete(this.m_pLSUserConfig, 0x2dcL);
             }
             this.m_pLSUserConfig = null;
             if (this.m_pLSSkin != null)
             {
-                Tools.delete(this.m_pLSSkin, 200L);
+                Module1.delete(this.m_pLSSkin, 200L);
             }
             this.m_pLSSkin = null;
             if (this.components != null)
@@ -295,12 +295,12 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object sender, EventArgs e)
         {
-            Tools.rzi(this.m_pLSOwner, Tools.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
         }
 
         private unsafe void btnTwitter_Click(object sender, EventArgs e)
         {
-            Tools.rzi(this.m_pLSOwner, Tools.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
         }
 
         private void pictureBoxEMail_MouseLeave(object sender, EventArgs e)
@@ -310,7 +310,7 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(object sender, EventArgs e)
         {
-            if (Tools.ryk(this.m_pLSOwner, null, true) && Tools.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true))
+            if (Module1.ryk(this.m_pLSOwner, null, true) && Module1.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true))
             {
                 this.DoLSUpdate();
             }
@@ -318,12 +318,12 @@ namespace SELVONOR
 
         private unsafe void btnSupport_Click(object sender, EventArgs e)
         {
-            Tools.rzi(this.m_pLSOwner, Tools.XLS_MAIL_Support(this.m_pLSOwner, null), false);
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
         }
 
         private unsafe void btnShop_Click(object sender, EventArgs e)
         {
-            Tools.rzi(this.m_pLSOwner, Tools.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
         }
 
         private void btnWeiter_Click(object sender, EventArgs e)
@@ -336,7 +336,7 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                Tools.rww(50);
+                Module1.rww(50);
                 base.TopMost = false;
             }
         }
@@ -373,8 +373,39 @@ namespace SELVONOR
         private unsafe void btnDonate_Click(object sender, EventArgs e)
         {
             this.btnDonate.Enabled = false;
-            Tools.rya(this.m_pLSOwner, null, Tools.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
+            Module1.rya(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
             this.btnDonate.Enabled = true;
+        }
+
+        private unsafe void GUIAboutZenritor_Activated(object sender, EventArgs e)
+        {
+            if (this.m_pCaption != null)
+            {
+                this.Text = new string(this.m_pCaption);
+            }
+            this.lblTitle.Text = this.Text;
+            this.DoLSUpdate();
+        }
+
+        // Shows the registration: its owner, ID and date when registered, else the buttons to register and to buy.
+        private unsafe void DoLSUpdate()
+        {
+            bool bRegOK = Module1.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true);
+            this.lblRegUser.Visible = bRegOK;
+            this.lblRegID.Visible = bRegOK;
+            this.lblRegSince.Visible = bRegOK;
+            this.btnReg.Visible = !bRegOK;
+            this.btnShop.Visible = !bRegOK;
+        }
+
+        private unsafe void linkHomepage_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
+        }
+
+        private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
         }
 
         [HandleProcessCorruptedStateExceptions]
