@@ -295,32 +295,10 @@ internal partial class Module1
 		return false;
 	}
 
-	/// <summary>Shows the About box of the engine; the stand-in shows none.</summary>
-	internal static unsafe bool rxz(TLSOwner* owner, HWND__* hWnd, sbyte* pCaption, bool bWait)
-	{
-		return false;
-	}
-
-	/// <summary>Starts registration; refused, as the stand-in never registers.</summary>
-	internal static unsafe bool ryk(TLSOwner* owner, HWND__* hWnd, bool bWait)
-	{
-		return false;
-	}
-
 	/// <summary>Registration check of the freeware's commercial use: always unregistered.</summary>
 	internal static unsafe bool FLS_IS_FREEWARE_COMMERCIAL_REGOK(TLSOwner* owner, sbyte* pProductID, bool bQuiet)
 	{
 		return false;
-	}
-
-	internal static unsafe sbyte* XLS_TXT_HOMEPAGELINK(TLSOwner* owner)
-	{
-		return Text("https://www.example.com/");
-	}
-
-	internal static unsafe sbyte* XLS_TXT_DSGVOLINK(TLSOwner* owner)
-	{
-		return Text("https://www.example.com/privacy");
 	}
 
 	internal static unsafe sbyte* XLS_TXT_ANDROIDSHOPLINK(TLSOwner* owner)
