@@ -272,6 +272,191 @@ namespace SELVONOR
             Close();
         }
 
+        unsafe void tfw()
+        {
+            if (null != m_pszScramblePass)
+            {
+                Module1.rvn(m_pszScramblePass);
+            }
+            m_pszScramblePass = null;
+
+            if (null != m_pProductID)
+            {
+                Module1.rvn(m_pProductID);
+            }
+            m_pProductID = null;
+
+            if (null != m_pUsrNam)
+            {
+                Module1.rvn(m_pUsrNam);
+            }
+            m_pUsrNam = null;
+
+            if (null != m_pLSOwner)
+            {
+                Module1.ruv(m_pLSOwner);
+            }
+            m_pLSOwner = null;
+
+            if (null != m_pLSUserConfig)
+            {
+                Module1.delete(m_pLSUserConfig, 732uL);
+            }
+            m_pLSUserConfig = null;
+
+            if (null != m_pLSSkin)
+            {
+                Module1.delete(m_pLSSkin, 200uL);
+            }
+            m_pLSSkin = null;
+
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
+
+        // No application message of its own to handle: the window procedure goes on.
+        bool OnMsgApp(Message m)
+        {
+            return false;
+        }
+
+        private void GUIDlgPassword_Load(object sender, EventArgs e)
+        {
+            m_FormBorderStyle = FormBorderStyle;
+            // Room for the terminating zero of the caller's buffer
+            if (m_dwPasswordSize > 0)
+            {
+                edtPassword.MaxLength = (int)m_dwPasswordSize - 1;
+            }
+            edtPassword.PasswordChar = m_bScrambler ? '#' : '*';
+            chkUseScrambler.Checked = m_bScrambler;
+            chkUseScrambler.Visible = !m_bNoScrambler;
+            pnlInput.Visible = m_bScrambler;
+            m_bStartScrambler = true;
+        }
+
+        private void GUIDlgPassword_Shown(object sender, EventArgs e)
+        {
+            tmrStartUp.Enabled = true;
+            m_bChkUseScramblerOK = false;
+        }
+
+        private unsafe void GUIDlgPassword_Activated(object sender, EventArgs e)
+        {
+            lblTitle.Text = Text;
+            toolTip.SetToolTip(btnPasswortSichtbar, new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
+            if (!m_bStartUpTimer)
+            {
+                m_bStartUpTimer = true;
+                edtPassword.Focus();
+            }
+        }
+
+        private unsafe void tmrStartUp_Tick(object sender, EventArgs e)
+        {
+            tmrStartUp.Enabled = false;
+            SetWindows10Style((HWND__*)Handle.ToPointer());
+            tmrTopMost.Enabled = Module1.sbl(m_pLSOwner);
+            edtPassword.Focus();
+            m_bChkUseScramblerOK = true;
+        }
+
+        private unsafe void GUIDlgPassword_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            sbyte* pPassword;
+            byte[] password;
+            uint i;
+
+            if (m_LSEvent == tag_TLSEvent.LSEVENT_OK && edtPassword.TextLength == 0)
+            {
+                // An empty password is no password: the dialog stays open
+                e.Cancel = true;
+                m_LSEvent = tag_TLSEvent.LSEVENT_NONE;
+                edtPassword.Focus();
+                return;
+            }
+
+            tmrScrambler.Enabled = false;
+            tmrStartUp.Enabled = false;
+            tmrTopMost.Enabled = false;
+
+            m_bRetVal = false;
+            m_bGlobalAbort = m_LSEvent == tag_TLSEvent.LSEVENT_CANCEL;
+            if (m_LSEvent == tag_TLSEvent.LSEVENT_OK)
+            {
+                m_bRetVal = true;
+                if (null != m_pPassword && m_dwPasswordSize > 0)
+                {
+                    pPassword = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(edtPassword.Text);
+                    i = 0;
+                    while (i < m_dwPasswordSize - 1 && pPassword[i] != 0)
+                    {
+                        m_pPassword[i] = pPassword[i];
+                        i++;
+                    }
+                    m_pPassword[i] = 0;
+                    Module1.memset(pPassword, 0, Module1.strlen(pPassword));
+                    Marshal.FreeHGlobal((IntPtr)(void*)pPassword);
+                    pPassword = null;
+                }
+            }
+            edtPassword.Text = "**************************************************";
+        }
+
+        private void edtPassword_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e != null && e.KeyValue == 13)
+            {
+                btnOk_Click(sender, null);
+            }
+            else if (e != null && e.KeyValue == 27)
+            {
+                btnCancel_Click(sender, null);
+            }
+            else if (true == m_bScrambler &&
+                     m_bStartScrambler == true &&
+                     tmrScrambler.Enabled == false)
+            {
+                m_bRestartTimer     = true;
+                m_bStartScrambler   = false;
+                tmrScrambler.Enabled = m_bScrambler;
+            }
+        }
+
+        private void chkUseScrambler_Click(object sender, EventArgs e)
+        {
+            m_bScrambler        = chkUseScrambler.Checked;
+            m_bScramblerActiv   = m_bScrambler;
+            pnlInput.Visible    = m_bScrambler;
+            if (edtPassword.PasswordChar != '\0')
+            {
+                edtPassword.PasswordChar = m_bScrambler ? '#' : '*';
+            }
+            if (!m_bScrambler)
+            {
+                edtPassword_Leave(sender, e);
+            }
+            edtPassword.Focus();
+        }
+
+        // The other symmetric system (smart card) is wanted: close without a password and without aborting
+        private void btnChangeSymmSystem_Click(object sender, EventArgs e)
+        {
+            m_LSEvent = tag_TLSEvent.LSEVENT_NONE;
+            Close();
+        }
+
+        // The on-screen keyboard of Windows
+        private unsafe void btnExtKeybd_Click(object sender, EventArgs e)
+        {
+            sbyte* pOsk = (sbyte*)(void*)Marshal.StringToHGlobalAnsi("osk.exe");
+            Module1.rzi(m_pLSOwner, pOsk, false);
+            Marshal.FreeHGlobal((IntPtr)(void*)pOsk);
+            edtPassword.Focus();
+        }
+
         private unsafe void btnPasswortSichtbar_Click(object sender, System.EventArgs e)
         {
             string szTip;

@@ -1,0 +1,47 @@
+using System.Windows.Forms;
+
+public unsafe class LogonDialogsTests
+{
+	private static void Type(Form form, string box, string text) => Ui.Get<TextBox>(form, box).Text = text;
+
+	[Fact]
+	public void PasswordHandsBackWhatWasTypedWithinItsSize()
+	{
+		sbyte* password = (sbyte*)Module1.malloc(8);
+		bool* abort = stackalloc bool[1];
+		bool got = false;
+		string info = null;
+		Ui.Drive(() => got = Module1.STA_DoInputPassword(Module1.CreateOwner(), null, password, 8, abort, null, Ui.Str("Open the safe"), Ui.Str("Safe"), false, true), form =>
+		{
+			info = Ui.Get<Label>(form, "lblInfo").Text;
+			Type(form, "edtPassword", "secret-password");
+			Ui.Click(form, "btnOk");
+			return true;
+		});
+		Assert.True(got);
+		Assert.False(*abort);
+		Assert.Equal("Open the safe", info);
+		Assert.Equal("secret-", Ui.Read(password));
+		Module1.free(password);
+	}
+
+	[Fact]
+	public void PasswordRefusesAnEmptyOneAndCancelAborts()
+	{
+		sbyte* password = (sbyte*)Module1.malloc(32);
+		bool* abort = stackalloc bool[1];
+		bool got = true, stayed = false;
+		Ui.Drive(() => got = Module1.STA_DoInputPassword(null, null, password, 32, abort, null, null, null, false, true), form =>
+		{
+			Ui.Click(form, "btnOk");
+			stayed = form.Visible;
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Assert.True(stayed);
+		Assert.False(got);
+		Assert.True(*abort);
+		Assert.Equal("", Ui.Read(password));
+		Module1.free(password);
+	}
+}
