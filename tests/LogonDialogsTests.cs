@@ -44,4 +44,30 @@ public unsafe class LogonDialogsTests
 		Assert.Equal("", Ui.Read(password));
 		Module1.free(password);
 	}
+
+	[Fact]
+	public void PasswordChangeRefusesAMismatchAndHandsBackThePasswordTypedTwiceAlike()
+	{
+		sbyte* password = (sbyte*)Module1.malloc(32);
+		bool* abort = stackalloc bool[1];
+		bool got = false, refused = false;
+		string second = null;
+		Ui.Drive(() => got = Module1.STA_DoInputPasswordChange(null, null, password, 32, abort, null, null, Ui.Str("New"), false, Ui.Str(@"Software\SecurityTests"), Ui.Str("EncAlg"), true), form =>
+		{
+			Type(form, "edtPassword1", "Tr0ub4dor&3");
+			Type(form, "edtPassword2", "Tr0ub4dor&4");
+			Ui.Click(form, "btnOk");
+			refused = form.Visible;
+			second = Ui.Get<TextBox>(form, "edtPassword2").Text;
+			Type(form, "edtPassword2", "Tr0ub4dor&3");
+			Ui.Click(form, "btnOk");
+			return true;
+		});
+		Assert.True(refused);
+		Assert.Equal("", second);
+		Assert.True(got);
+		Assert.False(*abort);
+		Assert.Equal("Tr0ub4dor&3", Ui.Read(password));
+		Module1.free(password);
+	}
 }

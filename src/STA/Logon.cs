@@ -49,4 +49,45 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	internal static unsafe bool STA_DoInputPasswordChange(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam, bool bNewLogonDesign)
+	{
+		bool result = false;
+		if (pbAbort != null)
+		{
+			*pbAbort = true;
+		}
+		RunOnSta(() =>
+		{
+			using (GUIDlgPasswordChange dlg = new GUIDlgPasswordChange())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pPassword = pPassword;
+				dlg.m_dwPasswordSize = dwPasswordSize;
+				dlg.m_pEncAlgRegKey = CopyString(pEncAlgRegKey);
+				dlg.m_pEncAlgRegNam = CopyString(pEncAlgRegNam);
+				dlg.m_bNewLogonDesign = bNewLogonDesign;
+				if (dlg.LSInitializeComponent())
+				{
+					if (pCaption != null)
+					{
+						dlg.Text = new string(pCaption);
+					}
+					if (pAltInfo != null)
+					{
+						FindControl<Label>(dlg, "lblInfo").Text = new string(pAltInfo);
+					}
+					FindControl<Button>(dlg, "btnChangeSymmSystem").Visible = bAltSymm;
+					dlg.ShowDialog();
+					result = dlg.m_bRetVal;
+					if (pbAbort != null)
+					{
+						*pbAbort = dlg.m_bGlobalAbort;
+					}
+				}
+			}
+		});
+		return result;
+	}
 }

@@ -1605,6 +1605,251 @@ namespace SELVONOR
       }
     }
 
+    private void tfx()
+    {
+      if (m_pszScramblePass1 != null)
+        Module1.rvn(m_pszScramblePass1);
+      m_pszScramblePass1 = null;
+      if (m_pszScramblePass2 != null)
+        Module1.rvn(m_pszScramblePass2);
+      m_pszScramblePass2 = null;
+      if (m_pProductID != null)
+        Module1.rvn(m_pProductID);
+      m_pProductID = null;
+      if (m_pUsrNam != null)
+        Module1.rvn(m_pUsrNam);
+      m_pUsrNam = null;
+      if (m_pEncAlgRegKey != null)
+        Module1.rvn(m_pEncAlgRegKey);
+      m_pEncAlgRegKey = null;
+      if (m_pEncAlgRegNam != null)
+        Module1.rvn(m_pEncAlgRegNam);
+      m_pEncAlgRegNam = null;
+      if (m_pLSOwner != null)
+        Module1.ruv(m_pLSOwner);
+      m_pLSOwner = null;
+      if (m_pLSUserConfig != null)
+        Module1.delete(m_pLSUserConfig, 732uL);
+      m_pLSUserConfig = null;
+      if (m_pLSSkin != null)
+        Module1.delete(m_pLSSkin, 200uL);
+      m_pLSSkin = null;
+      if (components != null)
+        components.Dispose();
+    }
+
+    // No application message of its own to handle: the window procedure goes on.
+    private bool OnMsgApp(Message m)
+    {
+      return false;
+    }
+
+    // The encryption algorithm chosen for the new password goes to the registry value the caller names
+    private void DoSaveEncAlg(bool bNoEvent)
+    {
+      if (m_pEncAlgRegKey == null || m_pEncAlgRegNam == null || toolStripComboBoxPass.SelectedItem == null)
+        return;
+
+      using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(new String(m_pEncAlgRegKey)))
+      {
+        key.SetValue(new String(m_pEncAlgRegNam), toolStripComboBoxPass.SelectedItem.ToString());
+      }
+    }
+
+    private void GUIDlgPasswordChange_Load(Object sender, EventArgs e)
+    {
+      m_FormBorderStyle = FormBorderStyle;
+
+      // Room for the terminating zero of the caller's buffer
+      if (m_dwPasswordSize > 0)
+      {
+        edtPassword1.MaxLength = (int)m_dwPasswordSize - 1;
+        edtPassword2.MaxLength = (int)m_dwPasswordSize - 1;
+      }
+      edtPassword1.PasswordChar = m_bScrambler ? '#' : '*';
+      edtPassword2.PasswordChar = edtPassword1.PasswordChar;
+      chkUseScrambler.Checked = m_bScrambler;
+      chkUseScrambler.Visible = !m_bNoScrambler;
+      pnlInput.Visible = m_bScrambler;
+
+      toolStripNewCredPass.Visible = m_pEncAlgRegKey != null && m_pEncAlgRegNam != null;
+      if (toolStripNewCredPass.Visible)
+      {
+        toolStripComboBoxPass.Items.Add("AES-256");
+        toolStripComboBoxPass.Items.Add("Blowfish-448");
+        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(new String(m_pEncAlgRegKey)))
+        {
+          Object value = key == null ? null : key.GetValue(new String(m_pEncAlgRegNam));
+          int index = value == null ? -1 : toolStripComboBoxPass.Items.IndexOf(value.ToString());
+          toolStripComboBoxPass.SelectedIndex = index < 0 ? 0 : index;
+        }
+      }
+      edtPassword1_TextChanged(sender, e);
+    }
+
+    private void GUIDlgPasswordChange_Shown(Object sender, EventArgs e)
+    {
+      tmrStartUp.Enabled = true;
+      m_bChkUseScramblerOK = false;
+    }
+
+    private void GUIDlgPasswordChange_Activated(Object sender, EventArgs e)
+    {
+      lblTitle.Text = Text;
+      toolTip.SetToolTip(btnPasswortSichtbar, new String(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
+      if (m_bStartUpTimer == false)
+      {
+        m_bStartUpTimer = true;
+        edtPassword1.Focus();
+      }
+    }
+
+    private void tmrStartUp_Tick(Object sender, EventArgs e)
+    {
+      tmrStartUp.Enabled = false;
+      SetWindows10Style((HWND__*)(this.Handle).ToPointer());
+      edtPassword1.Focus();
+      m_bChkUseScramblerOK = true;
+    }
+
+    private void GUIDlgPasswordChange_FormClosing(Object sender, FormClosingEventArgs e)
+    {
+      if (m_LSEvent == tag_TLSEvent.TLSECHANGEOK)
+      {
+        // No empty password, and the new password must be typed twice alike
+        m_bLoopAgain = edtPassword1.TextLength == 0 || edtPassword1.Text != edtPassword2.Text;
+        if (m_bLoopAgain == true)
+        {
+          e.Cancel = true;
+          m_LSEvent = tag_TLSEvent.TLSELOSEFOCUS;
+          if (edtPassword1.TextLength == 0)
+          {
+            edtPassword1.Focus();
+          }
+          else
+          {
+            edtPassword2.Text = "";
+            edtPassword2.Focus();
+          }
+          return;
+        }
+      }
+
+      tmrScrambler1.Enabled = false;
+      tmrScrambler2.Enabled = false;
+      tmrStartUp.Enabled = false;
+
+      m_bRetVal = false;
+      m_bGlobalAbort = m_LSEvent == tag_TLSEvent.TLSECHANGECANCEL;
+      if (m_LSEvent == tag_TLSEvent.TLSECHANGEOK)
+      {
+        m_bRetVal = true;
+        if (m_pPassword != null && m_dwPasswordSize > 0)
+        {
+          sbyte* pPassword = (sbyte*)Marshal.StringToHGlobalAnsi(edtPassword1.Text).ToPointer();
+          uint i = 0;
+          while (i < m_dwPasswordSize - 1 && pPassword[i] != 0)
+          {
+            m_pPassword[i] = pPassword[i];
+            i++;
+          }
+          m_pPassword[i] = 0;
+          Module1.memset(pPassword, 0, Module1.strlen(pPassword));
+          Marshal.FreeHGlobal((System.IntPtr)pPassword);
+          pPassword = null;
+        }
+      }
+      edtPassword1.Text = "**************************************************";
+      edtPassword2.Text = "**************************************************";
+    }
+
+    private void edtPassword1_KeyDown(Object sender, KeyEventArgs e)
+    {
+      m_bValidKey1 = true;
+      if (e != null && e.KeyValue == 27)
+      {
+        btnCancel_Click(sender, null);
+      }
+      else if (m_bScrambler == true && m_bStartScrambler1 == true && tmrScrambler1.Enabled == false)
+      {
+        m_bRestartTimer1 = true;
+        m_bStartScrambler1 = false;
+        tmrScrambler1.Enabled = m_bScrambler;
+      }
+    }
+
+    private void edtPassword2_KeyDown(Object sender, KeyEventArgs e)
+    {
+      m_bValidKey2 = true;
+      if (e != null && e.KeyValue == 27)
+      {
+        btnCancel_Click(sender, null);
+      }
+      else if (m_bScrambler == true && m_bStartScrambler2 == true && tmrScrambler2.Enabled == false)
+      {
+        m_bRestartTimer2 = true;
+        m_bStartScrambler2 = false;
+        tmrScrambler2.Enabled = m_bScrambler;
+      }
+    }
+
+    // The quality of the new password: its length and the kinds of characters in it
+    private void edtPassword1_TextChanged(Object sender, EventArgs e)
+    {
+      String szPassword = edtPassword1.Text;
+      int nQuali = szPassword.Length * 5;
+      bool bLower = false, bUpper = false, bDigit = false, bOther = false;
+
+      foreach (char c in szPassword)
+      {
+        if (Char.IsLower(c)) bLower = true;
+        else if (Char.IsUpper(c)) bUpper = true;
+        else if (Char.IsDigit(c)) bDigit = true;
+        else bOther = true;
+      }
+      nQuali += (bLower ? 10 : 0) + (bUpper ? 10 : 0) + (bDigit ? 10 : 0) + (bOther ? 10 : 0);
+      if (szPassword.Length == 0) nQuali = 0;
+      if (nQuali > 100) nQuali = 100;
+
+      pbQuali.Value = nQuali;
+      lblQualiProzent.Text = nQuali.ToString() + " %";
+      lblQualiProzent.ForeColor = nQuali < 50 ? System.Drawing.Color.Red : System.Drawing.Color.Green;
+    }
+
+    private void chkUseScrambler_Click(Object sender, EventArgs e)
+    {
+      m_bScrambler = chkUseScrambler.Checked;
+      m_bScramblerActiv = m_bScrambler;
+      pnlInput.Visible = m_bScrambler;
+      if (edtPassword1.PasswordChar != '\0')
+      {
+        edtPassword1.PasswordChar = m_bScrambler ? '#' : '*';
+        edtPassword2.PasswordChar = edtPassword1.PasswordChar;
+      }
+      if (m_bScrambler == false)
+      {
+        edtPassword1_Leave(sender, e);
+        edtPassword2_Leave(sender, e);
+      }
+      edtPassword1.Focus();
+    }
+
+    // The other symmetric system (smart card) is wanted: close without a password and without aborting
+    private void btnChangeSymmSystem_Click(Object sender, EventArgs e)
+    {
+      m_LSEvent = tag_TLSEvent.LSEVENT_NONE;
+      Close();
+    }
+
+    // The on-screen keyboard of Windows
+    private void btnExtKeybd_Click(Object sender, EventArgs e)
+    {
+      sbyte* pOsk = (sbyte*)Marshal.StringToHGlobalAnsi("osk.exe").ToPointer();
+      Module1.rzi(m_pLSOwner, pOsk, false);
+      Marshal.FreeHGlobal((System.IntPtr)pOsk);
+      edtPassword1.Focus();
+    }
+
     private void btnOk_Click(Object sender, EventArgs e)
     {
       m_LSEvent = tag_TLSEvent.TLSECHANGEOK;
