@@ -513,6 +513,22 @@ namespace SELVONOR
 			this.tmrTopMost.Enabled = Module1.sbl(m_pLSOwner);
 		}
 
+		private unsafe void GUIDlgLogon_Activated(object sender, EventArgs e)
+		{
+			this.lblTitle.Text = this.Text;
+			this.lblProgramName.Text = new string(Module1.XLS_PROGRAM_NAME(m_pLSOwner, m_pProductID, false));
+			this.toolTip.SetToolTip(this.btnPasswortSichtbar, new string(this.edtPassword.PasswordChar == '\0' ? Module1.XLS_TXT_PW_HIDE(m_pLSOwner) : Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
+		}
+
+		// The on-screen keyboard of Windows
+		private unsafe void btnExtKeybd_Click(object sender, EventArgs e)
+		{
+			sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi("osk.exe");
+			Module1.rzi(m_pLSOwner, ptr, false);
+			Marshal.FreeHGlobal((IntPtr)(void*)ptr);
+			this.edtPassword.Focus();
+		}
+
 		private unsafe void btnPasswortSichtbar_Click(object sender, EventArgs e)
 		{
 			string text = null;

@@ -70,4 +70,30 @@ public unsafe class LogonDialogsTests
 		Assert.Equal("Tr0ub4dor&3", Ui.Read(password));
 		Module1.free(password);
 	}
+
+	[Fact]
+	public void LogonHandsBackTheFieldsWithinTheirSizesAsTheFlagsSay()
+	{
+		sbyte* user = (sbyte*)Module1.malloc(16), password = (sbyte*)Module1.malloc(6), domain = (sbyte*)Module1.malloc(16), alias = (sbyte*)Module1.malloc(16);
+		Module1.strcpy(user, Ui.Str("alice"));
+		bool* abort = stackalloc bool[1];
+		bool got = false, userLocked = false, domainShown = true;
+		Ui.Drive(() => got = Module1.STA_DoInputLogon(null, null, user, 16, password, 6, domain, 16, alias, 16, abort, true, true, true, false, true, null, Ui.Str("Logon")), form =>
+		{
+			userLocked = !Ui.Get<TextBox>(form, "edtUsername").Enabled;
+			domainShown = Ui.Get<TextBox>(form, "edtDomain").Visible;
+			Type(form, "edtPassword", "hunter22");
+			Type(form, "edtTokenAlias", "token1");
+			Ui.Click(form, "btnOk");
+			return true;
+		});
+		Assert.True(got);
+		Assert.False(*abort);
+		Assert.True(userLocked);
+		Assert.False(domainShown);
+		Assert.Equal("alice", Ui.Read(user));
+		Assert.Equal("hunte", Ui.Read(password));
+		Assert.Equal("token1", Ui.Read(alias));
+		Module1.free(user); Module1.free(password); Module1.free(domain); Module1.free(alias);
+	}
 }
