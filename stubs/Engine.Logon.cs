@@ -36,4 +36,29 @@ internal partial class Module1
 		Control control = hWnd == null ? null : Control.FromHandle((IntPtr)hWnd);
 		return control != null && control.Focus();
 	}
+
+	/// <summary>What the smart-card session shows: 1 card read, 2 waiting for the card, 4 card done, 8 waiting done, 0 none.</summary>
+	internal static uint g_dwProgressCardStatus;
+
+	/// <summary>Whether the symmetric system (a password) may stand in for the card: it may.</summary>
+	internal static unsafe bool FLS_IS_SYMM(TLSOwner* owner)
+	{
+		return true;
+	}
+
+	/// <summary>Reads the password off the smart card in the reader (a new one is written when bNew). No reader, no card: nothing is read.</summary>
+	internal static unsafe bool FLS_SCardGetPassword(TLSOwner* owner, sbyte* pPassword, uint dwPasswordSize, bool bNew)
+	{
+		return false;
+	}
+
+	internal static unsafe sbyte* XLS_TXT_SCARD_INSERT(TLSOwner* owner)
+	{
+		return Text("Insert your smart card into the reader.");
+	}
+
+	internal static unsafe sbyte* XLS_TXT_SCARD_WAIT(TLSOwner* owner)
+	{
+		return Text("Waiting for the smart card...");
+	}
 }

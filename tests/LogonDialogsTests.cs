@@ -96,4 +96,29 @@ public unsafe class LogonDialogsTests
 		Assert.Equal("token1", Ui.Read(alias));
 		Module1.free(user); Module1.free(password); Module1.free(domain); Module1.free(alias);
 	}
+
+	[Fact]
+	public void SmartCardWithoutACardWaitsUntilCancelledAndAborts()
+	{
+		sbyte* password = (sbyte*)Module1.malloc(32);
+		bool* abort = stackalloc bool[1];
+		bool got = true;
+		string info = null;
+		int polls = 0;
+		Ui.Drive(() => got = Module1.STA_DoInputSmartCard(null, null, password, 32, false, abort, null), form =>
+		{
+			if (++polls < 3)
+			{
+				return false;
+			}
+			info = Ui.Get<Label>(form, "lblInfo").Text;
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Assert.False(got);
+		Assert.True(*abort);
+		Assert.Equal("Insert your smart card into the reader.", info);
+		Assert.Equal("", Ui.Read(password));
+		Module1.free(password);
+	}
 }

@@ -192,4 +192,35 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	internal static unsafe bool STA_DoInputSmartCard(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool bNew, bool* pbAbort, sbyte* pImageName)
+	{
+		bool result = false;
+		if (pbAbort != null)
+		{
+			*pbAbort = true;
+		}
+		RunOnSta(() =>
+		{
+			using (GUIDlgDoSmartCard dlg = new GUIDlgDoSmartCard())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pPassword = pPassword;
+				dlg.m_dwPasswordSize = dwPasswordSize;
+				dlg.m_dwPasswordSizeIN = dwPasswordSize;
+				dlg.m_bNew = bNew;
+				dlg.m_pbAbort = pbAbort;
+				dlg.m_pImageName = CopyString(pImageName);
+				dlg.m_plblInfo = CopyString(XLS_TXT_SCARD_INSERT(pLSOwner));
+				dlg.m_plblStart = CopyString(XLS_TXT_SCARD_WAIT(pLSOwner));
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = dlg.m_bRetVal;
+				}
+			}
+		});
+		return result;
+	}
 }

@@ -322,6 +322,114 @@ namespace SELVONOR
             return result;
         }
 
+        private unsafe void tfs()
+        {
+            if (this.m_plblInfo != null) Module1.rvn(this.m_plblInfo);
+            this.m_plblInfo = null;
+            if (this.m_plblStart != null) Module1.rvn(this.m_plblStart);
+            this.m_plblStart = null;
+            if (this.m_pImageName != null) Module1.rvn(this.m_pImageName);
+            this.m_pImageName = null;
+            if (this.m_pProductID != null) Module1.rvn(this.m_pProductID);
+            this.m_pProductID = null;
+            if (this.m_pUsrNam != null) Module1.rvn(this.m_pUsrNam);
+            this.m_pUsrNam = null;
+            if (this.m_pMsgStr != null) Module1.rvn(this.m_pMsgStr);
+            this.m_pMsgStr = null;
+            if (this.m_psbInfoLogon != null) Module1.rvn(this.m_psbInfoLogon);
+            this.m_psbInfoLogon = null;
+            if (this.m_pSecureID != null) Module1.rvn(this.m_pSecureID);
+            this.m_pSecureID = null;
+            if (this.m_pLSOwner != null) Module1.ruv(this.m_pLSOwner);
+            this.m_pLSOwner = null;
+            if (this.m_pLSFile != null) Module1.rvs(this.m_pLSFile);
+            this.m_pLSFile = null;
+            if (this.m_pLSUserConfig != null) Module1.delete(this.m_pLSUserConfig, 732UL);
+            this.m_pLSUserConfig = null;
+            if (this.m_pLSSkin != null) Module1.delete(this.m_pLSSkin, 200UL);
+            this.m_pLSSkin = null;
+            if (this.components != null)
+            {
+                this.components.Dispose();
+            }
+        }
+
+        // No application message of its own to handle: the window procedure goes on.
+        private bool OnMsgApp(Message m)
+        {
+            return false;
+        }
+
+        private unsafe void GUIDlgDoSmartCard_Activated(object sender, EventArgs e)
+        {
+            if (!this.m_bFirstCall)
+            {
+                this.m_bFirstCall = true;
+                this.DoSmartCardUpdateGUI();
+            }
+        }
+
+        // Starts the GUI updates once, then asks the reader for the card until it answers or the user gives up
+        private unsafe void tmrStartUp_Tick(object sender, EventArgs e)
+        {
+            if (!this.m_bOnStartUp)
+            {
+                this.m_bOnStartUp = true;
+                this.m_bNotifyCloseThread = false;
+                Module1.g_dwProgressCardStatus = 2U;
+                if (!this.backgroundWorker.IsBusy)
+                {
+                    this.backgroundWorker.RunWorkerAsync();
+                }
+            }
+            if (this.m_bESCPress)
+            {
+                this.tmrStartUp.Enabled = false;
+                this.Close();
+                return;
+            }
+            if (Module1.FLS_SCardGetPassword(this.m_pLSOwner, this.m_pPassword, this.m_dwPasswordSize, this.m_bNew))
+            {
+                this.tmrStartUp.Enabled = false;
+                this.m_bRetVal = true;
+                this.Close();
+            }
+        }
+
+        // The password instead of the card: close without aborting
+        private void btnChangeSymmSystem_Click(object sender, EventArgs e)
+        {
+            this.tmrStartUp.Enabled = false;
+            this.m_bRetVal = false;
+            this.Close();
+        }
+
+        // The SecureID code instead of the card: close without aborting
+        private void btnSecureID_Click(object sender, EventArgs e)
+        {
+            this.m_bSecureIDValid = true;
+            this.btnChangeSymmSystem_Click(sender, e);
+        }
+
+        private unsafe void GUIDlgDoSmartCard_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.tmrStartUp.Enabled = false;
+            this.m_bNotifyCloseThread = true;
+            uint num = 20U;
+            while (this.m_bUpdateThreadRun && num > 0U)
+            {
+                Application.DoEvents();
+                Module1.rww(50U);
+                num--;
+            }
+            Module1.g_dwProgressCardStatus = 0U;
+            this.m_bGlobalAbort = this.m_bESCPress;
+            if (this.m_pbAbort != null)
+            {
+                *this.m_pbAbort = this.m_bGlobalAbort;
+            }
+        }
+
         private void GUIDlgDoSmartCard_Shown(object sender, EventArgs e)
         {
             this.tmrStartUp.Enabled = true;
