@@ -1,5 +1,8 @@
 using System.Windows.Forms;
 
+// The dialogs' forms are found in Application.OpenForms, which all threads share: one dialog at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 public unsafe class LogonDialogsTests
 {
 	private static void Type(Form form, string box, string text) => Ui.Get<TextBox>(form, box).Text = text;
