@@ -1981,8 +1981,8 @@ namespace SELVONOR
             bool bRes = true;
 
 
-            bRes = MODLSOwner.rzi(m_pLSOwner, MODLSOwner.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
-            MODLS.rww(100);
+            bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.rww(100);
 
 
             return (bRes);
@@ -1998,8 +1998,8 @@ namespace SELVONOR
             bool bRes = true;
 
 
-            bRes = MODLSOwner.rzi(m_pLSOwner, MODLSOwner.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
-            MODLS.rww(100);
+            bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.rww(100);
 
 
             return (bRes);
@@ -2010,7 +2010,7 @@ namespace SELVONOR
         {
             bool bRes = true;
 
-            bRes = MODLSOwner.rxz(m_pLSOwner, 0, MODLSOwner.XLS_TXT_BZN_SAFE(m_pLSOwner), false);
+            bRes = Module1.rxz(m_pLSOwner, null, Module1.XLS_TXT_BZN_SAFE(m_pLSOwner), false);
 
 
             return (bRes);
@@ -2021,7 +2021,7 @@ namespace SELVONOR
         {
             bool bRes = false;
 
-            MODLSOwner.rzh(m_pLSOwner, 0, 21, false);
+            Module1.rzh(m_pLSOwner, null, 21, false);
             bRes = true;
 
             return (bRes);
@@ -2032,7 +2032,7 @@ namespace SELVONOR
         {
             bool bRes = true;
 
-            MODLS.ClearLSError(m_pLSErrHandler);
+            Module1.ClearLSError(m_pLSErrHandler);
             if (this.Visible == true)
             {
                 DoSaveToReg();
@@ -2090,7 +2090,7 @@ namespace SELVONOR
             if (tabControl.SelectedTab == tabAccounts)
             {
                 this.toolStripButtonAccounts.Visible = false;
-                this.toolStripButtonApplications.Visible = MODCli.FLS_IS_SAFESSO(m_pLSOwner);
+                this.toolStripButtonApplications.Visible = Module1.FLS_IS_SAFESSO(m_pLSOwner);
                 this.toolStripButtonSettings.Visible = !this.toolStripButtonApplications.Visible;                
             }
             else if (tabControl.SelectedTab == tabApplications)
@@ -2158,7 +2158,7 @@ namespace SELVONOR
             }
 
 
-            MODLS.rwv(0, 0, 0);
+            Module1.rwv(0, 0, 0);
 
 
             return (bRes);
@@ -2219,6 +2219,45 @@ namespace SELVONOR
         }
 
 
+        public unsafe TreeNode SetFindRecursive(TreeNode treeNode, sbyte* pText, bool*   pbExist)
+        {
+            INT iCounterI;
+            bool bExist;
+            TreeNode pFoundNode = null;
+            string strText = new string(pText);
+
+            if ((strText.Length > 0) && (treeNode.Text.IndexOf(strText, StringComparison.CurrentCultureIgnoreCase) >= 0))
+            {
+                pFoundNode = treeNode;
+                if (pbExist != null)
+                {
+                    *pbExist = true;
+                }
+            }
+            foreach (TreeNode curNode in treeNode.Nodes)
+            {
+                TreeNode pChildNode = SetFindRecursive(curNode, pText, pbExist);
+                if ((pChildNode != null) && (m_iCurFoundNode < 100))
+                {
+                    bExist = false;
+                    for (iCounterI = 0; (iCounterI <= m_iCurFoundNode) && (bExist == false); iCounterI++)
+                    {
+                        if (m_pFoundNodes[iCounterI] == pChildNode)
+                        {
+                            bExist = true;
+                        }
+                    }
+                    if (bExist == false)
+                    {
+                        m_iCurFoundNode = m_iCurFoundNode + 1;
+                        m_pFoundNodes[m_iCurFoundNode] = pChildNode;
+                    }
+                }
+            }
+            return (pFoundNode);
+        }
+
+
         public void PrintPageStrReader(System.Object sender, System.Drawing.Printing.PrintPageEventArgs ev)
         {
             string strText = null;
@@ -2269,7 +2308,7 @@ namespace SELVONOR
 
             OnLSAction();
             m_pLastNode = null;
-            bRes = MODAPMSafe.rmv(m_pGUIProp, m_pUsrNam, m_pAPMSafeCred, tvBezeichnung);
+            bRes = Module1.rmv(m_pGUIProp, m_pUsrNam, m_pAPMSafeCred, tvBezeichnung);
             if (bRes == true)
             {
                 m_lvLastSSOSelItem = null;
@@ -2403,7 +2442,7 @@ namespace SELVONOR
 
         private unsafe void btnUpdate_Click(object sender, EventArgs e)
         {
-            MODGUI.rmx(m_pGUIProp);
+            Module1.rmx(m_pGUIProp);
             OnUpdate();
         }
 
@@ -2432,11 +2471,11 @@ namespace SELVONOR
         {
             if (sender != null)
             {
-                MODGUI.rob(m_pGUIProp, true, false);
+                Module1.rob(m_pGUIProp, true, false);
             }
             else
             {
-                MODGUI.rob(m_pGUIProp, false, false);
+                Module1.rob(m_pGUIProp, false, false);
             }
                
             
@@ -2468,7 +2507,7 @@ namespace SELVONOR
         private unsafe void tbKeySafeDefault_Click(object sender, EventArgs e)
         {
             tbKeySafeDefault.Enabled = false;
-            if (MODGUI.rml(m_pGUIProp, lvKeySafe))
+            if (Module1.rml(m_pGUIProp, lvKeySafe))
             {
                 DoChangeKeySafeFile();
             }
@@ -2481,7 +2520,7 @@ namespace SELVONOR
             tbKeySafeOpen.Enabled = false;
             DoSetInputGUI(false);
 
-            if (MODGUI.rml(m_pGUIProp, lvKeySafe))
+            if (Module1.rml(m_pGUIProp, lvKeySafe))
             {
                 if (DoChangeKeySafeFile())
                 {
@@ -2718,7 +2757,7 @@ namespace SELVONOR
             m_bSaveSSOInfo = true;
             if (tvBezeichnung.SelectedNode != null)
             {
-                MODAPMSafe.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, m_bSaveSSOInfo,
+                Module1.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, m_bSaveSSOInfo,
                                chkSSOInfoSendUser, chkSSOInfoSendPass, chkSSOInfoSendOK, chkSSOInfoPassword, rbSSOInfoExact, rbSSOInfoNonExact, rbSSOInfoDisable,
                                cmbSSOInfoAlgorithm, edtSSOInfoTab, edtSSOInfoApplication, edtSSOInfoCaption);
             }
@@ -2731,7 +2770,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (MODAPMSafe.rmz(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 1, 0, false, true) != null)
+            if (Module1.rmz(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 1, 0, false, true) != null)
             {
                 DoClearFields();
             }
@@ -2744,7 +2783,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (MODAPMSafe.rmz(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 2, 0, false, true) != null)
+            if (Module1.rmz(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 2, 0, false, true) != null)
             {
                 DoClearFields();
             }
@@ -2756,7 +2795,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (MODAPMSafe.rnb(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, tvBezeichnung.SelectedNode, true, true))
+            if (Module1.rnb(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, tvBezeichnung.SelectedNode, true, true))
             {
                 DoSaveToReg();
             }
@@ -2775,7 +2814,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (MODAPMSafe.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
+            if (Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
             {
                 pd = new System.Drawing.Printing.PrintDocument();
                 m_pStrReader = new System.IO.StringReader(reTemp.Text);
@@ -2809,7 +2848,7 @@ namespace SELVONOR
             bool bEnabled;
             bEnabled = edtPassword.Enabled;
             DoSetInputGUI(false);
-            MODAPMSafe.rnh(m_pGUIProp, edtPassword, bEnabled);
+            Module1.rnh(m_pGUIProp, edtPassword, bEnabled);
             DoSetInputGUI(true);
         }
 
@@ -2823,17 +2862,17 @@ namespace SELVONOR
             {
                 case '\0':
                     edtPassword.PasswordChar = '*';
-                    Txt1 = new string(MODLSOwner.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
+                    Txt1 = new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
                     toolTip.SetToolTip(btnPasswortSichtbar, Txt1);
                     break;
                 case '*':
                     edtPassword.PasswordChar = '\0';
-                    Txt1 = new string(MODLSOwner.XLS_TXT_PW_HIDE(m_pLSOwner));
+                    Txt1 = new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
                     toolTip.SetToolTip(btnPasswortSichtbar, Txt1);
                     break;
                 default:
                     edtPassword.PasswordChar = '\0';
-                    Txt1 = new string(MODLSOwner.XLS_TXT_PW_HIDE(m_pLSOwner));
+                    Txt1 = new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
                     toolTip.SetToolTip(btnPasswortSichtbar, Txt1);
                     break;
             }
@@ -2844,7 +2883,7 @@ namespace SELVONOR
             btnExecute.Enabled = false;
             DoSaveToReg();
             OnLSAction();
-            MODAPMSafe.rni(m_pGUIProp, tvBezeichnung, edtExecute);
+            Module1.rni(m_pGUIProp, tvBezeichnung, edtExecute);
 
             btnExecute.Enabled = true;
         }
@@ -2977,8 +3016,8 @@ namespace SELVONOR
                     sbyte* pText1 = (sbyte*)Marshal.StringToHGlobalAnsi(e.LinkText.ToString());
                     if (pText1 != null)
                     {
-                        MODLSOwner.rzi(m_pLSOwner, pText1, false);
-                        MODLS.rww(100);
+                        Module1.rzi(m_pLSOwner, pText1, false);
+                        Module1.rww(100);
                     }
                     Marshal.FreeHGlobal((IntPtr)pText1);
                     pText1 = null;
@@ -2997,7 +3036,7 @@ namespace SELVONOR
             DoSaveToReg();            
             OnLSAction();
             DoSetInputGUI(false);
-            bChanged = MODLSOwner.ryb(m_pLSOwner, 0, 11200, 8192, 0, false, true);
+            bChanged = Module1.ryb(m_pLSOwner, null, 11200, 8192, 0, false, true);
             tbExtendedSettings.Enabled = true;
             DoSetInputGUI(true);
 
@@ -3018,7 +3057,7 @@ namespace SELVONOR
         private void contextMenuStripRichText_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             contextMenuStripRichText.Close();
-            MODLS.rww(100);
+            Module1.rww(100);
             if ((e != null) && (e.ClickedItem != null) && (e.ClickedItem.Text == toolStripMenuItemRichTextCut.Text))
             {
                 richTextCred.Cut();
@@ -3050,9 +3089,9 @@ namespace SELVONOR
 
         private unsafe void tbbtnSupport_Click(object sender, EventArgs e)
         {
-            sbyte *pText1 = MODLSOwner.XLS_MAIL_Support(m_pLSOwner, 0);
+            sbyte *pText1 = Module1.XLS_MAIL_Support(m_pLSOwner, null);
 
-            MODLSOwner.rzi(m_pLSOwner, pText1, false);
+            Module1.rzi(m_pLSOwner, pText1, false);
         }
 
 
@@ -3105,8 +3144,8 @@ namespace SELVONOR
         private unsafe void btnNews_Click(object sender, EventArgs e)
         {
 
-            MODLSOwner.rzi(m_pLSOwner, MODLSOwner.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-            MODLS.rww(100);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+            Module1.rww(100);
         }
 
 
@@ -3205,19 +3244,809 @@ namespace SELVONOR
             if (m_dwClipboardTimer > 0)
             {
                 m_dwClipboardTimer--;
-                MODLSOwner.sbh(m_pLSOwner, 1, 8002, 0);
+                Module1.sbh(m_pLSOwner, 1, 8002, 0);
                 tmrClibboard.Enabled = true;
             }
             else
             {
                 edtBenutzername.BackColor = m_BackColorUser;
                 edtPassword.BackColor = m_BackColorPass;
-                MODLSOwner.sbh(m_pLSOwner, 2, 8002, 0);
+                Module1.sbh(m_pLSOwner, 2, 8002, 0);
                 m_dwClipboardTimer = 10;
                 IntPtr pHandle = edtPassword.Handle;
-                MODLS.OpenClipboard((HWND__*)pHandle.ToPointer());
-                MODLS.EmptyClipboard();
-                MODLS.CloseClipboard();    
+                Module1.OpenClipboard((HWND__*)pHandle.ToPointer());
+                Module1.EmptyClipboard();
+                Module1.CloseClipboard();    
+            }
+        }
+
+
+        public LSMessageFilter m_LSMessageFilter;
+
+
+        public unsafe bool OnMsgApp(Message m)
+        {
+            bool bRes = false;
+            if (m.Msg == 2035)
+            {
+                DoShowNormal();
+                bRes = true;
+            }
+            return (bRes);
+        }
+
+
+        public bool DoShowNormal()
+        {
+            bool bRes = true;
+
+            this.Show();
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                this.WindowState = FormWindowState.Normal;
+            }
+            notifyIcon.Visible = false;
+            m_bOnShowFromTray = true;
+            this.Activate();
+            OnLSAction();
+
+            return (bRes);
+        }
+
+
+        public unsafe bool OnShowApp()
+        {
+            bool bRes = true;
+
+            m_pFoundNodes = new TreeNode[101];
+            m_iCurFoundNode = -1;
+            m_BackColorUser = edtBenutzername.BackColor;
+            m_BackColorPass = edtPassword.BackColor;
+            m_CaptionText = this.Text;
+            lblTitle.Text = this.Text;
+            if (m_LSMessageFilter == null)
+            {
+                m_LSMessageFilter = new LSMessageFilter(m_pLSOwner, this);
+                Application.AddMessageFilter(m_LSMessageFilter);
+            }
+            DoSetInputGUI(false);
+            tmrStartUp.Start();
+
+            return (bRes);
+        }
+
+
+        public unsafe bool OnStartUpTimer()
+        {
+            bool bRes = true;
+
+            tmrStartUp.Stop();
+            Module1.APMSafeSetKey(m_pAPMSafeCred, m_pCachePass);
+            bRes = DoChangeKeySafeFile();
+            if (bRes)
+            {
+                m_bGlobalAbort = false;
+                DoSetInputGUI(true);
+                tmrSaveCache.Start();
+                tmrAutoClose.Start();
+            }
+            else
+            {
+                m_bGlobalAbort = true;
+                m_bCanClose = true;
+                this.Close();
+            }
+
+            return (bRes);
+        }
+
+
+        public unsafe bool DoLSUpdate()
+        {
+            bool bRes = true;
+            bool bSelected;
+
+            lblTitle.Text = this.Text;
+            toolStripTextBoxInfo.Text = System.IO.Path.GetFileName(Module1.SafeCurrent);
+            tbbtnReg.Visible = !Module1.XLS_IsRegOK(m_pLSOwner, m_pProductID, true);
+            bSelected = tvBezeichnung.SelectedNode != null;
+            tbEintragLoeschen.Enabled = bSelected;
+            tbEintragDrucken.Enabled = bSelected;
+            tbEintragExport.Enabled = bSelected;
+            Module1.APMSafeListKeySafes(m_pGUIProp, lvKeySafe);
+            bSelected = lvKeySafe.SelectedItems.Count > 0;
+            tbKeySafeOpen.Enabled = bSelected;
+            tbKeySafeDefault.Enabled = bSelected;
+            tbKeySafeModify.Enabled = bSelected;
+            tbKeySafeRemove.Enabled = bSelected;
+            tbKeySafePlugInInactive.Visible = !tbKeySafePlugInActive.Visible;
+            if (toolStripComboBoxTimeOut.Items.Count == 0)
+            {
+                toolStripComboBoxTimeOut.Items.AddRange(new object[] { "-", "5 min", "10 min", "15 min", "30 min", "60 min" });
+            }
+            OnTabControlSelected();
+
+            return (bRes);
+        }
+
+
+        public unsafe bool DoSaveToReg()
+        {
+            bool bRes = true;
+
+            if ((m_pLastNode != null) && (m_pLastNode.TreeView == tvBezeichnung))
+            {
+                bRes = Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, m_pLastNode, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, true, 0);
+                if (m_bSaveSSOInfo == true)
+                {
+                    Module1.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pLastNode, true,
+                                   chkSSOInfoSendUser, chkSSOInfoSendPass, chkSSOInfoSendOK, chkSSOInfoPassword, rbSSOInfoExact, rbSSOInfoNonExact, rbSSOInfoDisable,
+                                   cmbSSOInfoAlgorithm, edtSSOInfoTab, edtSSOInfoApplication, edtSSOInfoCaption);
+                }
+            }
+            Module1.APMSafeWrite(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung);
+            m_bCacheAction = false;
+
+            return (bRes);
+        }
+
+
+        public bool DoWriteSafeCache()
+        {
+            bool bRes = true;
+
+            if (m_bCacheAction == true)
+            {
+                bRes = DoSaveToReg();
+            }
+
+            return (bRes);
+        }
+
+
+        public bool DoDragText(TextBox edtText, RichTextBox richText, ListView listView, MouseEventArgs e, INT X, INT Y)
+        {
+            bool bRes = false;
+            string strText = null;
+            Control ctrl = null;
+
+            if ((m_bMouseDown == true) && (e.Button == MouseButtons.Left) &&
+                ((Math.Abs(e.X - m_xDown) > SystemInformation.DragSize.Width) || (Math.Abs(e.Y - m_yDown) > SystemInformation.DragSize.Height)))
+            {
+                if (edtText != null)
+                {
+                    ctrl = edtText;
+                    strText = edtText.SelectionLength > 0 ? edtText.SelectedText : edtText.Text;
+                }
+                else if (richText != null)
+                {
+                    ctrl = richText;
+                    strText = richText.SelectedText;
+                }
+                else if ((listView != null) && (m_CurrentSB != null))
+                {
+                    ctrl = listView;
+                    strText = m_CurrentSB.Text;
+                }
+                if (!string.IsNullOrEmpty(strText))
+                {
+                    m_bMouseDown = false;
+                    ctrl.DoDragDrop(strText, DragDropEffects.Copy);
+                    bRes = true;
+                }
+            }
+            return (bRes);
+        }
+
+
+        public bool OnCloseApp()
+        {
+            bool bRes = true;
+
+            DoSaveToReg();
+            m_bCanClose = true;
+            m_bCanCloseScnd = true;
+            tmrClose.Start();
+
+            return (bRes);
+        }
+
+
+        public bool OnClosedApp()
+        {
+            bool bRes = true;
+
+            tmrSaveCache.Stop();
+            tmrAutoClose.Stop();
+            tmrClibboard.Stop();
+            notifyIcon.Visible = false;
+            if (m_LSMessageFilter != null)
+            {
+                Application.RemoveMessageFilter(m_LSMessageFilter);
+                m_LSMessageFilter.Dispose();
+            }
+            m_LSMessageFilter = null;
+
+            return (bRes);
+        }
+
+
+        public unsafe bool OnHomepage()
+        {
+            bool bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGE(m_pLSOwner), false);
+            Module1.rww(100);
+            return (bRes);
+        }
+
+
+        public unsafe bool OnReg()
+        {
+            bool bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pProductID), false);
+            Module1.rww(100);
+            return (bRes);
+        }
+
+
+        public unsafe bool OnUSBInstall()
+        {
+            bool bRes;
+
+            DoSaveToReg();
+            OnLSAction();
+            DoSetInputGUI(false);
+            bRes = Module1.XLS_USBInstall(m_pLSOwner);
+            DoSetInputGUI(true);
+
+            return (bRes);
+        }
+
+
+        private unsafe void GUIDlgSafe_Activated(object sender, EventArgs e)
+        {
+            lblTitle.Text = this.Text;
+            OnLSAction();
+        }
+
+
+        private unsafe void GUIDlgSafe_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            DoSaveToReg();
+            if (m_pbAbort != null)
+            {
+                *m_pbAbort = m_bGlobalAbort;
+            }
+        }
+
+
+        private void GUIDlgSafe_Resize(object sender, EventArgs e)
+        {
+            if (this.WindowState != FormWindowState.Minimized)
+            {
+                OnLSAction();
+            }
+        }
+
+
+        private void btnMaximize_Click(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Maximized)
+            {
+                this.WindowState = FormWindowState.Normal;
+            }
+            else
+            {
+                this.WindowState = FormWindowState.Maximized;
+            }
+        }
+
+
+        private unsafe void btnAdminCall_Click(object sender, EventArgs e)
+        {
+            DoSaveToReg();
+            if (Module1.XLS_RunAs(m_pLSOwner, true))
+            {
+                OnCloseApp();
+            }
+        }
+
+
+        private unsafe void tbbtnRunAsUser_Click(object sender, EventArgs e)
+        {
+            DoSaveToReg();
+            if (Module1.XLS_RunAs(m_pLSOwner, false))
+            {
+                OnCloseApp();
+            }
+        }
+
+
+        private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+            Module1.rww(100);
+        }
+
+
+        private void notifyIcon_MouseClick(object sender, MouseEventArgs e)
+        {
+            if ((e != null) && (e.Button == MouseButtons.Left))
+            {
+                DoShowNormal();
+            }
+        }
+
+
+        private void notifyIcon_MouseDown(object sender, MouseEventArgs e)
+        {
+            OnLSAction();
+        }
+
+
+        private void tmrAutoClose_Tick(object sender, EventArgs e)
+        {
+            if (m_dwTimeOut != 0)
+            {
+                if (m_dwTimeCounter > 0)
+                {
+                    m_dwTimeCounter--;
+                }
+                else
+                {
+                    tmrAutoClose.Stop();
+                    OnCloseApp();
+                }
+            }
+        }
+
+
+        private void tmrInsertUSB_Tick(object sender, EventArgs e)
+        {
+            tmrInsertUSB.Stop();
+        }
+
+
+        private void tmrMessage_Tick(object sender, EventArgs e)
+        {
+            tmrMessage.Stop();
+            toolStripTextBoxInfo.Text = System.IO.Path.GetFileName(Module1.SafeCurrent);
+        }
+
+
+        private void toolStripComboBoxTimeOut_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            INT[] iMinutes = { 0, 5, 10, 15, 30, 60 };
+            INT iIndex = toolStripComboBoxTimeOut.SelectedIndex;
+
+            m_dwTimeOut = (iIndex > 0 && iIndex < iMinutes.Length) ? (DWORD)(iMinutes[iIndex] * 60) : 0;
+            m_dwTimeCounter = m_dwTimeOut;
+        }
+
+
+        private unsafe void tvBezeichnung_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (tvBezeichnung.SelectedNode == m_pLastNode)
+            {
+                return;
+            }
+            DoSaveToReg();
+            OnLSAction();
+            DoClearFields();
+            m_pLastNode = tvBezeichnung.SelectedNode;
+            if (m_pLastNode != null)
+            {
+                Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, m_pLastNode, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0);
+                m_bSaveSSOInfo = false;
+            }
+            tbEintragLoeschen.Enabled = m_pLastNode != null;
+            tbEintragDrucken.Enabled = m_pLastNode != null;
+            tbEintragExport.Enabled = m_pLastNode != null;
+        }
+
+
+        private void tvBezeichnung_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        {
+            if ((e != null) && (e.Label != null))
+            {
+                if (e.Label.Trim().Length == 0)
+                {
+                    e.CancelEdit = true;
+                }
+                else
+                {
+                    e.Node.Text = e.Label;
+                    OnLSAction();
+                }
+            }
+        }
+
+
+        private unsafe void btnSearch_Click(object sender, EventArgs e)
+        {
+            bool bExist = false;
+            OnLSAction();
+            if ((m_bOnFindNode == true) && (m_iCurFoundNode != -1))
+            {
+                m_iCurFoundNode = m_iCurFoundNode + 1;
+                if ((m_iCurFoundNode >= m_pFoundNodes.Length) || (m_pFoundNodes[m_iCurFoundNode] == null))
+                {
+                    m_iCurFoundNode = 0;
+                }
+            }
+            else if (cmbSearch.Text.Length > 0)
+            {
+                sbyte* pText1 = (sbyte*)Marshal.StringToHGlobalAnsi(cmbSearch.Text);
+                CallFindRecursive(tvBezeichnung, pText1, &bExist);
+                Marshal.FreeHGlobal((IntPtr)pText1);
+                if (!cmbSearch.Items.Contains(cmbSearch.Text))
+                {
+                    cmbSearch.Items.Insert(0, cmbSearch.Text);
+                }
+                m_bOnFindNode = (m_iCurFoundNode != -1);
+            }
+            if (m_iCurFoundNode != -1)
+            {
+                tvBezeichnung.SelectedNode = m_pFoundNodes[m_iCurFoundNode];
+                tvBezeichnung.SelectedNode.EnsureVisible();
+            }
+        }
+
+
+        private void cmbSearch_TextUpdate(object sender, EventArgs e)
+        {
+            m_bOnFindNode = false;
+            m_iCurFoundNode = -1;
+        }
+
+
+        private void contextMenuBezeichnung_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            bool bSelected = tvBezeichnung.SelectedNode != null;
+
+            toolStripMenuItemCopy.Enabled = bSelected;
+            toolStripMenuItemCut.Enabled = bSelected;
+            toolStripMenuItemDel.Enabled = bSelected;
+            toolStripMenuItemRename.Enabled = bSelected;
+            toolStripMenuItemPrint.Enabled = bSelected;
+            toolStripMenuItemExport.Enabled = bSelected;
+            toolStripMenuItemPaste.Enabled = (m_pClibboardNode != null) && (m_pClibboardNode.TreeView == tvBezeichnung);
+        }
+
+
+        private unsafe void contextMenuBezeichnung_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            contextMenuStripBezeichnung.Close();
+            if ((e == null) || (e.ClickedItem == null))
+            {
+                return;
+            }
+            if (e.ClickedItem.Text == toolStripMenuItemCopy.Text)
+            {
+                m_pClibboardNode = tvBezeichnung.SelectedNode;
+                m_bCut = false;
+            }
+            else if (e.ClickedItem.Text == toolStripMenuItemCut.Text)
+            {
+                m_pClibboardNode = tvBezeichnung.SelectedNode;
+                m_bCut = true;
+            }
+            else if (e.ClickedItem.Text == toolStripMenuItemPaste.Text)
+            {
+                DoSaveToReg();
+                OnLSAction();
+                if (Module1.APMSafePaste(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pClibboardNode, tvBezeichnung.SelectedNode, m_bCut) != null)
+                {
+                    if (m_bCut == true)
+                    {
+                        m_pClibboardNode = null;
+                        m_bCut = false;
+                    }
+                    DoSaveToReg();
+                }
+            }
+            else if (e.ClickedItem.Text == toolStripMenuItemDel.Text)
+            {
+                tbEintragLoeschen_Click(sender, null);
+            }
+            else if (e.ClickedItem.Text == toolStripMenuItemRename.Text)
+            {
+                if (tvBezeichnung.SelectedNode != null)
+                {
+                    tvBezeichnung.SelectedNode.BeginEdit();
+                }
+            }
+            else if (e.ClickedItem.Text == toolStripMenuItemPrint.Text)
+            {
+                tbEintragDrucken_Click(sender, null);
+            }
+            else if (e.ClickedItem.Text == toolStripMenuItemExport.Text)
+            {
+                tbEintragExport_Click(sender, null);
+            }
+        }
+
+
+        private void lvCredKeyEvent(object sender, KeyEventArgs e)
+        {
+            OnLSKeyDown(sender, e);
+            if ((e != null) && ((e.KeyValue == 13) || (e.KeyCode == Keys.F2)))
+            {
+                if ((lvCred.SelectedItems != null) && (lvCred.SelectedItems.Count > 0))
+                {
+                    BeginEditListItem(lvCred.SelectedItems[0], m_iSubIndex);
+                }
+                e.Handled = true;
+            }
+        }
+
+
+        private unsafe void tbEintragExport_Click(object sender, EventArgs e)
+        {
+            DoSaveToReg();
+            OnLSAction();
+            DoSetInputGUI(false);
+            if (Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
+            {
+                using (SaveFileDialog dlg = new SaveFileDialog())
+                {
+                    dlg.Filter = "Text (*.txt)|*.txt|*.*|*.*";
+                    dlg.FileName = tvBezeichnung.SelectedNode.Text + ".txt";
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                    {
+                        File.WriteAllText(dlg.FileName, reTemp.Text);
+                    }
+                }
+            }
+            DoSetInputGUI(true);
+        }
+
+
+        private unsafe void tbBackupSafe_Click(object sender, EventArgs e)
+        {
+            DoSaveToReg();
+            OnLSAction();
+            DoSetInputGUI(false);
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.FileName = Path.GetFileNameWithoutExtension(Module1.SafeCurrent) + DateTime.Now.ToString("_yyyyMMdd") + Path.GetExtension(Module1.SafeCurrent);
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    Module1.APMSafeBackup(m_pGUIProp, m_pAPMSafeCred, dlg.FileName);
+                }
+            }
+            DoSetInputGUI(true);
+        }
+
+
+        private unsafe void tbRestoreSafe_Click(object sender, EventArgs e)
+        {
+            DoSaveToReg();
+            OnLSAction();
+            DoSetInputGUI(false);
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                if ((dlg.ShowDialog(this) == DialogResult.OK) && Module1.APMSafeRestore(m_pGUIProp, m_pAPMSafeCred, dlg.FileName))
+                {
+                    m_pLastNode = null;
+                    DoChangeKeySafeFile();
+                }
+            }
+            DoSetInputGUI(true);
+        }
+
+
+        private void lvKeySafe_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+        {
+            bool bSelected = lvKeySafe.SelectedItems.Count > 0;
+            tbKeySafeOpen.Enabled = bSelected;
+            tbKeySafeDefault.Enabled = bSelected;
+            tbKeySafeModify.Enabled = bSelected;
+            tbKeySafeRemove.Enabled = bSelected;
+        }
+
+
+        private unsafe void tbKeySafeAdd_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            DoSetInputGUI(false);
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.OverwritePrompt = false;
+                dlg.DefaultExt = "lss";
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    Module1.APMSafeAddKeySafe(m_pGUIProp, lvKeySafe, dlg.FileName);
+                }
+            }
+            DoSetInputGUI(true);
+        }
+
+
+        private unsafe void tbKeySafeImport_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            DoSetInputGUI(false);
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    Module1.APMSafeAddKeySafe(m_pGUIProp, lvKeySafe, dlg.FileName);
+                }
+            }
+            DoSetInputGUI(true);
+        }
+
+
+        private unsafe void tbKeySafeRemove_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            Module1.APMSafeRemoveKeySafe(m_pGUIProp, lvKeySafe);
+            lvKeySafe_ItemSelectionChanged(sender, null);
+        }
+
+
+        private void tbKeySafeModify_Click(object sender, EventArgs e)
+        {
+            tbKeySafeOpen_Click(sender, e);
+        }
+
+
+        private unsafe void tbKeySafePassChange_Click(object sender, EventArgs e)
+        {
+            DoSaveToReg();
+            OnLSAction();
+            DoSetInputGUI(false);
+            Module1.APMSafeChangeKey(m_pGUIProp, m_pAPMSafeCred, lvKeySafe);
+            DoSetInputGUI(true);
+        }
+
+
+        private unsafe void tbKeySafeCertMgr_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            DoSetInputGUI(false);
+            Module1.APMSafeCertMgr(m_pGUIProp, m_pLSOwner);
+            DoSetInputGUI(true);
+        }
+
+
+        private void tbKeySafePlugInActive_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            tbKeySafePlugInActive.Visible = (sender != tbKeySafePlugInActive);
+            tbKeySafePlugInInactive.Visible = !tbKeySafePlugInActive.Visible;
+        }
+
+
+        private unsafe void btnSSOInfoRenew_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            if (tvBezeichnung.SelectedNode != null)
+            {
+                Module1.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, true,
+                               chkSSOInfoSendUser, chkSSOInfoSendPass, chkSSOInfoSendOK, chkSSOInfoPassword, rbSSOInfoExact, rbSSOInfoNonExact, rbSSOInfoDisable,
+                               cmbSSOInfoAlgorithm, edtSSOInfoTab, edtSSOInfoApplication, edtSSOInfoCaption);
+                DoSaveToReg();
+            }
+        }
+
+
+        private void edtSSOApplication_Leave(object sender, EventArgs e)
+        {
+            if (m_lvLastSSOSelItem != null)
+            {
+                m_lvLastSSOSelItem.Text = edtSSOApplication.Text;
+                OnLSAction();
+            }
+        }
+
+
+        private void lvSSOApplications_ItemChecked(object sender, ItemCheckedEventArgs e)
+        {
+            OnLSAction();
+        }
+
+
+        private void lvSSOApplications_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+        {
+            if ((e != null) && (e.IsSelected))
+            {
+                m_lvLastSSOSelItem = e.Item;
+                edtSSOApplication.Text = e.Item.Text;
+                edtSSOCaption.Text = e.Item.SubItems.Count > 1 ? e.Item.SubItems[1].Text : "";
+            }
+            tbSSORmvNewApp.Enabled = lvSSOApplications.SelectedItems.Count > 0;
+        }
+
+
+        private void tbSSOAutolearning_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            tbSSOAutolearning.Checked = !tbSSOAutolearning.Checked;
+        }
+
+
+        private void tbSSOAddNewApp_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            if (edtSSOApplication.Text.Length > 0)
+            {
+                ListViewItem item = lvSSOApplications.Items.Add(edtSSOApplication.Text);
+                item.SubItems.Add(edtSSOCaption.Text);
+                item.Checked = true;
+                item.Selected = true;
+            }
+        }
+
+
+        private void tbSSORmvNewApp_Click(object sender, EventArgs e)
+        {
+            OnLSAction();
+            while (lvSSOApplications.SelectedItems.Count > 0)
+            {
+                lvSSOApplications.SelectedItems[0].Remove();
+            }
+            m_lvLastSSOSelItem = null;
+        }
+
+
+        private unsafe void tgg()
+        {
+            OnClosedApp();
+            if (m_pCachePass != null)
+            {
+                Module1.memset(m_pCachePass, 0, Module1.strlen(m_pCachePass));
+                Module1.rvn(m_pCachePass);
+            }
+            m_pCachePass = null;
+            if (m_pProductID != null)
+            {
+                Module1.rvn(m_pProductID);
+            }
+            m_pProductID = null;
+            if (m_pUsrNam != null)
+            {
+                Module1.rvn(m_pUsrNam);
+            }
+            m_pUsrNam = null;
+            if (m_pCaption != null)
+            {
+                Module1.rvn(m_pCaption);
+            }
+            m_pCaption = null;
+            if (m_pAPMSafeCred != null)
+            {
+                Module1.memset(m_pAPMSafeCred, 0, 800);
+                Module1.delete(m_pAPMSafeCred, 800);
+            }
+            m_pAPMSafeCred = null;
+            if (m_pGUIProp != null)
+            {
+                Module1.delete(m_pGUIProp, 6616);
+            }
+            m_pGUIProp = null;
+            if (m_pLSOwner != null)
+            {
+                Module1.ruv(m_pLSOwner);
+            }
+            m_pLSOwner = null;
+            if (m_pLSFile != null)
+            {
+                Module1.rvs(m_pLSFile);
+            }
+            m_pLSFile = null;
+            if (m_pLSUserConfig != null)
+            {
+                Module1.delete(m_pLSUserConfig, 732);
+            }
+            m_pLSUserConfig = null;
+            if (m_pLSSkin != null)
+            {
+                Module1.delete(m_pLSSkin, 200);
+            }
+            m_pLSSkin = null;
+            if (components != null)
+            {
+                components.Dispose();
             }
         }
 
