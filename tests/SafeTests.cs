@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+public unsafe class SafeTests : IDisposable
+{
+	private readonly string file = Path.Combine(Path.GetTempPath(), "SafeTests-" + Guid.NewGuid().ToString("N") + ".lss");
+
+	public SafeTests()
+	{
+		Module1.SafeCurrent = file;
+	}
+
+	public void Dispose()
+	{
+		File.Delete(file);
+	}
+
+	/// <summary>Opens the safe with the password; <paramref name="act"/> acts once the safe is open, then the safe is closed by its close button.</summary>
+	private static bool Open(string password, Action<Form, TreeView> act, bool* abort)
+	{
+		bool opened = false;
+		Ui.Drive(() => opened = Module1.STA_DoInputZenritorSafe(null, null, abort, Ui.Str(password), (uint)password.Length), form =>
+		{
+			if (act == null || !Ui.Get<System.Windows.Forms.Timer>(form, "tmrSaveCache").Enabled)
+			{
+				return false;
+			}
+			act(form, Ui.Get<TreeView>(form, "tvBezeichnung"));
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		return opened;
+	}
+
+	private static TreeNode Add(Form form, TreeView tv, string button, string name)
+	{
+		Ui.Click(form, button);
+		TreeNode node = tv.SelectedNode;
+		node.EndEdit(true);
+		node.Text = name;
+		return node;
+	}
+
+	[Fact]
+	public void AnEntrySavedIsThereWhenTheSafeIsOpenedAgain()
+	{
+		bool* abort = stackalloc bool[1];
+		Assert.True(Open("right", (form, tv) =>
+		{
+			Add(form, tv, "tbNeuerEintrag", "Mail");
+			Ui.Get<TextBox>(form, "edtBenutzername").Text = "joe";
+			Ui.Get<TextBox>(form, "edtPassword").Text = "s3cret";
+		}, abort));
+		Assert.False(*abort);
+		string name = null, user = null, password = null;
+		Assert.True(Open("right", (form, tv) =>
+		{
+			name = tv.Nodes[0].Text;
+			tv.SelectedNode = tv.Nodes[0];
+			user = Ui.Get<TextBox>(form, "edtBenutzername").Text;
+			password = Ui.Get<TextBox>(form, "edtPassword").Text;
+		}, abort));
+		Assert.Equal(("Mail", "joe", "s3cret"), (name, user, password));
+	}
+
+	[Fact]
+	public void AWrongPasswordDoesNotOpenTheSafe()
+	{
+		bool* abort = stackalloc bool[1];
+		Assert.True(Open("right", (form, tv) => Add(form, tv, "tbNeuerEintrag", "Mail"), abort));
+		byte[] before = File.ReadAllBytes(file);
+		Assert.False(Open("wrong", null, abort));
+		Assert.True(*abort);
+		Assert.Equal(before, File.ReadAllBytes(file));
+	}
+
+	[Fact]
+	public void SearchFindsAnEntryByName()
+	{
+		bool* abort = stackalloc bool[1];
+		string found = null, parent = null;
+		Open("pw", (form, tv) =>
+		{
+			Add(form, tv, "tbNeuerEintrag", "Mail");
+			Add(form, tv, "tbNeueGruppe", "Private");
+			Add(form, tv, "tbNeuerEintrag", "Bank account");
+			tv.SelectedNode = tv.Nodes[0];
+			Ui.Get<ComboBox>(form, "cmbSearch").Text = "bank";
+			Ui.Click(form, "btnSearch");
+			found = tv.SelectedNode.Text;
+			parent = tv.SelectedNode.Parent?.Text;
+		}, abort);
+		Assert.Equal("Bank account", found);
+		Assert.Equal("Private", parent);
+	}
+}
