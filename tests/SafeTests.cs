@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
+// Ui.Drive finds the dialog among Application.OpenForms, which all test threads share: dialog tests must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public unsafe class SafeTests : IDisposable
 {
 	private readonly string file = Path.Combine(Path.GetTempPath(), "SafeTests-" + Guid.NewGuid().ToString("N") + ".lss");
