@@ -351,12 +351,16 @@ internal partial class Module1
 		return true;
 	}
 
-	/// <summary>Lists the key safes; the one opened is checked and the current one selected.</summary>
+	/// <summary>Lists the key safes (the current one always among them, in bold and selected).</summary>
 	internal static unsafe bool APMSafeListKeySafes(TGUIProp* pGUIProp, ListView listView)
 	{
 		if (listView.Columns.Count == 0)
 		{
 			listView.Columns.Add("Safe file", 420);
+		}
+		if (!SafeKeySafes.Exists(f => string.Equals(f, SafeCurrent, StringComparison.OrdinalIgnoreCase)))
+		{
+			SafeKeySafes.Add(SafeCurrent);
 		}
 		listView.BeginUpdate();
 		listView.Items.Clear();

@@ -45,6 +45,13 @@ public unsafe class SafeTests : IDisposable
 		return node;
 	}
 
+	/// <summary>A click on an item of the tree's context menu (Mono's PerformClick does not reach the menu's ItemClicked).</summary>
+	private static void Menu(Form form, string item)
+	{
+		ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(form, "contextMenuStripBezeichnung");
+		typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(Ui.Get<ToolStripItem>(form, item)) });
+	}
+
 	[Fact]
 	public void AnEntrySavedIsThereWhenTheSafeIsOpenedAgain()
 	{
@@ -96,5 +103,33 @@ public unsafe class SafeTests : IDisposable
 		}, abort);
 		Assert.Equal("Bank account", found);
 		Assert.Equal("Private", parent);
+	}
+
+	[Fact]
+	public void AnEntryCopiedAndPastedIntoAGroupIsItsOwnAndDeletingLeavesTheOriginal()
+	{
+		bool* abort = stackalloc bool[1];
+		string[] names = null;
+		string copyUser = null;
+		Open("pw", (form, tv) =>
+		{
+			TreeNode group = Add(form, tv, "tbNeueGruppe", "Private");
+			tv.SelectedNode = null;
+			TreeNode mail = Add(form, tv, "tbNeuerEintrag", "Mail");
+			Ui.Get<TextBox>(form, "edtBenutzername").Text = "joe";
+			Menu(form, "toolStripMenuItemCopy");
+			tv.SelectedNode = group;
+			Menu(form, "toolStripMenuItemPaste");
+			TreeNode copy = tv.SelectedNode;
+			copyUser = Ui.Get<TextBox>(form, "edtBenutzername").Text;
+			Ui.Get<TextBox>(form, "edtBenutzername").Text = "ann";
+			tv.SelectedNode = mail;
+			Menu(form, "toolStripMenuItemDel");
+			names = new[] { tv.Nodes.Count.ToString(), tv.Nodes[0].Text, tv.Nodes[0].Nodes[0].Text };
+			tv.SelectedNode = tv.Nodes[0].Nodes[0];
+			copyUser += "/" + Ui.Get<TextBox>(form, "edtBenutzername").Text;
+		}, abort);
+		Assert.Equal(new[] { "1", "Private", "Mail" }, names);
+		Assert.Equal("joe/ann", copyUser);
 	}
 }

@@ -3359,7 +3359,7 @@ namespace SELVONOR
             tbKeySafeDefault.Enabled = bSelected;
             tbKeySafeModify.Enabled = bSelected;
             tbKeySafeRemove.Enabled = bSelected;
-            tbKeySafePlugInInactive.Visible = !tbKeySafePlugInActive.Visible;
+            tbKeySafePlugInInactive.Available = !tbKeySafePlugInActive.Available;
             if (toolStripComboBoxTimeOut.Items.Count == 0)
             {
                 toolStripComboBoxTimeOut.Items.AddRange(new object[] { "-", "5 min", "10 min", "15 min", "30 min", "60 min" });
@@ -3912,8 +3912,8 @@ namespace SELVONOR
         private void tbKeySafePlugInActive_Click(object sender, EventArgs e)
         {
             OnLSAction();
-            tbKeySafePlugInActive.Visible = (sender != tbKeySafePlugInActive);
-            tbKeySafePlugInInactive.Visible = !tbKeySafePlugInActive.Visible;
+            tbKeySafePlugInActive.Available = (sender != tbKeySafePlugInActive);
+            tbKeySafePlugInInactive.Available = !tbKeySafePlugInActive.Available;
         }
 
 
