@@ -584,6 +584,213 @@ namespace SELVONOR
         {
             this.m_bLocPointValid = false;
         }
+
+        private static readonly string[] m_SigStates = { "Valid", "Expired", "Not yet valid", "Not found", "Signature invalid" };
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private unsafe bool DoListSigInfo()
+        {
+            ListViewItem listViewItem = null;
+            uint num = 0u;
+            uint dwValid = 0u;
+            this.Cursor = Cursors.WaitCursor;
+            this.DoClearListView();
+            if (this.lvSigInfo.Columns.Count == 0)
+            {
+                this.lvSigInfo.Columns.Add("Signer", 220);
+                this.lvSigInfo.Columns.Add("E-mail", 160);
+                this.lvSigInfo.Columns.Add("Serial number", 110);
+                this.lvSigInfo.Columns.Add("Valid to", 110);
+                this.lvSigInfo.Columns.Add("State", 100);
+            }
+            this.m_pCertInfoRec = Module1.New<TCertInfoRec>();
+            this.lvSigInfo.BeginUpdate();
+            while (num < Module1.rve(this.m_pLSList))
+            {
+                Module1.XLS_GetCertInfo(this.m_pLSOwner, (TLSCryptCert*)Module1.rvd(this.m_pLSList, num), this.m_pCertInfoRec);
+                listViewItem = this.lvSigInfo.Items.Add(new string(this.m_pCertInfoRec->szSubject));
+                listViewItem.SubItems.Add(new string(this.m_pCertInfoRec->szEmail));
+                listViewItem.SubItems.Add(new string(this.m_pCertInfoRec->szSerial));
+                listViewItem.SubItems.Add(new string(this.m_pCertInfoRec->szValidTo));
+                listViewItem.SubItems.Add(m_SigStates[Math.Min(this.m_pCertInfoRec->dwStatus, 4u)]);
+                listViewItem.StateImageIndex = this.m_pCertInfoRec->dwStatus == 0 ? 0 : 1;
+                listViewItem.ForeColor = this.m_pCertInfoRec->dwStatus == 0 ? SystemColors.WindowText : Color.Red;
+                listViewItem.Tag = num;
+                if (this.m_pCertInfoRec->dwStatus == 0)
+                {
+                    dwValid++;
+                }
+                num++;
+            }
+            this.lvSigInfo.EndUpdate();
+            Module1.delete(this.m_pCertInfoRec);
+            this.m_pCertInfoRec = null;
+            this.richmemText.Text = num == 0 ? "No signature found." : string.Format("{0} signature(s): {1} valid, {2} not valid.", num, dwValid, num - dwValid);
+            this.memText.Text = "";
+            this.lvSigInfo_ItemSelectionChanged(this, null);
+            this.Cursor = Cursors.Default;
+            return num > 0;
+        }
+
+        private void DoClearListView()
+        {
+            if (this.lvSigInfo != null)
+            {
+                this.lvSigInfo.Items.Clear();
+            }
+        }
+
+        /// <summary>The signature's certificate of the selected row, or null.</summary>
+        private unsafe TLSCryptCert* GetSelectedCert()
+        {
+            ListViewItem listViewItem = this.GetFirstSelcted(this.lvSigInfo);
+            if (listViewItem == null || listViewItem.Tag == null)
+            {
+                return null;
+            }
+            return (TLSCryptCert*)Module1.rvd(this.m_pLSList, (uint)listViewItem.Tag);
+        }
+
+        private unsafe void DoShowDetails()
+        {
+            TLSCryptCert* pCert = this.GetSelectedCert();
+            if (pCert == null)
+            {
+                this.memText.Text = "";
+                return;
+            }
+            this.m_pCertInfoRec = Module1.New<TCertInfoRec>();
+            bool bRead = Module1.XLS_GetCertInfo(this.m_pLSOwner, pCert, this.m_pCertInfoRec);
+            string text = "Signer: " + new string(this.m_pCertInfoRec->szSubject) + "\n" + "State: " + m_SigStates[Math.Min(this.m_pCertInfoRec->dwStatus, 4u)] + "\n";
+            if (bRead)
+            {
+                text += "Issuer: " + new string(this.m_pCertInfoRec->szIssuer) + "\n"
+                    + "E-mail: " + new string(this.m_pCertInfoRec->szEmail) + "\n"
+                    + "Serial number: " + new string(this.m_pCertInfoRec->szSerial) + "\n"
+                    + "Valid from: " + new string(this.m_pCertInfoRec->szValidFrom) + "\n"
+                    + "Valid to: " + new string(this.m_pCertInfoRec->szValidTo) + "\n"
+                    + "Algorithm: " + new string(this.m_pCertInfoRec->szAlgorithm) + ", " + this.m_pCertInfoRec->dwKeySize + " bit\n"
+                    + "Thumbprint: " + new string(this.m_pCertInfoRec->szThumbprint) + "\n";
+                if (this.chkboxCheckOnline.Checked)
+                {
+                    string points = new string(this.m_pCertInfoRec->szCrlPoints);
+                    text += points.Length == 0 ? "No CRL distribution point\n" : "CRL distribution points: " + points.Replace("\n", ", ") + "\n";
+                }
+            }
+            else
+            {
+                text += "File: " + new string(pCert->szFile) + "\n";
+            }
+            Module1.delete(this.m_pCertInfoRec);
+            this.m_pCertInfoRec = null;
+            this.memText.Text = text;
+        }
+
+        private unsafe void DoShowCertInfo()
+        {
+            TLSCryptCert* pCert = this.GetSelectedCert();
+            if (pCert != null)
+            {
+                Module1.XLS_ShowCertInfo(this.m_pLSOwner, (HWND__*)this.Handle.ToPointer(), pCert);
+            }
+        }
+
+        private unsafe void DoCertCRLInfo()
+        {
+            TLSCryptCert* pCert = this.GetSelectedCert();
+            if (pCert != null)
+            {
+                Module1.STA_DoInputDlgCRLInfo(this.m_pLSOwner, (HWND__*)this.Handle.ToPointer(), pCert, 1u, null);
+            }
+        }
+
+        private unsafe void DoOpenFile()
+        {
+            TLSCryptCert* pCert = this.GetSelectedCert();
+            if (pCert != null)
+            {
+                Module1.rzi(this.m_pLSOwner, pCert->szFile, false);
+            }
+        }
+
+        private unsafe void DoSave()
+        {
+            TLSCryptCert* pCert = this.GetSelectedCert();
+            if (pCert == null)
+            {
+                return;
+            }
+            string file = new string(pCert->szFile);
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "X.509 (*.cer)|*.cer|*.*|*.*";
+                dlg.FileName = System.IO.Path.GetFileName(file);
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    System.IO.File.Copy(file, dlg.FileName, true);
+                }
+            }
+        }
+
+        private unsafe void btnCertMgr_Click(object sender, EventArgs e)
+        {
+            // the engine's certificate store is a folder of X.509 files: open it
+            sbyte* pDir = Module1.NewString(Module1.CertStoreDir());
+            Module1.rzi(this.m_pLSOwner, pDir, false);
+            Module1.rvn(pDir);
+        }
+
+        private void lvSigInfo_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+        {
+            bool bSelected = this.lvSigInfo.SelectedItems.Count > 0;
+            this.btnInfo.Enabled = bSelected;
+            this.btnCertCRLInfo.Enabled = bSelected;
+            this.btnSave.Enabled = bSelected;
+            this.btnOpen.Enabled = bSelected;
+            this.DoShowDetails();
+        }
+
+        private void chkboxCheckOnline_CheckedChanged(object sender, EventArgs e)
+        {
+            this.DoShowDetails();
+        }
+
+        private void GUIDlgSigInfo_Shown(object sender, EventArgs e)
+        {
+            if (this.Visible)
+            {
+                this.TopMost = true;
+                Module1.rww(50u);
+                this.TopMost = false;
+                this.DoListSigInfo();
+            }
+        }
+
+        private unsafe void GUIDlgSigInfo_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+            this.btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(this.m_pLSOwner, this.m_pProductID, true);
+        }
+
+        private unsafe void GUIDlgSigInfo_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.m_pAbort != null)
+            {
+                *this.m_pAbort = this.m_bGlobalAbort;
+            }
+        }
+
+        private void btnMaximize_Click(object sender, EventArgs e)
+        {
+            this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            this.btnMaximize.Text = this.WindowState == FormWindowState.Maximized ? "Restore" : "Maximize";
+        }
+
+        private unsafe void btnReg_Click(object sender, EventArgs e)
+        {
+            Module1.ryk(this.m_pLSOwner, null, true);
+            this.btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(this.m_pLSOwner, this.m_pProductID, false);
+        }
         #endregion GUIDlgSigInfo Private Methods
     }
 }
