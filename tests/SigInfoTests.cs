@@ -46,7 +46,7 @@ public unsafe class SigInfoTests
 			Assert.True(done);
 			Assert.False(*abort);
 			Assert.Contains(states, s => s.Contains("CN=Erika Signer") && s.EndsWith(": Valid"));
-			Assert.Contains(": Not found", states);
+			Assert.Contains("no-such-signer.cer: Not found", states);
 			Assert.Equal("2 signature(s): 1 valid, 1 not valid.", summary);
 			Assert.Contains("Serial number: " + new X509Certificate2(file).SerialNumber, details);
 			Assert.Contains("E-mail: erika@example.com", details);

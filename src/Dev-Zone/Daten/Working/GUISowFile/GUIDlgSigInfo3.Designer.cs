@@ -607,7 +607,11 @@ namespace SELVONOR
             this.lvSigInfo.BeginUpdate();
             while (num < Module1.rve(this.m_pLSList))
             {
-                Module1.XLS_GetCertInfo(this.m_pLSOwner, (TLSCryptCert*)Module1.rvd(this.m_pLSList, num), this.m_pCertInfoRec);
+                if (!Module1.XLS_GetCertInfo(this.m_pLSOwner, (TLSCryptCert*)Module1.rvd(this.m_pLSList, num), this.m_pCertInfoRec) && this.m_pCertInfoRec->szSubject[0] == 0)
+                {
+                    // a certificate that cannot be read is named by its file
+                    Module1.CopyToField(this.m_pCertInfoRec->szSubject, 512, System.IO.Path.GetFileName(new string(((TLSCryptCert*)Module1.rvd(this.m_pLSList, num))->szFile)));
+                }
                 listViewItem = this.lvSigInfo.Items.Add(new string(this.m_pCertInfoRec->szSubject));
                 listViewItem.SubItems.Add(new string(this.m_pCertInfoRec->szEmail));
                 listViewItem.SubItems.Add(new string(this.m_pCertInfoRec->szSerial));
