@@ -9,6 +9,10 @@ namespace ZaldeTia
 	[StructLayout(LayoutKind.Sequential, Size = 2204)]
 	public struct TLSCertForCopy
 	{
-		int original43;
+		/// <summary>Non-zero when the certificate was cut (moved on paste), zero when copied.</summary>
+		public int bMove;
+
+		/// <summary>The certificate to paste.</summary>
+		public TLSCryptCert LSCryptCert;
 	}
 }

@@ -10,5 +10,8 @@ namespace ZaldeTia
 	public struct TLSCertItem
 	{
 		long original44;
+
+		/// <summary>The index of the certificate in the dialog's list of listed certificates.</summary>
+		public uint dwIndex;
 	}
 }

@@ -182,12 +182,12 @@ namespace SELVONOR
                     m_pUsrNam = (sbyte *)0 ;
                     if( m_pLSOwner != null )
                     {
-                        Module1.DeleteLSOwner (m_pLSOwner );
+                        Module1.ruv (m_pLSOwner );
                     }
                     m_pLSOwner = (TLSOwner *)0 ;
                     if( m_pLSFile != null )
                     {
-                        Module1.DeleteLSFile (m_pLSFile );
+                        Module1.rvs (m_pLSFile );
                     }
                     m_pLSFile = (TLSFile *)0 ;
                     if( m_pLSUserConfig != null )
@@ -1274,7 +1274,7 @@ namespace SELVONOR
         }
         private unsafe void btnAbout_Click(object  sender , EventArgs  e  )
         {
-            Module1.XLS_ShowWhereToBuy (m_pLSOwner , null , Module1.XLS_PROGRAM_NAME (m_pLSOwner , null , false ) , false );
+            Module1.rxz (m_pLSOwner , null , Module1.XLS_PROGRAM_NAME (m_pLSOwner , null , false ) , false );
         }
 
         private void btnUpdate_Click(object  sender , EventArgs  e )
@@ -1286,12 +1286,12 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object  sender , EventArgs  e  )
         {
-            Module1.XLS_WhereToGo (m_pLSOwner , Module1.XLS_TXT_FACEBOOKLINK (m_pLSOwner ) , false );
+            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_FACEBOOKLINK (m_pLSOwner ) , false );
         }
 
         private unsafe void btnTwitter_Click(object  sender , EventArgs  e  )
         {
-            Module1.XLS_WhereToGo (m_pLSOwner , Module1.XLS_TXT_TWITTERLINK (m_pLSOwner ) , false );
+            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_TWITTERLINK (m_pLSOwner ) , false );
         }
 
         private void chkboxSperrliste_CheckedChanged(object  sender , EventArgs  e  )
@@ -1319,7 +1319,7 @@ namespace SELVONOR
         private unsafe void contextMenuCertLV_ItemClicked(object  sender , ToolStripItemClickedEventArgs  e )
         {
             contextMenuCertLV.Close ();
-            Module1.XLS_SLEEP (100u );
+            Module1.rww (100u );
             if( (e != null) && (e.ClickedItem != null) && (e.ClickedItem.Text == tsDelete.Text) )
             {
                 btnDelete_Click (sender , e );
@@ -1376,7 +1376,7 @@ namespace SELVONOR
         }
         private unsafe void tbbtnSupport_Click(object  sender , EventArgs  e  )
         {
-            Module1.XLS_WhereToGo (m_pLSOwner , Module1.XLS_MAIL_Support (m_pLSOwner , null ) , false );
+            Module1.rzi (m_pLSOwner , Module1.XLS_MAIL_Support (m_pLSOwner , null ) , false );
         }
 
         private void lvCert_ColumnClick(object  sender , ColumnClickEventArgs  e )
@@ -1397,8 +1397,8 @@ namespace SELVONOR
 
         private unsafe void btnNews_Click(object  sender , EventArgs  e )
         {
-            Module1.XLS_WhereToGo (m_pLSOwner , Module1.XLS_TXT_NEWSLETTERLINK (m_pLSOwner ) , false );
-            Module1.XLS_SLEEP (100u );
+            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_NEWSLETTERLINK (m_pLSOwner ) , false );
+            Module1.rww (100u );
         }
         private void btnMinimize_Click(object  sender , EventArgs  e  )
         {
@@ -1433,6 +1433,437 @@ namespace SELVONOR
             btnMaximize_Click (this , e );
         }
 
+
+        private unsafe TLSCryptCert* m_pLSCryptList;
+        private uint m_dwLSCryptList;
+
+        // No application message of its own to handle: the window procedure goes on.
+        private bool OnMsgApp(Message m)
+        {
+            return false;
+        }
+
+        private unsafe void GUIDlgCertmgr_Shown(object  sender , EventArgs  e )
+        {
+            if( !Visible || m_ClassInitReady )
+            {
+                return;
+            }
+            lblTitle.Text  = Text ;
+            tbbtnReg.Visible  = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK (m_pLSOwner , m_pProductID , false );
+            if( lvCert.Columns.Count == 0 )
+            {
+                lvCert.Columns.Add ("Certificate" , 200 );
+                lvCert.Columns.Add ("E-mail" , 160 );
+                lvCert.Columns.Add ("Serial number" , 110 );
+                lvCert.Columns.Add ("Valid to" , 120 );
+                lvCert.Columns.Add ("Private key" , 80 );
+            }
+            tvCert.Nodes.Clear ();
+            // the store handed in, then the owner's own store
+            if( m_pLSStore != null )
+            {
+                m_pSelCertNode  = tvCert.Nodes.Add (Module1.CertStoreDir (m_pLSStore ));
+                m_pSelCertNode.Tag  = (IntPtr )m_pLSStore ;
+            }
+            m_pOwnCertNode  = tvCert.Nodes.Add ("Own certificate store");
+            m_pOwnCertNode.Tag  = IntPtr.Zero ;
+            m_ClassInitReady  = true ;
+            tvCert.SelectedNode  = tvCert.Nodes[0];
+            DoListCert ();
+            DoSetButtonsStatus (null );
+        }
+
+        private void GUIDlgCertmgr_Activated(object  sender , EventArgs  e )
+        {
+            lblTitle.Text  = Text ;
+        }
+
+        private unsafe void GUIDlgCertmgr_FormClosing(object  sender , FormClosingEventArgs  e )
+        {
+            if( m_bGlobalAbort && (m_pAbort != null) )
+            {
+                *m_pAbort  = true ;
+            }
+            ClearCertLV ();
+            Module1.free (m_pLSCryptList );
+            m_pLSCryptList  = null ;
+            m_dwLSCryptList  = 0 ;
+        }
+
+        /// <summary>The store of a tree node (null: the owner's own store).</summary>
+        private unsafe TLSStore* GetNodeStore(TreeNode pNode)
+        {
+            return (pNode != null && pNode.Tag is IntPtr) ? (TLSStore* )(IntPtr )pNode.Tag : null ;
+        }
+
+        /// <summary>The certificate that a list item stands for.</summary>
+        private unsafe TLSCryptCert* GetItemCert(ListViewItem pListItem)
+        {
+            TAPMLSCertItem pCertItem = (pListItem != null) ? pListItem.Tag as TAPMLSCertItem : null ;
+            if( (pCertItem == null) || (pCertItem.pLSCertItem == null) || (pCertItem.pLSCertItem->dwIndex >= m_dwLSCryptList) )
+            {
+                return null;
+            }
+            return m_pLSCryptList + pCertItem.pLSCertItem->dwIndex ;
+        }
+
+        /// <summary>Lists the certificates of the selected store, or of every store when all databases are asked for.</summary>
+        private unsafe void DoListCert()
+        {
+            if( !m_ClassInitReady )
+            {
+                return;
+            }
+            if( !m_bAllDataBase )
+            {
+                DoListCertTV (null , tvCert.SelectedNode );
+                return;
+            }
+            ClearCertLV ();
+            Module1.free (m_pLSCryptList );
+            m_pLSCryptList  = null ;
+            m_dwLSCryptList  = 0 ;
+            foreach( TreeNode pNode in tvCert.Nodes )
+            {
+                DoAddCertsOfStore (GetNodeStore (pNode ));
+            }
+            m_bListViewEmpty  = lvCert.Items.Count == 0 ;
+        }
+
+        /// <summary>Lists the certificates of a store (or, when none is given, of the node's store).</summary>
+        private unsafe void DoListCertTV(TLSStore* pLSStore, TreeNode pNode)
+        {
+            if( (pLSStore == null) && (pNode == null) )
+            {
+                return;
+            }
+            m_pSelCertNode  = pNode ;
+            ClearCertLV ();
+            Module1.free (m_pLSCryptList );
+            m_pLSCryptList  = null ;
+            m_dwLSCryptList  = 0 ;
+            DoAddCertsOfStore (pLSStore != null ? pLSStore : GetNodeStore (pNode ));
+            m_bListViewEmpty  = lvCert.Items.Count == 0 ;
+        }
+
+        private unsafe void DoAddCertsOfStore(TLSStore* pLSStore)
+        {
+            TLSCryptCert* pCerts = null;
+            uint dwCerts = 0;
+            TCertInfoRec* pInfo = null;
+            TAPMLSCertItem pCertItem = null;
+            ListViewItem pListItem = null;
+            Cursor  = Cursors.WaitCursor ;
+            if( Module1.XLS_ListCertStore (m_pLSOwner , pLSStore , &pCerts , &dwCerts ) && (dwCerts > 0) )
+            {
+                TLSCryptCert* pAll = (TLSCryptCert* )Module1.malloc ((ulong )(sizeof(TLSCryptCert ) * (m_dwLSCryptList + dwCerts )));
+                for( uint i = 0; i < m_dwLSCryptList ; i++ )
+                {
+                    pAll[i] = m_pLSCryptList[i];
+                }
+                for( uint i = 0; i < dwCerts ; i++ )
+                {
+                    pAll[m_dwLSCryptList + i] = pCerts[i];
+                }
+                Module1.free (m_pLSCryptList );
+                m_pLSCryptList  = pAll ;
+                pInfo  = Module1.New<TCertInfoRec> ();
+                lvCert.BeginUpdate ();
+                for( uint i = 0; i < dwCerts ; i++ )
+                {
+                    bool bValid = Module1.XLS_GetCertInfo (m_pLSOwner , pCerts + i , pInfo );
+                    if( m_bCheckSperrliste && !bValid )
+                    {
+                        continue;
+                    }
+                    pListItem  = lvCert.Items.Add (new string (pInfo->szSubject ));
+                    pListItem.SubItems.Add (new string (pInfo->szEmail ));
+                    pListItem.SubItems.Add (new string (pInfo->szSerial ));
+                    pListItem.SubItems.Add (new string (pInfo->szValidTo ));
+                    pListItem.SubItems.Add (Module1.XLS_HasPrivateKey (m_pLSOwner , pCerts + i ) ? "Yes" : "No");
+                    pListItem.StateImageIndex  = (pInfo->dwStatus != 0) ? 1 : (Module1.XLS_HasPrivateKey (m_pLSOwner , pCerts + i ) ? 7 : 0);
+                    DoSetFontColorInCertList (pListItem );
+                    pCertItem  = new TAPMLSCertItem ();
+                    pCertItem.pLSCertItem  = Module1.New<TLSCertItem> ();
+                    pCertItem.pLSCertItem->dwIndex  = m_dwLSCryptList + i ;
+                    pCertItem.bValid  = pInfo->dwStatus == 0 ;
+                    pListItem.Tag  = pCertItem ;
+                }
+                lvCert.EndUpdate ();
+                Module1.delete (pInfo );
+                m_dwLSCryptList  += dwCerts ;
+            }
+            Module1.free (pCerts );
+            Cursor  = Cursors.Default ;
+        }
+
+        private unsafe void DoSetButtonsStatus(ListViewItem pListItem)
+        {
+            if( pListItem == null )
+            {
+                pListItem  = GetFirstSelcted (lvCert );
+            }
+            bool bSel = GetItemCert (pListItem ) != null ;
+            bool bOwn = bSel && Module1.XLS_HasPrivateKey (m_pLSOwner , GetItemCert (pListItem ));
+            btnExport.Enabled  = bSel ;
+            btnInfo.Enabled  = bSel ;
+            btnChkRevocation.Enabled  = bSel ;
+            btnSend.Enabled  = bSel ;
+            btnCopy.Enabled  = bSel ;
+            btnCut.Enabled  = bSel ;
+            btnDelete.Enabled  = bSel ;
+            btnPaste.Enabled  = (m_dwLSCertForCopy > 0) && (tvCert.SelectedNode != null) && !m_bAllDataBase ;
+            btnEncCert.Enabled  = bOwn ;
+            btnSigCert.Enabled  = bOwn ;
+            btnWeiter.Enabled  = (m_ppLSCryptCert == null) || bSel ;
+        }
+
+        /// <summary>Imports certificate files, picked by the user, into the selected store.</summary>
+        private unsafe void DoImportCertificate()
+        {
+            openFileDialog.Filter  = "X.509 (*.cer;*.crt;*.der;*.pem)|*.cer;*.crt;*.der;*.pem|*.*|*.*";
+            openFileDialog.Multiselect  = true ;
+            if( openFileDialog.ShowDialog (this ) != DialogResult.OK )
+            {
+                return;
+            }
+            bool bOk = true;
+            foreach( string file in openFileDialog.FileNames )
+            {
+                sbyte* pFile = Module1.NewString (file );
+                bOk  = Module1.XLS_ImportCertificate (m_pLSOwner , GetNodeStore (tvCert.SelectedNode ), pFile ) && bOk ;
+                Module1.rvn (pFile );
+            }
+            Module1.rvr (m_pLSOwner , null , bOk , false , Module1.Text ("A file could not be imported: it holds no certificate."));
+            DoListCert ();
+        }
+
+        /// <summary>Exports the selected certificate's public part to a file the user names.</summary>
+        private unsafe void DoExportCertificate()
+        {
+            ListViewItem pListItem = GetFirstSelcted (lvCert );
+            TLSCryptCert* pCert = GetItemCert (pListItem );
+            if( pCert == null )
+            {
+                return;
+            }
+            using( SaveFileDialog dlg = new SaveFileDialog () )
+            {
+                dlg.Filter  = "X.509 (*.cer)|*.cer";
+                dlg.FileName  = pListItem.SubItems[2].Text + ".cer";
+                if( dlg.ShowDialog (this ) != DialogResult.OK )
+                {
+                    return;
+                }
+                sbyte* pFile = Module1.NewString (dlg.FileName );
+                Module1.rvr (m_pLSOwner , null , Module1.XLS_ExportCertificate (m_pLSOwner , pCert , pFile ), false , Module1.Text ("The certificate could not be exported."));
+                Module1.rvn (pFile );
+            }
+        }
+
+        /// <summary>Keeps the selected certificates for pasting; cut ones are moved on paste.</summary>
+        private unsafe void DoMoveOrCopyCert(bool bMove)
+        {
+            uint dwCount = 0;
+            Module1.free (m_pLSCertForCopy );
+            m_pLSCertForCopy  = null ;
+            m_dwLSCertForCopy  = 0 ;
+            if( lvCert.SelectedItems.Count == 0 )
+            {
+                return;
+            }
+            m_pLSCertForCopy  = (TLSCertForCopy* )Module1.malloc ((ulong )(sizeof(TLSCertForCopy ) * lvCert.SelectedItems.Count ));
+            foreach( ListViewItem pListItem in lvCert.SelectedItems )
+            {
+                TLSCryptCert* pCert = GetItemCert (pListItem );
+                if( pCert != null )
+                {
+                    m_pLSCertForCopy[dwCount].bMove  = bMove ? 1 : 0 ;
+                    m_pLSCertForCopy[dwCount].LSCryptCert  = *pCert ;
+                    dwCount++;
+                }
+            }
+            m_dwLSCertForCopy  = dwCount ;
+        }
+
+        /// <summary>Pastes the kept certificates into the given store (null: the selected one).</summary>
+        private unsafe void DoPasteCert(TLSStore* pLSStore)
+        {
+            bool bOk = true;
+            if( pLSStore == null )
+            {
+                pLSStore  = GetNodeStore (tvCert.SelectedNode );
+            }
+            for( uint i = 0; i < m_dwLSCertForCopy ; i++ )
+            {
+                bOk  = Module1.XLS_CopyCertToStore (m_pLSOwner , &m_pLSCertForCopy[i].LSCryptCert , pLSStore , m_pLSCertForCopy[i].bMove != 0 ) && bOk ;
+            }
+            if( (m_dwLSCertForCopy > 0) && (m_pLSCertForCopy[0].bMove != 0) )
+            {
+                // a cut certificate is pasted once
+                Module1.free (m_pLSCertForCopy );
+                m_pLSCertForCopy  = null ;
+                m_dwLSCertForCopy  = 0 ;
+            }
+            Module1.rvr (m_pLSOwner , null , bOk , false , Module1.Text ("A certificate could not be pasted: it is missing or already in this store."));
+            DoListCert ();
+        }
+
+        /// <summary>Removes the selected certificates from their store.</summary>
+        private unsafe void DoRmvCertInList()
+        {
+            bool bOk = true;
+            if( lvCert.SelectedItems.Count == 0 )
+            {
+                return;
+            }
+            if( !Module1.rzb (m_pLSOwner , null , Module1.Text ("Remove the selected certificates?"), null , null , null , null , null , null ) )
+            {
+                return;
+            }
+            foreach( ListViewItem pListItem in lvCert.SelectedItems )
+            {
+                TLSCryptCert* pCert = GetItemCert (pListItem );
+                bOk  = (pCert != null) && Module1.XLS_RemoveCertificate (m_pLSOwner , pCert ) && bOk ;
+            }
+            Module1.rvr (m_pLSOwner , null , bOk , false , Module1.Text ("A certificate could not be removed."));
+            DoListCert ();
+            DoSetButtonsStatus (null );
+        }
+
+        /// <summary>1: shows the selected certificate's details; 2: hands out its public key (exported to a file).</summary>
+        private unsafe void DoShowCertInfoOrSendPubKey(uint dwMode)
+        {
+            TLSCryptCert* pCert = GetItemCert (GetFirstSelcted (lvCert ));
+            if( pCert == null )
+            {
+                return;
+            }
+            if( dwMode == 1 )
+            {
+                Module1.XLS_ShowCertInfo (m_pLSOwner , (HWND__* )Handle.ToPointer (), pCert );
+            }
+            else
+            {
+                DoExportCertificate ();
+            }
+        }
+
+        private unsafe void DoCertCRLInfo()
+        {
+            TLSCryptCert* pCert = GetItemCert (GetFirstSelcted (lvCert ));
+            if( pCert != null )
+            {
+                Module1.STA_DoInputDlgCRLInfo (m_pLSOwner , (HWND__* )Handle.ToPointer (), pCert , 1 , null );
+            }
+        }
+
+        /// <summary>Creates an own certificate in the owner's store.</summary>
+        private unsafe void DoErstellen()
+        {
+            Module1.STA_DoInputCreateCertificate (m_pLSOwner , (HWND__* )Handle.ToPointer (), m_pUsrNam , null , m_pUsrNam , (uint )Module1.FLS_GetRandom (0x7FFFFFFF ), 1 , 365 );
+        }
+
+        /// <summary>Makes the selected own certificate the one for encryption (1) or signing (2).</summary>
+        private unsafe void DoSaveOwnCert(uint dwWhich)
+        {
+            ListViewItem pListItem = GetFirstSelcted (lvCert );
+            TLSCryptCert* pCert = GetItemCert (pListItem );
+            if( (pCert == null) || !Module1.XLS_HasPrivateKey (m_pLSOwner , pCert ) )
+            {
+                return;
+            }
+            TLSCryptCert* pOwn = Module1.New<TLSCryptCert> ();
+            *pOwn  = *pCert ;
+            if( dwWhich == 1 )
+            {
+                Module1.free (m_pLSCryptEncCert );
+                m_pLSCryptEncCert  = pOwn ;
+                m_dwLSCryptEncCert  = 1 ;
+                lblEncCert.Text  = pListItem.Text ;
+            }
+            else
+            {
+                Module1.free (m_pLSCryptSigCert );
+                m_pLSCryptSigCert  = pOwn ;
+                m_dwLSCryptSigCert  = 1 ;
+                lblSigCert.Text  = pListItem.Text ;
+            }
+        }
+
+        /// <summary>Updates the view: 16 the list, 8 (with 16) the stores as well.</summary>
+        private void DoLSUpdate(uint dwWhat)
+        {
+            if( (dwWhat & 16u) != 0 )
+            {
+                DoListCert ();
+                DoSetButtonsStatus (null );
+            }
+        }
+
+        /// <summary>Hands back the selected certificates and closes.</summary>
+        private unsafe void DoSaveAndClose()
+        {
+            uint dwCount = 0;
+            if( (m_ppLSCryptCert != null) && (m_pdwCryptCert != null) )
+            {
+                *m_ppLSCryptCert  = null ;
+                *m_pdwCryptCert  = 0 ;
+                if( lvCert.SelectedItems.Count > 0 )
+                {
+                    TLSCryptCert* pSel = (TLSCryptCert* )Module1.malloc ((ulong )(sizeof(TLSCryptCert ) * lvCert.SelectedItems.Count ));
+                    foreach( ListViewItem pListItem in lvCert.SelectedItems )
+                    {
+                        TLSCryptCert* pCert = GetItemCert (pListItem );
+                        if( pCert != null )
+                        {
+                            pSel[dwCount++] = *pCert ;
+                        }
+                    }
+                    *m_ppLSCryptCert  = pSel ;
+                    *m_pdwCryptCert  = dwCount ;
+                }
+            }
+            m_bGlobalAbort  = false ;
+            if( m_pAbort != null )
+            {
+                *m_pAbort  = false ;
+            }
+            m_bCanClose  = true ;
+            Close ();
+        }
+
+        private void chkboxAllDataBase_CheckedChanged(object  sender , EventArgs  e )
+        {
+            m_bAllDataBase  = chkboxAllDataBase.Checked ;
+            DoListCert ();
+            DoSetButtonsStatus (null );
+        }
+
+        private void btnMaximize_Click(object  sender , EventArgs  e )
+        {
+            WindowState  = (WindowState == FormWindowState.Maximized ) ? FormWindowState.Normal : FormWindowState.Maximized ;
+        }
+
+        private unsafe void btnReg_Click(object  sender , EventArgs  e )
+        {
+            Module1.ryk (m_pLSOwner , m_pProductID , true );
+            tbbtnReg.Visible  = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK (m_pLSOwner , m_pProductID , false );
+        }
+
+        private unsafe void btnRunAsAdmin_Click(object  sender , EventArgs  e )
+        {
+            if( Module1.XLS_RunAsAdmin (m_pLSOwner , m_hWndParent ) )
+            {
+                btnCancel_Click (sender , e );
+            }
+        }
+
+        private unsafe void tbbtnDSGVO_Click(object  sender , EventArgs  e )
+        {
+            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_DSGVOLINK (m_pLSOwner ), false );
+        }
         private void GUIDlgCertmgr_Deactivate(object  sender , EventArgs  e   )
         {
             m_bLocPointValid  = false ;
