@@ -1000,6 +1000,12 @@ namespace SELVONOR
 			}
 		}
 
+		// No application message of its own: the window procedure goes on
+		private bool OnMsgApp(Message m)
+		{
+			return false;
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool LSInitializeComponent()
@@ -1059,6 +1065,94 @@ namespace SELVONOR
 					}
 				}
 				return null;
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool DoReadTabFromReg(TabPage pTabPage)
+		{
+			bool result = true;
+			ListViewItem listViewItem = null;
+			uint num = 0u;
+			result = (pTabPage != null);
+			if (result)
+			{
+				m_bNoEvent = true;
+				btnOk.Visible = true;
+				btnOk.Text = new string(Module1.XLS_BTN_OK(m_pLSOwner));
+				if (pTabPage == tsSymmPassword)
+				{
+					*m_pdwCredType = 1;
+				}
+				else if (pTabPage == tsSymmPasswordChange)
+				{
+					*m_pdwCredType = 1;
+					toolStripNewCredPass.Visible = DoReadEncAlg(toolStripComboBoxPass);
+				}
+				else if (pTabPage == tsSymmToken)
+				{
+					*m_pdwCredType = 2;
+					toolStripNewCredToken.Visible = m_bNewPass && DoReadEncAlg(toolStripComboBoxToken);
+					m_bBreakSymmToken = false;
+					m_bSmartCardInit = false;
+					Module1.g_dwSymmTokenProgressCardStatus = 0u;
+				}
+				else if (pTabPage == tsHybridCert)
+				{
+					*m_pdwCredType = 3;
+					toolStripComboBoxHybrid.Visible = m_bNewPass && DoReadEncAlg(toolStripComboBoxHybrid);
+					ClearCheckCertList();
+					if (lvCert.Columns.Count == 0)
+					{
+						lvCert.Columns.Add(tsHybridCert.Text, lvCert.ClientSize.Width - 4);
+					}
+					while (num < m_dwCryptCert)
+					{
+						listViewItem = lvCert.Items.Add(tsHybridCert.Text + " " + (num + 1));
+						listViewItem.Name = num.ToString();
+						num++;
+					}
+					m_bCertNotExist = lvCert.Items.Count == 0;
+					btnOk.Text = new string(m_bCertNotExist ? Module1.XLS_BTN_ERSTELLEN(m_pLSOwner) : Module1.XLS_BTN_OK(m_pLSOwner));
+					btnInfo.Enabled = false;
+				}
+				m_bNoEvent = false;
+			}
+			return result;
+		}
+
+		// The encryption algorithms for a new credential, the one saved under the caller's registry value chosen
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool DoReadEncAlg(ToolStripComboBox pComboBox)
+		{
+			object obj = null;
+			int num = 0;
+			if (m_pEncAlgRegKey == null || m_pEncAlgRegNam == null)
+			{
+				return false;
+			}
+			if (pComboBox.Items.Count == 0)
+			{
+				pComboBox.Items.Add("AES-256");
+				pComboBox.Items.Add("Blowfish-448");
+			}
+			using (Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(new string(m_pEncAlgRegKey)))
+			{
+				obj = registryKey?.GetValue(new string(m_pEncAlgRegNam));
+			}
+			num = obj == null ? -1 : pComboBox.Items.IndexOf(obj.ToString());
+			pComboBox.SelectedIndex = num < 0 ? 0 : num;
+			return true;
+		}
+
+		public unsafe void DoSaveEncAlg(bool bNoEvent, ToolStripComboBox pComboBox)
+		{
+			if (!bNoEvent && m_pEncAlgRegKey != null && m_pEncAlgRegNam != null && pComboBox != null && pComboBox.SelectedItem != null)
+			{
+				using (Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(new string(m_pEncAlgRegKey)))
+				{
+					registryKey.SetValue(new string(m_pEncAlgRegNam), pComboBox.SelectedItem.ToString());
+				}
 			}
 		}
 
@@ -1286,10 +1380,233 @@ namespace SELVONOR
 			return true;
 		}
 
+		private unsafe void GUIDlgCredProvider_Load(object sender, EventArgs e)
+		{
+			ListViewItem listViewItem = null;
+			ListViewItem listViewItem2 = null;
+			m_FormBorderStyle = FormBorderStyle;
+			m_bFirstCall = true;
+			if (m_pCaption != null)
+			{
+				Text = new string(m_pCaption);
+			}
+			lblTitle.Text = Text;
+			if (m_pAltInfo != null)
+			{
+				lblInfo.Text = new string(m_pAltInfo);
+			}
+			m_plblInfo = Module1.NewString(lblSymmTokenInfo.Text);
+			m_plblStart = Module1.NewString(lblStart.Text);
+			// Room for the terminating zero of the caller's buffer
+			if (m_dwPasswordSize > 1)
+			{
+				edtSymmPassword.MaxLength = (int)(m_dwPasswordSize - 1);
+				edtSymmPasswordChange1.MaxLength = (int)(m_dwPasswordSize - 1);
+				edtSymmPasswordChange2.MaxLength = (int)(m_dwPasswordSize - 1);
+			}
+			edtSymmPassword.PasswordChar = m_bScrambler ? '#' : '*';
+			edtSymmPasswordChange1.PasswordChar = edtSymmPassword.PasswordChar;
+			edtSymmPasswordChange2.PasswordChar = edtSymmPassword.PasswordChar;
+			chkSymmPasswordUseScrambler.Checked = m_bScrambler;
+			chkSymmPasswordChangeUseScrambler.Checked = m_bScrambler;
+			chkSymmPasswordUseScrambler.Visible = !m_bNoScrambler;
+			chkSymmPasswordChangeUseScrambler.Visible = !m_bNoScrambler;
+			pnlSymmPasswordInput.Visible = m_bScrambler;
+			pnlSymmPasswordChangeInput.Visible = m_bScrambler;
+			m_bStartScrambler = true;
+			m_bStartScrambler1 = true;
+			m_bStartScrambler2 = true;
+			btnOk.Text = new string(Module1.XLS_BTN_OK(m_pLSOwner));
+			edtSymmPasswordChange1_TextChanged(sender, e);
+			// The credentials offered, each with its page: the password (a new one is typed twice), the token, the certificate
+			tabControlCredProv.TabPages.Clear();
+			lvCred.Items.Clear();
+			listViewItem = lvCred.Items.Add(m_bNewPass ? tsSymmPasswordChange.Text : tsSymmPassword.Text, m_bNewPass ? 1 : 0);
+			listViewItem.Tag = m_bNewPass ? tsSymmPasswordChange : tsSymmPassword;
+			listViewItem2 = listViewItem;
+			if (m_bAllowSymm)
+			{
+				listViewItem = lvCred.Items.Add(tsSymmToken.Text, 2);
+				listViewItem.Tag = tsSymmToken;
+				if (*m_pdwCredType == 2)
+				{
+					listViewItem2 = listViewItem;
+				}
+			}
+			if (m_bAllowHybrid)
+			{
+				listViewItem = lvCred.Items.Add(tsHybridCert.Text, 3);
+				listViewItem.Tag = tsHybridCert;
+				if (*m_pdwCredType == 3)
+				{
+					listViewItem2 = listViewItem;
+				}
+			}
+			m_ClassInitReady = true;
+			m_bUpdateVIAThread = true;
+			listViewItem2.Selected = true;
+			if (m_pLastCredItem == null)
+			{
+				lvCred_ItemSelectionChanged(lvCred, new ListViewItemSelectionChangedEventArgs(listViewItem2, listViewItem2.Index, true));
+			}
+		}
+
+		private unsafe void GUIDlgCredProvider_Activated(object sender, EventArgs e)
+		{
+			string text = null;
+			lblTitle.Text = Text;
+			text = new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
+			toolTip.SetToolTip(btnSymmPasswortSichtbar, text);
+			toolTip.SetToolTip(btnSymmPasswortChangeSichtbar, text);
+			text = null;
+			if (!m_bStartUpTimer)
+			{
+				m_bStartUpTimer = true;
+				tmrFocus.Enabled = true;
+			}
+		}
+
+		private void tmrStartUp_Tick(object sender, EventArgs e)
+		{
+			tmrStartUp.Enabled = false;
+			m_bFirstCall = false;
+			m_bChkUseScramblerOK = true;
+			if (RuntimeHelpers.GetObjectValue(tabControlCredProv.SelectedTab) == tsSymmToken)
+			{
+				DoSmartCardStartGUI();
+			}
+			tmrFocus.Enabled = true;
+		}
+
+		private unsafe void GUIDlgCredProvider_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			TextBox textBox = null;
+			sbyte* ptr = null;
+			uint num = 0u;
+			object objectValue = RuntimeHelpers.GetObjectValue(tabControlCredProv.SelectedTab);
+			tmrScrambler.Enabled = false;
+			tmrScrambler1.Enabled = false;
+			tmrScrambler2.Enabled = false;
+			tmrStartUp.Enabled = false;
+			tmrFocus.Enabled = false;
+			tmrStartSymmToken.Enabled = false;
+			m_bBreakSymmToken = true;
+			if (backgroundWorker.IsBusy)
+			{
+				tmrStopSymmToken_Tick(sender, e);
+			}
+			m_bRetVal = m_LSEvent == tag_TLSEvent.LSEVENT_OK;
+			m_bGlobalAbort = m_LSEvent == tag_TLSEvent.LSEventCancel;
+			if (m_bRetVal)
+			{
+				if (objectValue == tsSymmPassword)
+				{
+					*m_pdwCredType = 1;
+					textBox = edtSymmPassword;
+				}
+				else if (objectValue == tsSymmPasswordChange)
+				{
+					*m_pdwCredType = 1;
+					textBox = edtSymmPasswordChange1;
+				}
+				else if (objectValue == tsSymmToken)
+				{
+					*m_pdwCredType = 2;
+				}
+				else if (objectValue == tsHybridCert)
+				{
+					*m_pdwCredType = 3;
+				}
+				if (textBox != null)
+				{
+					ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(textBox.Text);
+				}
+				else if (m_bSecureIDValid && m_pSecureID != null)
+				{
+					ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(new string(m_pSecureID));
+				}
+				if (ptr != null && m_pPassword != null && m_dwPasswordSize != 0)
+				{
+					while (num < m_dwPasswordSize - 1 && ptr[num] != 0)
+					{
+						m_pPassword[num] = ptr[num];
+						num++;
+					}
+					m_pPassword[num] = 0;
+				}
+				if (ptr != null)
+				{
+					Module1.memset(ptr, 0, Module1.strlen(ptr));
+					Marshal.FreeHGlobal((IntPtr)ptr);
+				}
+				ptr = null;
+			}
+			edtSymmPassword.Text = "**************************************************";
+			edtSymmPasswordChange1.Text = "**************************************************";
+			edtSymmPasswordChange2.Text = "**************************************************";
+		}
+
 		private void GUIDlgCredProvider_Shown(object sender, EventArgs e)
 		{
 			tmrStartUp.Enabled = true;
 			m_bChkUseScramblerOK = false;
+		}
+
+		private void btnOk_Click(object sender, EventArgs e)
+		{
+			object objectValue = RuntimeHelpers.GetObjectValue(tabControlCredProv.SelectedTab);
+			m_bLoopAgain = false;
+			if (objectValue == tsSymmPassword)
+			{
+				m_bLoopAgain = edtSymmPassword.TextLength == 0;
+				if (m_bLoopAgain)
+				{
+					edtSymmPassword.Focus();
+					return;
+				}
+			}
+			else if (objectValue == tsSymmPasswordChange)
+			{
+				// The new password: not empty, and typed twice alike; else it is typed again
+				m_bLoopAgain = edtSymmPasswordChange1.TextLength == 0 || edtSymmPasswordChange1.Text != edtSymmPasswordChange2.Text;
+				if (m_bLoopAgain)
+				{
+					if (edtSymmPasswordChange1.TextLength == 0)
+					{
+						edtSymmPasswordChange1.Focus();
+					}
+					else
+					{
+						edtSymmPasswordChange2.Text = "";
+						edtSymmPasswordChange2.Focus();
+					}
+					return;
+				}
+			}
+			else if (objectValue == tsSymmToken)
+			{
+				if (!m_bSmartCardInit && !m_bSecureIDValid)
+				{
+					return;
+				}
+			}
+			else if (objectValue == tsHybridCert)
+			{
+				// No certificate yet: the button reads "Create" and opens the certificate manager
+				if (m_bCertNotExist)
+				{
+					btnOk.Enabled = false;
+					DoCertMgr();
+					btnOk.Enabled = true;
+					return;
+				}
+			}
+			else
+			{
+				return;
+			}
+			m_LSEvent = tag_TLSEvent.LSEVENT_OK;
+			Close();
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -1304,7 +1621,7 @@ namespace SELVONOR
 				{
 					backgroundWorker.CancelAsync();
 				}
-				Module1.Sleep(100u);
+				Module1.rww(100u);
 				if (num > 0)
 				{
 					num--;
@@ -1341,7 +1658,7 @@ namespace SELVONOR
 			}
 			else
 			{
-				Module1.Sleep(50u);
+				Module1.rww(50u);
 			}
 		}
 
@@ -1446,7 +1763,149 @@ namespace SELVONOR
 			tmrScrambler.Enabled = false;
 			while (m_bMemScbler)
 			{
-				Module1.Sleep(100u);
+				Module1.rww(100u);
+			}
+		}
+
+		private void edtSymmPassword_KeyDown(object sender, KeyEventArgs e)
+		{
+			m_bValidKey = true;
+			if (e != null && e.KeyValue == 13)
+			{
+				tmrScrambler.Enabled = false;
+				btnOk_Click(sender, e);
+			}
+			else if (e != null && e.KeyValue == 27)
+			{
+				btnCancel_Click(sender, e);
+			}
+			else if (m_bScrambler && m_bStartScrambler && !tmrScrambler.Enabled)
+			{
+				m_bRestartTimer = true;
+				m_bStartScrambler = false;
+				tmrScrambler.Enabled = m_bScrambler;
+			}
+		}
+
+		private void edtSymmPasswordChange1_KeyDown(object sender, KeyEventArgs e)
+		{
+			m_bValidKey1 = true;
+			if (e != null && e.KeyValue == 27)
+			{
+				btnCancel_Click(sender, e);
+			}
+			else if (m_bScrambler && m_bStartScrambler1 && !tmrScrambler1.Enabled)
+			{
+				m_bRestartTimer1 = true;
+				m_bStartScrambler1 = false;
+				tmrScrambler1.Enabled = m_bScrambler;
+			}
+		}
+
+		private void edtSymmPasswordChange2_KeyDown(object sender, KeyEventArgs e)
+		{
+			m_bValidKey2 = true;
+			if (e != null && e.KeyValue == 27)
+			{
+				btnCancel_Click(sender, e);
+			}
+			else if (m_bScrambler && m_bStartScrambler2 && !tmrScrambler2.Enabled)
+			{
+				m_bRestartTimer2 = true;
+				m_bStartScrambler2 = false;
+				tmrScrambler2.Enabled = m_bScrambler;
+			}
+		}
+
+		// The quality of the new password: its length and the kinds of characters in it
+		private void edtSymmPasswordChange1_TextChanged(object sender, EventArgs e)
+		{
+			string text = edtSymmPasswordChange1.Text;
+			int num = text.Length * 5;
+			bool flag = false;
+			bool flag2 = false;
+			bool flag3 = false;
+			bool flag4 = false;
+			foreach (char c in text)
+			{
+				if (char.IsLower(c))
+				{
+					flag = true;
+				}
+				else if (char.IsUpper(c))
+				{
+					flag2 = true;
+				}
+				else if (char.IsDigit(c))
+				{
+					flag3 = true;
+				}
+				else
+				{
+					flag4 = true;
+				}
+			}
+			num += (flag ? 10 : 0) + (flag2 ? 10 : 0) + (flag3 ? 10 : 0) + (flag4 ? 10 : 0);
+			if (text.Length == 0)
+			{
+				num = 0;
+			}
+			num = Math.Min(num, 100);
+			pbQuali.Value = num;
+			lblQualiProzent.Text = num + " %";
+			lblQualiProzent.ForeColor = num < 50 ? Color.Red : Color.Green;
+		}
+
+		private void chkSymmPasswordUseScrambler_Click(object sender, EventArgs e)
+		{
+			m_bScrambler = chkSymmPasswordUseScrambler.Checked;
+			m_bScramblerActiv = m_bScrambler;
+			chkSymmPasswordChangeUseScrambler.Checked = m_bScrambler;
+			pnlSymmPasswordInput.Visible = m_bScrambler;
+			if (edtSymmPassword.PasswordChar != '\0')
+			{
+				edtSymmPassword.PasswordChar = m_bScrambler ? '#' : '*';
+			}
+			if (!m_bScrambler)
+			{
+				edtSymmPassword_Leave(sender, e);
+			}
+			edtSymmPassword.Focus();
+		}
+
+		private void chkSymmPasswordChangeUseScrambler_Click(object sender, EventArgs e)
+		{
+			m_bScrambler = chkSymmPasswordChangeUseScrambler.Checked;
+			m_bScramblerActiv = m_bScrambler;
+			chkSymmPasswordUseScrambler.Checked = m_bScrambler;
+			pnlSymmPasswordChangeInput.Visible = m_bScrambler;
+			if (edtSymmPasswordChange1.PasswordChar != '\0')
+			{
+				edtSymmPasswordChange1.PasswordChar = m_bScrambler ? '#' : '*';
+				edtSymmPasswordChange2.PasswordChar = edtSymmPasswordChange1.PasswordChar;
+			}
+			if (!m_bScrambler)
+			{
+				edtSymmPasswordChange1_Leave(sender, e);
+				edtSymmPasswordChange2_Leave(sender, e);
+			}
+			edtSymmPasswordChange1.Focus();
+		}
+
+		// The on-screen keyboard of Windows
+		private unsafe void btnSymmPasswordExtKeybd_Click(object sender, EventArgs e)
+		{
+			sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi("osk.exe");
+			Module1.rzi(m_pLSOwner, ptr, false);
+			Marshal.FreeHGlobal((IntPtr)ptr);
+			ptr = null;
+			if (RuntimeHelpers.GetObjectValue(sender) == btnSymmPasswordExtKeybd)
+			{
+				edtSymmPassword.Focus();
+			}
+			else
+			{
+				edtSymmPasswordChange1.Focus();
 			}
 		}
 
@@ -1531,17 +1990,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 72L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 106L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 33L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 32L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 57L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 42L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox2)
 				{
@@ -1549,17 +2008,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 98L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 73L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 64L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 114L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 41L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 43L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox3)
 				{
@@ -1567,17 +2026,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 104L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 110L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 100L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 40L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 45L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 36L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox4)
 				{
@@ -1585,17 +2044,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 87L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 100L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 61L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 51L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 60L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 52L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox5)
 				{
@@ -1603,17 +2062,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 120L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 103L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 33L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 97L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 124L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 121L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox6)
 				{
@@ -1621,17 +2080,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 58L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 107L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 59L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 97L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 49L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 118L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox7)
 				{
@@ -1639,17 +2098,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 73L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 90L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 63L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 97L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 96L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 110L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox8)
 				{
@@ -1657,17 +2116,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 67L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 114L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
-					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, unchecked((ulong)(-89L)), 0L);
+					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, -89L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 32L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 40L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 80L, 0L);
-					Module1.Sleep(100u);
+					Module1.rww(100u);
 				}
 				m_bScrambler = flag;
 				if (m_bScrambler && textBox.Focused && m_bStartScrambler && !tmrScrambler.Enabled)
@@ -1676,7 +2135,7 @@ namespace SELVONOR
 					m_bStartScrambler = false;
 					tmrScrambler.Enabled = m_bScrambler;
 				}
-				Module1.Sleep(100u);
+				Module1.rww(100u);
 				pictureBox.Enabled = true;
 				pictureBox2.Enabled = true;
 				pictureBox3.Enabled = true;
@@ -1730,7 +2189,7 @@ namespace SELVONOR
 			tmrScrambler1.Enabled = false;
 			while (m_bMemScbler1)
 			{
-				Module1.Sleep(100u);
+				Module1.rww(100u);
 			}
 		}
 
@@ -1745,7 +2204,7 @@ namespace SELVONOR
 					{
 						IntPtr intPtr2 = Handle;
 						IntPtr intPtr = edtSymmPasswordChange2.Handle;
-						Module1.SetFocusToWindow((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
+						Module1.rxl((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
 					}
 					else if (RuntimeHelpers.GetObjectValue(sender) == edtSymmPasswordChange2)
 					{
@@ -1769,7 +2228,7 @@ namespace SELVONOR
 			tmrScrambler2.Enabled = false;
 			while (m_bMemScbler2)
 			{
-				Module1.Sleep(100u);
+				Module1.rww(100u);
 			}
 		}
 
@@ -1784,7 +2243,7 @@ namespace SELVONOR
 					{
 						IntPtr intPtr2 = Handle;
 						IntPtr intPtr = edtSymmPasswordChange2.Handle;
-						Module1.SetFocusToWindow((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
+						Module1.rxl((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
 					}
 					else if (RuntimeHelpers.GetObjectValue(sender) == edtSymmPasswordChange2)
 					{
@@ -1829,7 +2288,7 @@ namespace SELVONOR
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = textBox.Handle;
-								Module1.SendScrambleKey((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer2)
@@ -1882,7 +2341,7 @@ namespace SELVONOR
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = textBox.Handle;
-								Module1.SendScrambleKey((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer1)
@@ -1925,7 +2384,7 @@ namespace SELVONOR
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = edtSymmPassword.Handle;
-								Module1.SendScrambleKey((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer)
@@ -1956,7 +2415,7 @@ namespace SELVONOR
 			while (m_bUpdateThreadRun && !m_bNotifyCloseThread)
 			{
 				backgroundWorker.ReportProgress(0);
-				Module1.Sleep(100u);
+				Module1.rww(100u);
 			}
 			m_bUpdateThreadRun = false;
 		}
@@ -1972,6 +2431,42 @@ namespace SELVONOR
 			m_bNotifyCloseThread = true;
 		}
 
+		// Polls for the token while its page is shown: once one is in the reader, it is the credential
+		private unsafe void tmrStartSymmToken_Tick(object sender, EventArgs e)
+		{
+			tmrStartSymmToken.Enabled = false;
+			if (m_bBreakSymmToken || m_bGlobalAbort || m_bESCPress || RuntimeHelpers.GetObjectValue(tabControlCredProv.SelectedTab) != tsSymmToken)
+			{
+				m_bPoolSymmToken = false;
+				return;
+			}
+			if (Module1.sfq(m_pLSScard, m_pDefReaderName, -1, false, true))
+			{
+				Module1.g_dwSymmTokenProgressCardStatus = 4u;
+				m_bSmartCardInit = true;
+				m_LSEvent = tag_TLSEvent.LSEVENT_OK;
+				Close();
+				return;
+			}
+			Module1.g_dwSymmTokenProgressCardStatus = 1u;
+			tmrStartSymmToken.Enabled = true;
+		}
+
+		// The SecureID stands for the token
+		private unsafe void btnSecureID_Click(object sender, EventArgs e)
+		{
+			btnSecureID.Enabled = false;
+			m_bSecureIDValid = m_bSecureID && m_pSecureID != null;
+			if (m_bSecureIDValid)
+			{
+				m_bBreakSymmToken = true;
+				m_LSEvent = tag_TLSEvent.LSEVENT_OK;
+				Close();
+				return;
+			}
+			btnSecureID.Enabled = true;
+		}
+
 		private void tmrStopSymmToken_Tick(object sender, EventArgs e)
 		{
 			tmrStopSymmToken.Enabled = false;
@@ -1985,7 +2480,7 @@ namespace SELVONOR
 				{
 					backgroundWorker.CancelAsync();
 				}
-				Module1.Sleep(100u);
+				Module1.rww(100u);
 				if (num > 0)
 				{
 					num--;
@@ -1996,7 +2491,7 @@ namespace SELVONOR
 				backgroundWorker.CancelAsync();
 				while (m_bUpdateThreadRun)
 				{
-					Module1.Sleep(50u);
+					Module1.rww(50u);
 				}
 			}
 			m_bUpdateThreadRun = false;
@@ -2020,6 +2515,41 @@ namespace SELVONOR
 		private void lvCert_DoubleClick(object sender, EventArgs e)
 		{
 			btnInfo_Click(sender, e);
+		}
+
+		// The certificate manager: the certificates chosen there are the hybrid credential's
+		public unsafe void DoCertMgr()
+		{
+			TLSCryptCert* ptr = null;
+			uint num = 0u;
+			bool flag = true;
+			IntPtr intPtr = Handle;
+			if (Module1.XLS_CertificateMgr(m_pLSOwner, (HWND__*)(void*)intPtr, &ptr, &num, null, 0u, &flag, false) && !flag && ptr != null && num != 0)
+			{
+				if (m_pLSCryptCert != null)
+				{
+					Module1.free(m_pLSCryptCert);
+				}
+				m_pLSCryptCert = ptr;
+				m_dwCryptCert = num;
+			}
+			else if (ptr != null)
+			{
+				Module1.free(ptr);
+			}
+			ptr = null;
+			DoReadTabFromReg(tsHybridCert);
+		}
+
+		public unsafe void DoShowCertInfo()
+		{
+			ListViewItem firstSelcted = GetFirstSelcted(lvCert);
+			uint num = 0u;
+			if (firstSelcted != null && m_pLSCryptCert != null && uint.TryParse(firstSelcted.Name, out num) && num < m_dwCryptCert)
+			{
+				IntPtr intPtr = Handle;
+				Module1.XLS_ShowCertInfo(m_pLSOwner, (HWND__*)(void*)intPtr, m_pLSCryptCert + num);
+			}
 		}
 
 		private void btnCertMgr_Click(object sender, EventArgs e)
@@ -2139,6 +2669,80 @@ namespace SELVONOR
 
 		private void tabControlCredProv_Selected(object sender, TabControlEventArgs e)
 		{
+		}
+
+		private unsafe void DestroyDialog()
+		{
+			if (m_pszScramblePass != null)
+			{
+				Module1.rvn(m_pszScramblePass);
+			}
+			m_pszScramblePass = null;
+			if (m_pszScramblePass1 != null)
+			{
+				Module1.rvn(m_pszScramblePass1);
+			}
+			m_pszScramblePass1 = null;
+			if (m_pszScramblePass2 != null)
+			{
+				Module1.rvn(m_pszScramblePass2);
+			}
+			m_pszScramblePass2 = null;
+			if (m_plblInfo != null)
+			{
+				Module1.rvn(m_plblInfo);
+			}
+			m_plblInfo = null;
+			if (m_plblStart != null)
+			{
+				Module1.rvn(m_plblStart);
+			}
+			m_plblStart = null;
+			if (m_pImageName != null)
+			{
+				Module1.rvn(m_pImageName);
+			}
+			m_pImageName = null;
+			if (m_pAltInfo != null)
+			{
+				Module1.rvn(m_pAltInfo);
+			}
+			m_pAltInfo = null;
+			if (m_pCaption != null)
+			{
+				Module1.rvn(m_pCaption);
+			}
+			m_pCaption = null;
+			if (m_pEncAlgRegKey != null)
+			{
+				Module1.rvn(m_pEncAlgRegKey);
+			}
+			m_pEncAlgRegKey = null;
+			if (m_pEncAlgRegNam != null)
+			{
+				Module1.rvn(m_pEncAlgRegNam);
+			}
+			m_pEncAlgRegNam = null;
+			if (m_pSecureID != null)
+			{
+				Module1.rvn(m_pSecureID);
+			}
+			m_pSecureID = null;
+			if (m_pLSCryptCert != null)
+			{
+				Module1.free(m_pLSCryptCert);
+			}
+			m_pLSCryptCert = null;
+			m_dwCryptCert = 0u;
+			if (m_pLSOwner != null)
+			{
+				Module1.ruv(m_pLSOwner);
+			}
+			m_pLSOwner = null;
+			if (components != null)
+			{
+				components.Dispose();
+			}
 		}
 
 		[HandleProcessCorruptedStateExceptions]
