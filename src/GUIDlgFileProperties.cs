@@ -45,6 +45,12 @@ namespace SELVONOR
         public sbyte* m_pFileName;                      //in
         public sbyte* m_pIMGFile;                       //in
         public sbyte* m_TempName;
+        public ulong m_dwFileSize;                      //in
+        public uint m_dwContent;                        //in
+        public sbyte* m_pFileCreate;                    //in
+        public sbyte* m_pFileModified;                  //in
+        public sbyte* m_pFileLastAcess;                 //in
+        private bool m_bValuesShown;
 
         public bool* m_pbReadOnly;                      //out
         public bool* m_pbHidden;                        //out
@@ -71,35 +77,35 @@ namespace SELVONOR
         {
             if (null != m_TempName)
             {
-                Module1.TSFinishStrAsBELRIRIA8((void*)m_TempName);
+                Module1.rvn((void*)m_TempName);
             }
 
             m_TempName = null;
 
             if (null != m_pProductID)
             {
-                Module1.TSFinishStrAsBELRIRIA8((void*)m_pProductID);
+                Module1.rvn((void*)m_pProductID);
             }
 
             m_pProductID = null;
 
             if (null != m_pUsrNam)
             {
-                Module1.TSFinishStrAsBELRIRIA8((void*)m_pUsrNam);
+                Module1.rvn((void*)m_pUsrNam);
             }
 
             m_pUsrNam = null;
 
             if (null != m_pLSOwner)
             {
-                Module1.TSFreeBELRIRIAOwner(m_pLSOwner);
+                Module1.ruv(m_pLSOwner);
             }
 
             m_pLSOwner = null;
 
             if (null != m_pLSFile)
             {
-                Module1.TSFreeBELRIRIAFile(m_pLSFile);
+                Module1.rvs(m_pLSFile);
             }
 
             m_pLSFile = null;
@@ -405,7 +411,7 @@ namespace SELVONOR
             if (Visible)
             {
                 TopMost = true;
-                Module1.SLEEP((uint)50);
+                Module1.rww((uint)50);
                 TopMost = false;
 
                 edtName.Enabled = Module1.LSCheckIfReadOnlyInAPMPRFS(m_pLSOwner, m_pIMGFile, false, false, true) || Module1.LSCheckIfReadOnlyInBELRIRIAIncoming(m_pLSOwner, m_pIMGFile) ? false : true;
@@ -428,6 +434,64 @@ namespace SELVONOR
             {
                 *m_pAbort = m_bGlobalAbort;
             }
+        }
+
+        private void GUIDlgFileProperties_Activated(object sender, EventArgs e)
+        {
+            if (m_bValuesShown)
+            {
+                return;
+            }
+
+            m_bValuesShown = true;
+            string name = (null != m_pFileName) ? new string(m_pFileName) : "";
+            edtName.Text = name;
+            edtIMG.Text = (null != m_pIMGFile) ? new string(m_pIMGFile) : "";
+            lblHead.Text = name;
+            string ext = System.IO.Path.GetExtension(name).TrimStart('.');
+            lblTypea.Text = (ext.Length > 0) ? ext.ToUpperInvariant() + " file" : "File";
+            lblGroessea.Text = string.Format("{0:N0} Bytes", m_dwFileSize);
+            lblInhalta.Text = string.Format("{0:N0}", m_dwContent);
+            lblErstellta.Text = (null != m_pFileCreate) ? new string(m_pFileCreate) : "";
+            lblGeanderta.Text = (null != m_pFileModified) ? new string(m_pFileModified) : "";
+            lblZuLGeoefa.Text = (null != m_pFileLastAcess) ? new string(m_pFileLastAcess) : "";
+            cboxSchreibg.Checked = (null != m_pbReadOnly) && *m_pbReadOnly;
+            cboxVersteckt.Checked = (null != m_pbHidden) && *m_pbHidden;
+            btnUebern.Enabled = (false);
+        }
+
+        // Hands back the attributes and, where it may be renamed, the new name into the caller's name buffer.
+        private bool DoUebernehmen()
+        {
+            if (0 == edtName.Text.Trim().Length)
+            {
+                edtName.Focus();
+                return false;
+            }
+
+            if (null != m_pbReadOnly)
+            {
+                *m_pbReadOnly = cboxSchreibg.Checked;
+            }
+
+            if (null != m_pbHidden)
+            {
+                *m_pbHidden = cboxVersteckt.Checked;
+            }
+
+            if (null != m_TempName)
+            {
+                Module1.rvn((void*)m_TempName);
+            }
+
+            m_TempName = Module1.NewString(edtName.Text.Trim());
+
+            if (null != m_pFileName && edtName.Enabled)
+            {
+                Module1.strcpy(m_pFileName, m_TempName);
+            }
+
+            return true;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -41,6 +41,9 @@ namespace SELVONOR
         public bool m_bNewLogonDesign;
         public bool m_bWin10StyleActive;
         public ColumnHeader m_MainColumn;
+        public String m_pAltInfoStr;
+        public String m_pOkCaptionStr;
+        public String m_pCancelCaptionStr;
         public bool m_bLocPointValid;
         public Point m_LocPoint;
         public FormBorderStyle m_FormBorderStyle;
@@ -59,32 +62,32 @@ namespace SELVONOR
             this.DoClearListView();
             if (this.m_pProductID != null)
             {
-                SELVONOR.Module1.rvn((void*)this.m_pProductID);
+                Module1.rvn((void*)this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                SELVONOR.Module1.rvn((void*)this.m_pUsrNam);
+                Module1.rvn((void*)this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                SELVONOR.Module1.ruv(this.m_pLSOwner);
+                Module1.ruv(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                SELVONOR.Module1.rvs(this.m_pLSFile);
+                Module1.rvs(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
             {
-                SELVONOR.Module1.delete((void*)this.m_pLSUserConfig, 732uL);
+                Module1.delete((void*)this.m_pLSUserConfig, 732uL);
             }
             this.m_pLSUserConfig = null;
             if (this.m_pLSSkin != null)
             {
-                SELVONOR.Module1.delete((void*)this.m_pLSSkin, 200uL);
+                Module1.delete((void*)this.m_pLSSkin, 200uL);
             }
             this.m_pLSSkin = null;
             if (this.components != null)
@@ -257,7 +260,7 @@ namespace SELVONOR
             {
                 return;
             }
-            if (!SELVONOR.Module1.sbl(this.m_pLSOwner))
+            if (!Module1.sbl(this.m_pLSOwner))
             {
                 return;
             }
@@ -265,26 +268,26 @@ namespace SELVONOR
             int height = this.Size.Height;
             int x = this.Location.X;
             int y = this.Location.Y;
-            HWND__* shellWindow = SELVONOR.Module1.GetShellWindow();
-            double scale = SELVONOR.Module1.shb(hwnd);
+            HWND__* shellWindow = Module1.GetShellWindow();
+            double scale = Module1.shb(hwnd);
             if (scale < 1.0)
             {
-                scale = SELVONOR.Module1.shb(null);
+                scale = Module1.shb(null);
             }
             width = (int)(width * scale);
             height = (int)(height * scale);
             x = (int)(x * scale);
             y = (int)(y * scale);
-            HDC__* dc = SELVONOR.Module1.GetDC(shellWindow);
+            HDC__* dc = Module1.GetDC(shellWindow);
             HDC__* hdcDest = null;
             if (dc != null)
             {
-                hdcDest = SELVONOR.Module1.CreateCompatibleDC(dc);
+                hdcDest = Module1.CreateCompatibleDC(dc);
             }
             HBITMAP__* screenBitmap = null;
             if (dc != null)
             {
-                screenBitmap = SELVONOR.Module1.CreateCompatibleBitmap(dc, width, height);
+                screenBitmap = Module1.CreateCompatibleBitmap(dc, width, height);
             }
             if (dc == null || hdcDest == null || screenBitmap == null)
             {
@@ -298,9 +301,9 @@ namespace SELVONOR
                 this.ControlBox = false;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            SELVONOR.Module1.SelectObject(hdcDest, (void*)screenBitmap);
-            SELVONOR.Module1.BitBlt(hdcDest, 0, 0, width, height, dc, x, y, 13369376U);
-            Color backColor = ColorTranslator.FromWin32((int)SELVONOR.Module1.GetPixel(hdcDest, 10, 10));
+            Module1.SelectObject(hdcDest, (void*)screenBitmap);
+            Module1.BitBlt(hdcDest, 0, 0, width, height, dc, x, y, 13369376U);
+            Color backColor = ColorTranslator.FromWin32((int)Module1.GetPixel(hdcDest, 10, 10));
 
             this.BackColor = backColor;
             this.toolStripTools.BackColor = backColor;
@@ -309,17 +312,17 @@ namespace SELVONOR
             this.btnOk.FlatStyle = FlatStyle.Flat;
             this.btnOk.FlatAppearance.CheckedBackColor = Color.Transparent;
             this.btnOk.FlatAppearance.BorderSize = 1;
-            HBITMAP__* buttonBitmap = SELVONOR.Module1.CreateCompatibleBitmap(dc, this.btnOk.Size.Width, this.btnOk.Size.Height);
-            SELVONOR.Module1.SelectObject(hdcDest, (void*)buttonBitmap);
-            SELVONOR.Module1.BitBlt(hdcDest, 0, 0, this.btnOk.Size.Width, this.btnOk.Size.Height, dc, x + this.btnOk.Location.X, y + this.btnOk.Location.Y, 13369376U);
-            uint col = SELVONOR.Module1.GetPixel(hdcDest, 10, 10);
-            uint shadow = SELVONOR.Module1.sha(col, 186);
+            HBITMAP__* buttonBitmap = Module1.CreateCompatibleBitmap(dc, this.btnOk.Size.Width, this.btnOk.Size.Height);
+            Module1.SelectObject(hdcDest, (void*)buttonBitmap);
+            Module1.BitBlt(hdcDest, 0, 0, this.btnOk.Size.Width, this.btnOk.Size.Height, dc, x + this.btnOk.Location.X, y + this.btnOk.Location.Y, 13369376U);
+            uint col = Module1.GetPixel(hdcDest, 10, 10);
+            uint shadow = Module1.sha(col, 186);
             Color buttonColor = ColorTranslator.FromWin32((int)col);
             Color textColor = ColorTranslator.FromWin32((int)shadow);
             this.btnOk.BackColor = buttonColor;
             this.btnOk.ForeColor = textColor;
             if (buttonBitmap != null)
-                SELVONOR.Module1.DeleteObject((void*)buttonBitmap);
+                Module1.DeleteObject((void*)buttonBitmap);
             this.btnCancel.FlatStyle = FlatStyle.Flat;
             this.btnCancel.FlatAppearance.CheckedBackColor = Color.Transparent;
             this.btnCancel.FlatAppearance.BorderSize = 1;
@@ -332,11 +335,11 @@ namespace SELVONOR
             this.btnOk.ForeColor = textColor;
             this.btnCancel.ForeColor = textColor;
             if (screenBitmap != null)
-                SELVONOR.Module1.DeleteObject((void*)screenBitmap);
+                Module1.DeleteObject((void*)screenBitmap);
             if (hdcDest != null)
-                SELVONOR.Module1.DeleteDC(hdcDest);
+                Module1.DeleteDC(hdcDest);
             if (dc != null)
-                SELVONOR.Module1.ReleaseDC(null, dc);
+                Module1.ReleaseDC(null, dc);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -367,6 +370,86 @@ namespace SELVONOR
             else
                 this.tmrTimeOut.Enabled = true;
             this.TopMost = true;
+        }
+
+        private void GUIDlgListview_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+            if (this.lvInfo.Columns.Count > 0)
+                return;
+            this.lblTimer.Text = this.m_dwTimeOut.ToString();
+            if (this.m_pAltInfoStr != null)
+                this.lblInfo.Text = this.m_pAltInfoStr;
+            if (this.m_pOkCaptionStr != null)
+                this.btnOk.Text = this.m_pOkCaptionStr;
+            if (this.m_pCancelCaptionStr != null)
+                this.btnCancel.Text = this.m_pCancelCaptionStr;
+            if (this.m_MainColumn == null)
+                this.m_MainColumn = new ColumnHeader();
+            this.lvInfo.Columns.Add(this.m_MainColumn);
+            string defaultName = this.m_pDefault != null ? new string(this.m_pDefault) : null;
+            this.lvInfo.BeginUpdate();
+            for (uint i = 0; i < this.m_dwInList && this.m_pLSInList != null; i++)
+            {
+                ListViewItem item = this.lvInfo.Items.Add(new string(this.m_pLSInList[i].szName));
+                if (item.Text == defaultName)
+                    item.Selected = true;
+            }
+            this.m_MainColumn.Width = -2;
+            this.lvInfo.EndUpdate();
+            this.btnOk.Enabled = this.lvInfo.SelectedItems.Count > 0;
+            this.lvInfo.Focus();
+        }
+
+        private void GUIDlgListview_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.tmrTimeOut.Enabled = false;
+            if (this.m_LSEvent != tag_TLSEvent.LSEVENT_OK)
+                this.m_bGlobalAbort = true;
+            if (this.m_pbAbort != null)
+                *this.m_pbAbort = this.m_bGlobalAbort;
+            if (this.m_pbCancel != null)
+                *this.m_pbCancel = this.m_LSEvent != tag_TLSEvent.LSEVENT_OK;
+            if (this.m_pdwTimeOut != null)
+                *this.m_pdwTimeOut = this.m_dwTimeOut;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            if (this.lvInfo.SelectedItems.Count == 0)
+                return;
+            if (this.m_pSelected != null)
+            {
+                sbyte* selected = Module1.NewString(this.lvInfo.SelectedItems[0].Text);
+                Module1.strcpy(this.m_pSelected, selected);
+                Module1.rvn((void*)selected);
+            }
+            this.m_LSEvent = tag_TLSEvent.LSEVENT_OK;
+            this.m_bGlobalAbort = false;
+            this.m_bRetVal = true;
+            this.Close();
+        }
+
+        private void tmrTimeOut_Tick(object sender, EventArgs e)
+        {
+            if (this.m_dwTimeOut > 0)
+                this.m_dwTimeOut--;
+            this.lblTimer.Text = this.m_dwTimeOut.ToString();
+            if (this.m_dwTimeOut > 0)
+                return;
+            this.DoCancelOutTimer();
+            if (this.lvInfo.SelectedItems.Count > 0)
+                this.btnOk_Click(sender, e);
+            else
+                this.btnCancel_Click(sender, e);
+        }
+
+        private void btnMaximize_Click(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Maximized)
+                this.WindowState = FormWindowState.Normal;
+            else
+                this.WindowState = FormWindowState.Maximized;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
