@@ -19,4 +19,21 @@ internal partial class Module1
 	{
 		return false;
 	}
+
+	/// <summary>Demo-expiry check: the stand-in always answers refused.</summary>
+	internal static unsafe bool XLS_CheckDemoExpire(TLSOwner* owner, sbyte* pProductID, bool bShow)
+	{
+		return false;
+	}
+
+	/// <summary>Opens a page of the program's help; the stand-in has no help to open.</summary>
+	internal static unsafe bool LSOpenHelp(TLSOwner* owner, sbyte* pProductID, uint dwTopic, bool bWait)
+	{
+		return false;
+	}
+
+	internal static unsafe sbyte* XLS_TXT_DSGVOLINK(TLSOwner* owner)
+	{
+		return Text("https://www.example.com/privacy");
+	}
 }

@@ -158,4 +158,53 @@ public unsafe class FileDialogsTests
 		Assert.Equal("", Ui.Read(selected));
 		Assert.True(*timeOut > 0);
 	}
+
+	[Fact]
+	public void AddDriveFillsTheDriveImageFromWhatWasEntered()
+	{
+		TLSDriveImage* image = Module1.New<TLSDriveImage>();
+		bool* abort = stackalloc bool[1];
+		bool ok = false;
+		Ui.Drive(() => ok = Module1.STA_DoInputAddDrive(null, null, image, 4, abort), form =>
+		{
+			Shot(form, "AddDrive");
+			Ui.Get<TextBox>(form, "edtDisplayName").Text = "Work";
+			var letters = Ui.Get<ComboBox>(form, "cmbLetters");
+			letters.SelectedIndex = letters.Items.IndexOf("X:");
+			Ui.Get<TextBox>(form, "edtPartionSize").Text = "2";
+			Ui.Get<ComboBox>(form, "cmbPartials").SelectedIndex = 2;
+			Ui.Get<TextBox>(form, "edtImageFile").Text = "/tmp/work.img";
+			Ui.Get<CheckBox>(form, "chkOpenExplorer").Checked = false;
+			Ui.Click(form, "btnAddImage");
+			return true;
+		});
+		Assert.True(ok);
+		Assert.False(*abort);
+		Assert.Equal("Work", new string(image->szDisplayName));
+		Assert.Equal("/tmp/work.img", new string(image->szImageFile));
+		Assert.Equal((sbyte)'X', image->cDriveLetter);
+		Assert.Equal(2u, image->dwSizeMB);
+		Assert.Equal(2u, image->dwFileSystem);
+		Assert.False(image->bOpenExplorer);
+	}
+
+	[Fact]
+	public void AddDriveWithoutAnImageFileStaysOpenAndCancelAborts()
+	{
+		TLSDriveImage* image = Module1.New<TLSDriveImage>();
+		bool* abort = stackalloc bool[1];
+		bool ok = true, stayedOpen = false;
+		Ui.Drive(() => ok = Module1.STA_DoInputAddDrive(null, null, image, 7, abort), form =>
+		{
+			Ui.Get<TextBox>(form, "edtDisplayName").Text = "Keys";
+			Ui.Click(form, "btnAddImage");
+			stayedOpen = form.Visible;
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Assert.True(stayedOpen);
+		Assert.False(ok);
+		Assert.True(*abort);
+		Assert.Equal("", new string(image->szDisplayName));
+	}
 }

@@ -69,4 +69,27 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	internal static unsafe bool STA_DoInputAddDrive(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIDlgAddDrive dlg = new GUIDlgAddDrive())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pLSDriveImage = pLSDriveImage;
+				dlg.m_dwOption = dwOption;
+				dlg.m_pbAbort = pbAbort;
+				dlg.m_bGlobalAbort = true;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = !dlg.m_bGlobalAbort;
+				}
+			}
+		});
+		return result;
+	}
 }

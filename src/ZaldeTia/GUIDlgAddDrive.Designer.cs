@@ -99,12 +99,12 @@ namespace SELVONOR
             m_pHeadTextStr = null;
             if (m_pProductID != null)
             {
-                Methods.FreeMemPtr((void*)m_pProductID);
+                Module1.rvn((void*)m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                Methods.FreeMemPtr((void*)m_pUsrNam);
+                Module1.rvn((void*)m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pLSOwner != null)
@@ -112,7 +112,7 @@ namespace SELVONOR
                 TLSOwner* num4;
 
                 num4 = m_pLSOwner;
-                Methods.LSDestroy(num4);
+                Module1.ruv(num4);
             }
             m_pLSOwner = null;
             if (m_pLSFile != null)
@@ -120,17 +120,17 @@ namespace SELVONOR
                 TLSFile* num5;
 
                 num5 = m_pLSFile;
-                Methods.LSFileDone(num5);
+                Module1.rvs(num5);
             }
             m_pLSFile = null;
             if (m_pLSUserConfig != null)
             {
-                Methods.delete((void*)m_pLSUserConfig, 732ul);
+                Module1.delete((void*)m_pLSUserConfig, 732ul);
             }
             m_pLSUserConfig = null;
             if (m_pLSSkin != null)
             {
-                Methods.delete((void*)m_pLSSkin, 200ul);
+                Module1.delete((void*)m_pLSSkin, 200ul);
             }
             m_pLSSkin = null;
             if (components != null)
@@ -355,7 +355,7 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                Methods.LSSleep(50u);
+                Module1.rww(50u);
                 base.TopMost = false;
             }
             this.StartDialog();
@@ -363,8 +363,8 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(object sender, EventArgs e)
         {
-            Methods.XLS_CheckDemoExpire(this.m_pLSOwner, null, true);
-            this.btnReg.Visible = !Methods.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true);
+            Module1.XLS_CheckDemoExpire(this.m_pLSOwner, null, true);
+            this.btnReg.Visible = !Module1.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true);
         }
 
         private unsafe void btnHelp_Click(object sender, EventArgs e)
@@ -374,17 +374,17 @@ namespace SELVONOR
                 case 1u:
                 case 2u:
                 case 3u:
-                    Methods.LSOpenHelp(this.m_pLSOwner, null, 31u, false);
+                    Module1.LSOpenHelp(this.m_pLSOwner, null, 31u, false);
                     break;
                 case 4u:
                 case 5u:
                 case 6u:
-                    Methods.LSOpenHelp(this.m_pLSOwner, null, 56u, false);
+                    Module1.LSOpenHelp(this.m_pLSOwner, null, 56u, false);
                     break;
                 case 7u:
                 case 8u:
                 case 9u:
-                    Methods.LSOpenHelp(this.m_pLSOwner, null, 57u, false);
+                    Module1.LSOpenHelp(this.m_pLSOwner, null, 57u, false);
                     break;
             }
         }
@@ -392,7 +392,7 @@ namespace SELVONOR
         private void btnAddImage_Click(object sender, EventArgs e)
         {
             this.btnAddImage.Enabled = false;
-            Methods.LSSleep(100u);
+            Module1.rww(100u);
             switch (this.m_dwOption)
             {
                 case 1u:
@@ -417,7 +417,7 @@ namespace SELVONOR
         private unsafe void btnCancel_Click(object sender, EventArgs e)
         {
             this.btnCancel.Enabled = false;
-            Methods.LSSleep(100u);
+            Module1.rww(100u);
             this.m_bGlobalAbort = true;
             if (this.m_pbAbort != null)
             {
@@ -451,6 +451,172 @@ namespace SELVONOR
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.btnCancel_Click(sender, e);
+        }
+
+        private unsafe void StartDialog()
+        {
+            string[] heads = { "Add a private drive", "Add a data drive", "Add a key safe" };
+            uint group = (this.m_dwOption >= 1u && this.m_dwOption <= 9u) ? (this.m_dwOption - 1u) / 3u : 0u;
+            this.lblInfoHead.Text = this.m_pHeadTextStr ?? heads[group];
+            this.cmbLetters.Items.Clear();
+            string[] used = Environment.GetLogicalDrives();
+            for (char c = 'D'; c <= 'Z'; c++)
+            {
+                if (Array.FindIndex(used, d => d.StartsWith(c + ":", StringComparison.OrdinalIgnoreCase)) < 0)
+                {
+                    this.cmbLetters.Items.Add(c + ":");
+                }
+            }
+            this.cmbPartials.Items.Clear();
+            this.cmbPartials.Items.AddRange(new object[] { "NTFS", "FAT32", "exFAT" });
+            this.cmbPartials.SelectedIndex = 0;
+            if (this.m_pLSDriveImage != null)
+            {
+                this.edtDisplayName.Text = new string(this.m_pLSDriveImage->szDisplayName);
+                this.edtImageFile.Text = new string(this.m_pLSDriveImage->szImageFile);
+                if (this.m_pLSDriveImage->dwSizeMB > 0u)
+                {
+                    this.edtPartionSize.Text = this.m_pLSDriveImage->dwSizeMB.ToString();
+                }
+                if (this.m_pLSDriveImage->dwFileSystem < (uint)this.cmbPartials.Items.Count)
+                {
+                    this.cmbPartials.SelectedIndex = (int)this.m_pLSDriveImage->dwFileSystem;
+                }
+            }
+            int letter = this.cmbLetters.Items.IndexOf(((this.m_pLSDriveImage != null && this.m_pLSDriveImage->cDriveLetter != 0) ? (char)this.m_pLSDriveImage->cDriveLetter : 'P') + ":");
+            if (this.cmbLetters.Items.Count > 0)
+            {
+                this.cmbLetters.SelectedIndex = letter >= 0 ? letter : 0;
+            }
+            if (this.edtPartionSize.Text.Length == 0)
+            {
+                this.edtPartionSize.Text = "100";
+            }
+            // A key safe is a file only: it takes no drive letter, size or file system.
+            bool drive = group != 2u;
+            this.lblLetter.Visible = this.cmbLetters.Visible = drive;
+            this.lblSize.Visible = this.edtPartionSize.Visible = this.btnMax.Visible = drive;
+            this.lblPartials.Visible = this.cmbPartials.Visible = drive;
+            this.edtDisplayName.Focus();
+        }
+
+        private void GUIDlgAddDrive_Activated(object sender, EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+        }
+
+        private unsafe void GUIDlgAddDrive_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.m_pbAbort != null)
+            {
+                *this.m_pbAbort = this.m_bGlobalAbort;
+            }
+        }
+
+        private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
+        {
+            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+        }
+
+        private void DoBrowse(bool bImageFile)
+        {
+            this.saveFileDialog.Filter = bImageFile ? "Image files (*.img)|*.img|All files (*.*)|*.*" : "Virtual drives (*.vhd)|*.vhd|All files (*.*)|*.*";
+            this.saveFileDialog.FileName = this.edtImageFile.Text;
+            if (this.saveFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                this.edtImageFile.Text = this.saveFileDialog.FileName;
+            }
+        }
+
+        // The largest drive the image's disk takes: its free space, and no more than FAT32 formats.
+        private uint DoGetMaxSizeMB()
+        {
+            ulong free = 0;
+            try
+            {
+                string path = this.edtImageFile.Text.Length > 0 ? System.IO.Path.GetFullPath(this.edtImageFile.Text) : Environment.CurrentDirectory;
+                free = (ulong)new System.IO.DriveInfo(System.IO.Path.GetPathRoot(path)).AvailableFreeSpace / (1024ul * 1024ul);
+            }
+            catch (Exception)
+            {
+            }
+            if (this.cmbPartials.SelectedIndex == 1 && free > 32768ul)
+            {
+                free = 32768ul;
+            }
+            return (uint)Math.Min(free, uint.MaxValue);
+        }
+
+        private void btnMax_Click(object sender, EventArgs e)
+        {
+            this.edtPartionSize.Text = this.DoGetMaxSizeMB().ToString();
+        }
+
+        private void edtPartionSize_Leave(object sender, EventArgs e)
+        {
+            uint size;
+            if (!uint.TryParse(this.edtPartionSize.Text.Trim(), out size) || size == 0u)
+            {
+                size = 1u;
+            }
+            uint max = this.DoGetMaxSizeMB();
+            if (max > 0u && size > max)
+            {
+                size = max;
+            }
+            this.edtPartionSize.Text = size.ToString();
+        }
+
+        private void cmbPartials_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.edtPartionSize.Text.Length > 0)
+            {
+                this.edtPartionSize_Leave(sender, e);
+            }
+        }
+
+        // Fills the caller's drive image from what was entered; a drive also takes its letter, size and file system.
+        private unsafe bool DoFillDriveImage(bool bDrive)
+        {
+            string file = this.edtImageFile.Text.Trim();
+            if (file.Length == 0 || this.m_pLSDriveImage == null)
+            {
+                this.edtImageFile.Focus();
+                return false;
+            }
+            if (bDrive)
+            {
+                this.edtPartionSize_Leave(this, EventArgs.Empty);
+            }
+            TLSDriveImage* image = this.m_pLSDriveImage;
+            sbyte* name = Module1.NewString(this.edtDisplayName.Text.Trim());
+            sbyte* path = Module1.NewString(file);
+            Module1.strcpy(image->szDisplayName, name);
+            Module1.strcpy(image->szImageFile, path);
+            Module1.rvn(name);
+            Module1.rvn(path);
+            image->cDriveLetter = (bDrive && this.cmbLetters.SelectedItem != null) ? (sbyte)this.cmbLetters.SelectedItem.ToString()[0] : (sbyte)0;
+            image->dwSizeMB = bDrive ? uint.Parse(this.edtPartionSize.Text) : 0u;
+            image->dwFileSystem = bDrive ? (uint)this.cmbPartials.SelectedIndex : 0u;
+            image->bOpenExplorer = this.chkOpenExplorer.Checked;
+            this.m_bGlobalAbort = false;
+            base.Close();
+            return true;
+        }
+
+        private void DoAddPDrive()
+        {
+            this.DoFillDriveImage(true);
+        }
+
+        private void DoAddDDrive()
+        {
+            this.DoFillDriveImage(true);
+        }
+
+        private void DoAddKeySafe()
+        {
+            this.DoFillDriveImage(false);
         }
 
         private void pnlInfoHeader_MouseDown(object sender, MouseEventArgs e)
