@@ -550,7 +550,7 @@ namespace SELVONOR {
             }
             if (this.Visible) {
                 this.TopMost = true;
-                Module1.XLS_Sleep(50);
+                Module1.rww(50);
                 this.TopMost = false;
             }
             DoStartUp();
@@ -643,15 +643,15 @@ namespace SELVONOR {
         }
 
         private void tbbtnSupport_Click(object sender, EventArgs e) {
-            Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private void btnFacebook_Click(object sender, EventArgs e) {
-            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private void btnTwitter_Click(object sender, EventArgs e) {
-            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private void edtSearchFiles_KeyPress(object sender, KeyPressEventArgs e) {
@@ -683,8 +683,8 @@ namespace SELVONOR {
         }
 
         private void btnNews_Click(object sender, EventArgs e) {
-            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-            Module1.XLS_Sleep(100);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+            Module1.rww(100);
         }
 
         private void toolStripTools_MouseDown(object sender, MouseEventArgs e) {
@@ -716,6 +716,293 @@ namespace SELVONOR {
 
         private void lblTitle_DoubleClick(object sender, EventArgs e) {
             btnMaximize_Click(sender, e);
+        }
+
+        private void tgd() {
+            DoClearFiles();
+            if (m_FIDList != null) {
+                Module1.XLS_ListFree(m_FIDList);
+            }
+            m_FIDList = null;
+            if (m_pStartFolders != null) {
+                Module1.free(m_pStartFolders);
+            }
+            m_pStartFolders = null;
+            if (m_pSearchFor != null) {
+                Module1.rvn(m_pSearchFor);
+            }
+            m_pSearchFor = null;
+            if (m_pSearchText != null) {
+                Module1.rvn(m_pSearchText);
+            }
+            m_pSearchText = null;
+            if (m_pProductID != null) {
+                Module1.rvn(m_pProductID);
+            }
+            m_pProductID = null;
+            if (m_pUsrNam != null) {
+                Module1.rvn(m_pUsrNam);
+            }
+            m_pUsrNam = null;
+            if (m_pLSOwner != null) {
+                Module1.ruv(m_pLSOwner);
+            }
+            m_pLSOwner = null;
+            if (m_pLSFile != null) {
+                Module1.rvs(m_pLSFile);
+            }
+            m_pLSFile = null;
+            if (m_pLSUserConfig != null) {
+                Module1.delete(m_pLSUserConfig, 732ul);
+            }
+            m_pLSUserConfig = null;
+            if (m_pLSSkin != null) {
+                Module1.delete(m_pLSSkin, 200ul);
+            }
+            m_pLSSkin = null;
+            if (components != null) {
+                components.Dispose();
+            }
+        }
+
+        private bool OnMsgApp(Message m) {
+            // WM_SYSCOMMAND with SC_CLOSE (Alt+F4): close as the Cancel button does, stopping a search first.
+            if (m.Msg == 0x0112 && ((long)m.WParam & 0xFFF0) == 0xF060) {
+                btnCancel_Click(this, EventArgs.Empty);
+                return true;
+            }
+            return false;
+        }
+
+        private void DoStartUp() {
+            m_FIDList = Module1.XLS_ListCreate();
+            m_bAmSearch = false;
+            m_bBusy = false;
+            m_dwFilesFound = 0;
+            m_ui64SizeFound = 0;
+            if (lvFiles.Columns.Count == 0) {
+                lvFiles.Columns.Add("Name", 180);
+                lvFiles.Columns.Add("Folder", 240);
+                lvFiles.Columns.Add("Size", 90, HorizontalAlignment.Right);
+                lvFiles.Columns.Add("Modified", 130);
+            }
+            edtSearchFiles.Text = (m_pSearchFor != null) ? new string(m_pSearchFor) : "*.*";
+            edtSearchText.Text = (m_pSearchText != null) ? new string(m_pSearchText) : "";
+            string folders = "";
+            for (uint i = 0; i < m_dwStartFolders && m_pStartFolders != null; i++) {
+                folders += (folders.Length > 0 ? "; " : "") + new string(m_pStartFolders[i].szFileName);
+            }
+            lblHeadInfo.Text = folders;
+            toolTip.SetToolTip(lblHeadInfo, folders);
+            progressBar.Visible = false;
+            btnReg.Visible = !Module1.XLS_IsRegOK(m_pLSOwner, m_pProductID, true);
+            tbbtnRunAsAdmin.Visible = !m_bRegAccessAdm && Module1.XLS_RegisterNeeded(m_pLSOwner);
+            lblGroessea.Text = "0";
+            lblInhalta.Text = "0";
+            lblStatusInfo.Text = "";
+            tmrOnFind.Enabled = true;
+        }
+
+        private void GUIDlgFindFile_Activated(object sender, EventArgs e) {
+            lblTitle.Text = this.Text;
+        }
+
+        private void GUIDlgFindFile_FormClosing(object sender, FormClosingEventArgs e) {
+            if (m_bAmSearch) {
+                // A search still runs: stop it and close once it has stopped.
+                m_bGlobalAbort = true;
+                e.Cancel = true;
+                tmrAbort.Enabled = true;
+                return;
+            }
+            tmrOnFind.Enabled = false;
+            tmrAbort.Enabled = false;
+            if (m_pbAbort != null) {
+                *m_pbAbort = m_bGlobalAbort;
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e) {
+            if (m_bAmSearch) {
+                m_bGlobalAbort = true;
+                btnCancel.Enabled = false;
+                tmrAbort.Enabled = true;
+                return;
+            }
+            Close();
+        }
+
+        private void tmrAbort_Tick(object sender, EventArgs e) {
+            if (!m_bAmSearch) {
+                tmrAbort.Enabled = false;
+                DoUpdateInfo();
+                Close();
+            }
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e) {
+            if (m_bAmSearch || m_FIDList == null) {
+                return;
+            }
+            DoClearFiles();
+            if (m_pSearchFor != null) {
+                Module1.rvn(m_pSearchFor);
+            }
+            m_pSearchFor = Module1.NewString(edtSearchFiles.Text.Trim().Length > 0 ? edtSearchFiles.Text.Trim() : "*.*");
+            if (m_pSearchText != null) {
+                Module1.rvn(m_pSearchText);
+            }
+            m_pSearchText = (edtSearchText.Text.Length > 0) ? Module1.NewString(edtSearchText.Text) : null;
+            m_bGlobalAbort = false;
+            m_bAmSearch = true;
+            m_bBusy = true;
+            btnSearch.Enabled = false;
+            progressBar.Visible = true;
+            lblStatusInfo.Text = "Searching...";
+            System.Threading.Thread search = new System.Threading.Thread(() => {
+                try {
+                    fixed (bool* pbAbort = &m_bGlobalAbort) {
+                        for (uint i = 0; i < m_dwStartFolders && !m_bGlobalAbort; i++) {
+                            m_dwFilesFound += Module1.XLS_FindFiles(m_pLSOwner, m_pStartFolders[i].szFileName, m_pSearchFor, m_pSearchText, m_FIDList, pbAbort);
+                        }
+                    }
+                }
+                finally {
+                    m_bAmSearch = false;
+                    if (IsHandleCreated) {
+                        BeginInvoke(new MethodInvoker(DoUpdateInfo));
+                    }
+                }
+            });
+            search.IsBackground = true;
+            search.Start();
+        }
+
+        // Shows what the search has found so far, and its totals; once the search has ended, frees the buttons.
+        private void DoUpdateInfo() {
+            if (m_FIDList == null) {
+                return;
+            }
+            uint count = Module1.XLS_ListCount(m_FIDList);
+            if (count > (uint)lvFiles.Items.Count) {
+                lvFiles.BeginUpdate();
+                for (uint i = (uint)lvFiles.Items.Count; i < count; i++) {
+                    TAPMFindItem* found = (TAPMFindItem*)GetFindItem(i);
+                    if (found == null) {
+                        continue;
+                    }
+                    string path = new string(found->szFileName);
+                    TFindItem item = new TFindItem();
+                    item.bValid = true;
+                    item.pName = Module1.NewString(path);
+                    item.pFindItem = (PAPMFindItem*)found;
+                    ListViewItem lvItem = new ListViewItem(System.IO.Path.GetFileName(path));
+                    lvItem.SubItems.Add(System.IO.Path.GetDirectoryName(path));
+                    lvItem.SubItems.Add(found->ui64FileSize.ToString("N0"));
+                    lvItem.SubItems.Add(DateTime.FromFileTime(found->i64LastWriteTime).ToString("g"));
+                    lvItem.Tag = item;
+                    lvFiles.Items.Add(lvItem);
+                    m_ui64SizeFound += found->ui64FileSize;
+                }
+                lvFiles.EndUpdate();
+            }
+            lblInhalta.Text = lvFiles.Items.Count.ToString("N0");
+            lblGroessea.Text = m_ui64SizeFound.ToString("N0") + " Bytes";
+            if (!m_bAmSearch && m_bBusy) {
+                m_bBusy = false;
+                progressBar.Visible = false;
+                btnSearch.Enabled = true;
+                btnCancel.Enabled = true;
+                lblStatusInfo.Text = string.Format(m_bGlobalAbort ? "Search stopped: {0} files found" : "{0} files found", lvFiles.Items.Count);
+            }
+        }
+
+        private void DoClearFiles() {
+            if (lvFiles != null) {
+                foreach (ListViewItem lvItem in lvFiles.Items) {
+                    if (lvItem.Tag is TFindItem item) {
+                        item.Dispose();
+                    }
+                }
+                lvFiles.Items.Clear();
+            }
+            if (m_FIDList != null) {
+                Module1.XLS_ListClear(m_FIDList);
+            }
+            m_dwFilesFound = 0;
+            m_ui64SizeFound = 0;
+        }
+
+        private bool DoOpenFile(sbyte* pFile) {
+            string path = null;
+            if (pFile != null) {
+                path = new string(pFile);
+            }
+            else if (lvFiles.SelectedItems.Count > 0 && lvFiles.SelectedItems[0].Tag is TFindItem item) {
+                path = new string(item.pName);
+            }
+            if (path == null) {
+                return false;
+            }
+            sbyte* link = Module1.NewString(path);
+            bool bOpened = Module1.rzi(m_pLSOwner, link, false);
+            Module1.rvn(link);
+            lblStatusInfo.Text = (bOpened ? "Opened: " : "Could not open: ") + path;
+            return bOpened;
+        }
+
+        private void DoDeleteFile() {
+            if (m_bAmSearch) {
+                return;
+            }
+            int deleted = 0;
+            foreach (ListViewItem lvItem in lvFiles.SelectedItems) {
+                TFindItem item = lvItem.Tag as TFindItem;
+                if (item == null || !Module1.XLS_DeleteFile(m_pLSOwner, item.pName)) {
+                    continue;
+                }
+                Module1.XLS_ListRemove(m_FIDList, item.pFindItem);
+                m_ui64SizeFound -= ((TAPMFindItem*)item.pFindItem)->ui64FileSize;
+                m_dwFilesFound--;
+                lvFiles.Items.Remove(lvItem);
+                item.Dispose();
+                deleted++;
+            }
+            lblInhalta.Text = lvFiles.Items.Count.ToString("N0");
+            lblGroessea.Text = m_ui64SizeFound.ToString("N0") + " Bytes";
+            lblStatusInfo.Text = string.Format("{0} files deleted", deleted);
+        }
+
+        private void DoDragFiles(MouseEventArgs e) {
+            if (!m_bMouseDown || e.Button != MouseButtons.Left || lvFiles.SelectedItems.Count == 0) {
+                return;
+            }
+            if (Math.Abs(e.X - m_xDown) < SystemInformation.DragSize.Width && Math.Abs(e.Y - m_yDown) < SystemInformation.DragSize.Height) {
+                return;
+            }
+            m_bMouseDown = false;
+            System.Collections.Specialized.StringCollection files = new System.Collections.Specialized.StringCollection();
+            foreach (ListViewItem lvItem in lvFiles.SelectedItems) {
+                if (lvItem.Tag is TFindItem item) {
+                    files.Add(new string(item.pName));
+                }
+            }
+            DataObject data = new DataObject();
+            data.SetFileDropList(files);
+            lvFiles.DoDragDrop(data, DragDropEffects.Copy);
+        }
+
+        private void btnMaximize_Click(object sender, EventArgs e) {
+            WindowState = (WindowState == FormWindowState.Maximized) ? FormWindowState.Normal : FormWindowState.Maximized;
+        }
+
+        private void btnAdminCall_Click(object sender, EventArgs e) {
+            // Registration with administrator rights: the same as the register button.
+            tbbtnReg_Click(sender, e);
+        }
+
+        private void tbbtnDSGVO_Click(object sender, EventArgs e) {
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
         }
 
         private void GUIDlgFindFile_Deactivate(object sender, EventArgs e) {

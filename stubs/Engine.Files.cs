@@ -36,4 +36,182 @@ internal partial class Module1
 	{
 		return Text("https://www.example.com/privacy");
 	}
+
+	/// <summary>Registers the program; the stand-in refuses, as every registration here.</summary>
+	internal static unsafe bool XLS_APIRegister(TLSOwner* owner, sbyte* pProductID, bool bShow)
+	{
+		return false;
+	}
+
+	/// <summary>Whether the program still needs registering: always, here.</summary>
+	internal static unsafe bool XLS_RegisterNeeded(TLSOwner* owner)
+	{
+		return true;
+	}
+
+	/// <summary>The engine's About box; the stand-in shows none.</summary>
+	internal static unsafe bool XLS_AboutEx(TLSOwner* owner, HWND__* hWnd, sbyte* pCaption, bool bWait)
+	{
+		return false;
+	}
+
+	// Lists of the engine: a list of pointers, kept by a handle in the list's first field.
+	internal static unsafe TLSList* XLS_ListCreate()
+	{
+		TLSList* list = (TLSList*)malloc((ulong)sizeof(TLSList));
+		*(IntPtr*)list = GCHandle.ToIntPtr(GCHandle.Alloc(new List<IntPtr>()));
+		return list;
+	}
+
+	private static unsafe List<IntPtr> Items(TLSList* list)
+	{
+		return list == null || *(IntPtr*)list == IntPtr.Zero ? null : (List<IntPtr>)GCHandle.FromIntPtr(*(IntPtr*)list).Target;
+	}
+
+	internal static unsafe uint XLS_ListCount(TLSList* list)
+	{
+		List<IntPtr> items = Items(list);
+		if (items == null)
+		{
+			return 0;
+		}
+		lock (items)
+		{
+			return (uint)items.Count;
+		}
+	}
+
+	internal static unsafe void* XLS_ListGetItem(TLSList* list, uint index)
+	{
+		List<IntPtr> items = Items(list);
+		if (items == null)
+		{
+			return null;
+		}
+		lock (items)
+		{
+			return index < items.Count ? (void*)items[(int)index] : null;
+		}
+	}
+
+	internal static unsafe void XLS_ListAdd(TLSList* list, void* item)
+	{
+		List<IntPtr> items = Items(list);
+		lock (items)
+		{
+			items.Add((IntPtr)item);
+		}
+	}
+
+	/// <summary>Takes the item out of the list; whoever holds it frees it.</summary>
+	internal static unsafe void XLS_ListRemove(TLSList* list, void* item)
+	{
+		List<IntPtr> items = Items(list);
+		if (items != null)
+		{
+			lock (items)
+			{
+				items.Remove((IntPtr)item);
+			}
+		}
+	}
+
+	/// <summary>Empties the list; whoever holds its items frees them.</summary>
+	internal static unsafe void XLS_ListClear(TLSList* list)
+	{
+		List<IntPtr> items = Items(list);
+		if (items != null)
+		{
+			lock (items)
+			{
+				items.Clear();
+			}
+		}
+	}
+
+	internal static unsafe void XLS_ListFree(TLSList* list)
+	{
+		if (list != null && *(IntPtr*)list != IntPtr.Zero)
+		{
+			GCHandle.FromIntPtr(*(IntPtr*)list).Free();
+		}
+		free(list);
+	}
+
+	/// <summary>Finds the files under a folder (and its subfolders) whose names match the patterns (separated by ';')
+	/// and, where a text is given, that hold it; adds a TAPMFindItem for each to the list; returns how many it added.</summary>
+	internal static unsafe uint XLS_FindFiles(TLSOwner* owner, sbyte* pFolder, sbyte* pSearchFor, sbyte* pSearchText, TLSList* pList, bool* pbAbort)
+	{
+		if (pFolder == null || pList == null || !Directory.Exists(new string(pFolder)))
+		{
+			return 0;
+		}
+		string[] patterns = (pSearchFor == null ? "*.*" : new string(pSearchFor)).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+		string text = pSearchText == null ? null : new string(pSearchText);
+		uint found = 0;
+		var folders = new Stack<string>();
+		folders.Push(new string(pFolder));
+		while (folders.Count > 0 && !(pbAbort != null && *pbAbort))
+		{
+			string folder = folders.Pop();
+			try
+			{
+				foreach (string sub in Directory.GetDirectories(folder))
+				{
+					folders.Push(sub);
+				}
+				var files = new SortedSet<string>();
+				foreach (string pattern in patterns)
+				{
+					files.UnionWith(Directory.GetFiles(folder, pattern.Trim()));
+				}
+				foreach (string file in files)
+				{
+					if (pbAbort != null && *pbAbort)
+					{
+						break;
+					}
+					if (!string.IsNullOrEmpty(text) && File.ReadAllText(file, System.Text.Encoding.Default).IndexOf(text, StringComparison.OrdinalIgnoreCase) < 0)
+					{
+						continue;
+					}
+					var info = new FileInfo(file);
+					TAPMFindItem* item = (TAPMFindItem*)malloc((ulong)sizeof(TAPMFindItem));
+					sbyte* name = NewString(file);
+					strcpy(item->szFileName, name);
+					rvn(name);
+					item->ui64FileSize = (ulong)info.Length;
+					item->i64LastWriteTime = info.LastWriteTime.ToFileTime();
+					item->dwAttributes = (uint)info.Attributes;
+					XLS_ListAdd(pList, item);
+					found++;
+				}
+			}
+			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+			{
+				// A folder or file that cannot be read is passed over, as a search does.
+			}
+		}
+		return found;
+	}
+
+	/// <summary>Deletes a file.</summary>
+	internal static unsafe bool XLS_DeleteFile(TLSOwner* owner, sbyte* pFile)
+	{
+		try
+		{
+			string file = new string(pFile);
+			if (!File.Exists(file))
+			{
+				return false;
+			}
+			File.SetAttributes(file, FileAttributes.Normal);
+			File.Delete(file);
+			return true;
+		}
+		catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+		{
+			return false;
+		}
+	}
 }

@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+
+// Dialog tests drive whatever form is open (tests/Ui.cs): two at once in parallel classes hang Mono's WinForms, so run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public unsafe class FileDialogsTests
 {
@@ -206,5 +210,97 @@ public unsafe class FileDialogsTests
 		Assert.False(ok);
 		Assert.True(*abort);
 		Assert.Equal("", new string(image->szDisplayName));
+	}
+
+	private static void Handler(Form form, string name, object sender, EventArgs e)
+	{
+		form.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
+	}
+
+	private static string FindFolder()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "find-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(dir, "a", "b"));
+		File.WriteAllText(Path.Combine(dir, "a", "one.txt"), "hello world");
+		File.WriteAllText(Path.Combine(dir, "a", "b", "two.txt"), "good bye");
+		File.WriteAllText(Path.Combine(dir, "three.log"), "hello log");
+		return dir;
+	}
+
+	private static tag_TLSLngFil* Folders(string dir)
+	{
+		var folders = (tag_TLSLngFil*)Module1.malloc((ulong)sizeof(tag_TLSLngFil));
+		Module1.strcpy(folders->szFileName, Ui.Str(dir));
+		return folders;
+	}
+
+	// Clicks Search, waits for the search to end, then hands the found names to done; closes the form when done says so.
+	private static Func<Form, bool> Search(Func<Form, ListView, bool> done)
+	{
+		int step = 0;
+		return form =>
+		{
+			if (step++ == 0)
+			{
+				Ui.Click(form, "btnSearch");
+				return false;
+			}
+			if (!Ui.Get<Button>(form, "btnSearch").Enabled)
+			{
+				return false;
+			}
+			return done(form, Ui.Get<ListView>(form, "lvFiles"));
+		};
+	}
+
+	[Fact]
+	public void FindFileFindsListsOpensAndDeletesTheSelectedFile()
+	{
+		string dir = FindFolder();
+		tag_TLSLngFil* folders = Folders(dir);
+		bool* abort = stackalloc bool[1];
+		*abort = true;
+		bool ok = false;
+		string[] found = null;
+		string opened = null, count = null;
+		Ui.Drive(() => ok = Module1.STA_DoInputFindFile(null, null, folders, 1, Ui.Str("*.txt"), null, abort), Search((form, lv) =>
+		{
+			Shot(form, "FindFile");
+			found = lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
+			count = Ui.Get<Label>(form, "lblInhalta").Text;
+			lv.Items.Cast<ListViewItem>().First(i => i.Text == "two.txt").Selected = true;
+			Handler(form, "lvFiles_DoubleClick", lv, EventArgs.Empty);
+			opened = Ui.Get<Label>(form, "lblStatusInfo").Text;
+			Handler(form, "lvFiles_KeyDown", lv, new KeyEventArgs(Keys.Delete));
+			Assert.Single(lv.Items);
+			Ui.Click(form, "btnCancel");
+			return true;
+		}));
+		Assert.True(ok);
+		Assert.False(*abort);
+		Assert.Equal(new[] { "one.txt", "two.txt" }, found);
+		Assert.Equal("2", count);
+		Assert.Equal("Opened: " + Path.Combine(dir, "a", "b", "two.txt"), opened);
+		Assert.False(File.Exists(Path.Combine(dir, "a", "b", "two.txt")));
+		Assert.True(File.Exists(Path.Combine(dir, "a", "one.txt")));
+		Assert.True(File.Exists(Path.Combine(dir, "three.log")));
+		Directory.Delete(dir, true);
+	}
+
+	[Fact]
+	public void FindFileWithATextFindsOnlyTheFilesHoldingIt()
+	{
+		string dir = FindFolder();
+		tag_TLSLngFil* folders = Folders(dir);
+		bool* abort = stackalloc bool[1];
+		string[] found = null;
+		Ui.Drive(() => Module1.STA_DoInputFindFile(null, null, folders, 1, Ui.Str("*.txt;*.log"), Ui.Str("HELLO"), abort), Search((form, lv) =>
+		{
+			found = lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
+			Ui.Click(form, "btnCancel");
+			return true;
+		}));
+		Assert.Equal(new[] { "one.txt", "three.log" }, found);
+		Directory.Delete(dir, true);
 	}
 }

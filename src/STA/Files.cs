@@ -92,4 +92,34 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	/// <summary>Finds files under the start folders by name pattern and text (nothing in the wrapper starts it yet).</summary>
+	internal static unsafe bool STA_DoInputFindFile(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pStartFolders, uint dwStartFolders, sbyte* pSearchFor, sbyte* pSearchText, bool* pbAbort)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIDlgFindFile dlg = new GUIDlgFindFile())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				if (pStartFolders != null && dwStartFolders > 0)
+				{
+					ulong size = (ulong)sizeof(tag_TLSLngFil) * dwStartFolders;
+					dlg.m_pStartFolders = (tag_TLSLngFil*)malloc(size);
+					System.Buffer.MemoryCopy(pStartFolders, dlg.m_pStartFolders, size, size);
+					dlg.m_dwStartFolders = dwStartFolders;
+				}
+				dlg.m_pSearchFor = CopyString(pSearchFor);
+				dlg.m_pSearchText = CopyString(pSearchText);
+				dlg.m_pbAbort = pbAbort;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = !dlg.m_bGlobalAbort;
+				}
+			}
+		});
+		return result;
+	}
 }
