@@ -288,38 +288,92 @@ internal partial class Module1
 		return 0;
 	}
 
-	// The engine's lists: a count, a capacity and an array of items at the head of the list's struct. A string
-	// list is a list whose items are strings of the engine's.
+	// The engine's lists: a list of pointers, kept by a handle in the list's first field. A string list is a list
+	// whose items are strings of the engine's.
+	internal static unsafe TLSList* XLS_ListCreate()
+	{
+		TLSList* list = (TLSList*)malloc((ulong)sizeof(TLSList));
+		*(IntPtr*)list = GCHandle.ToIntPtr(GCHandle.Alloc(new System.Collections.Generic.List<IntPtr>()));
+		return list;
+	}
+
+	private static unsafe System.Collections.Generic.List<IntPtr> Items(TLSList* list)
+	{
+		return list == null || *(IntPtr*)list == IntPtr.Zero ? null : (System.Collections.Generic.List<IntPtr>)GCHandle.FromIntPtr(*(IntPtr*)list).Target;
+	}
+
 	internal static unsafe uint rve(TLSList* list)
 	{
-		return list == null ? 0u : (uint)*(long*)list;
+		System.Collections.Generic.List<IntPtr> items = Items(list);
+		if (items == null)
+		{
+			return 0;
+		}
+		lock (items)
+		{
+			return (uint)items.Count;
+		}
 	}
 
 	internal static unsafe void* rvd(TLSList* list, uint index)
 	{
-		return index < rve(list) ? (*(void***)((byte*)list + 16))[index] : null;
+		System.Collections.Generic.List<IntPtr> items = Items(list);
+		if (items == null)
+		{
+			return null;
+		}
+		lock (items)
+		{
+			return index < items.Count ? (void*)items[(int)index] : null;
+		}
 	}
 
 	internal static unsafe void List_Add(TLSList* list, void* item)
 	{
-		long count = *(long*)list;
-		long capacity = *((long*)list + 1);
-		void** items = *(void***)((byte*)list + 16);
-		if (count == capacity)
+		if (*(IntPtr*)list == IntPtr.Zero)
 		{
-			capacity = Math.Max(8, capacity * 2);
-			void** grown = (void**)malloc((ulong)(capacity * sizeof(void*)));
-			for (long i = 0; i < count; i++)
-			{
-				grown[i] = items[i];
-			}
-			free(items);
-			items = grown;
-			*((long*)list + 1) = capacity;
-			*(void***)((byte*)list + 16) = items;
+			*(IntPtr*)list = GCHandle.ToIntPtr(GCHandle.Alloc(new System.Collections.Generic.List<IntPtr>()));
 		}
-		items[count] = item;
-		*(long*)list = count + 1;
+		System.Collections.Generic.List<IntPtr> items = Items(list);
+		lock (items)
+		{
+			items.Add((IntPtr)item);
+		}
+	}
+
+	/// <summary>Takes the item out of the list; whoever holds it frees it.</summary>
+	internal static unsafe void XLS_ListRemove(TLSList* list, void* item)
+	{
+		System.Collections.Generic.List<IntPtr> items = Items(list);
+		if (items != null)
+		{
+			lock (items)
+			{
+				items.Remove((IntPtr)item);
+			}
+		}
+	}
+
+	/// <summary>Empties the list; whoever holds its items frees them.</summary>
+	internal static unsafe void XLS_ListClear(TLSList* list)
+	{
+		System.Collections.Generic.List<IntPtr> items = Items(list);
+		if (items != null)
+		{
+			lock (items)
+			{
+				items.Clear();
+			}
+		}
+	}
+
+	internal static unsafe void XLS_ListFree(TLSList* list)
+	{
+		if (list != null && *(IntPtr*)list != IntPtr.Zero)
+		{
+			GCHandle.FromIntPtr(*(IntPtr*)list).Free();
+		}
+		free(list);
 	}
 
 	internal static unsafe sbyte* ryg(TLSStringList* list, uint index)
