@@ -614,7 +614,242 @@ namespace SELVONOR
             return bRetVal;
         }
 
+        unsafe public TreeNode SetFindRecursive(TreeNode treeNode, sbyte* pFindText, int iFindIndex, sbyte* pFindAccountID)
+        {
+            TAPPItem pAPPItem = null;
+            TreeNode pFound = null;
+            System.Collections.IEnumerator enumerator;
+            bool bResult = false;
+
+            if (treeNode != null)
+            {
+                pAPPItem = treeNode.Tag as TAPPItem;
+                if (pAPPItem != null && pAPPItem.bValid)
+                {
+                    if ((IntPtr)pFindText != IntPtr.Zero)
+                    {
+                        bResult = treeNode.Text == new string(pFindText);
+                    }
+                    else if ((IntPtr)pFindAccountID != IntPtr.Zero)
+                    {
+                        bResult = (IntPtr)pAPPItem.pLSPostLogon != IntPtr.Zero && new string(pAPPItem.pLSPostLogon->szAccountID) == new string(pFindAccountID);
+                    }
+                    else
+                    {
+                        bResult = pAPPItem.iIndex == iFindIndex;
+                    }
+                }
+                if (bResult)
+                {
+                    return treeNode;
+                }
+
+                enumerator = treeNode.Nodes.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    pFound = SetFindRecursive((TreeNode)enumerator.Current, pFindText, iFindIndex, pFindAccountID);
+                    if (pFound != null)
+                    {
+                        return pFound;
+                    }
+                }
+            }
+
+            return null;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe public bool DoListAccounts()     // the accounts of the key file
+        {
+            TAPPItem pAPPItem = null;
+            TLSPostLogon* pLSPostLogon;
+            string sName;
+            uint i;
+
+            this.DoClearAccounts();
+
+            this.m_pRootNode = this.tvLogon.Nodes.Add(this.Text);
+            this.m_pRootNode.ImageIndex = 10;
+            this.m_pRootNode.SelectedImageIndex = 10;
+
+            for (i = 0; i < this.m_dwLSPostLogon && (IntPtr)this.m_pLSPostLogon != IntPtr.Zero; i++)
+            {
+                pLSPostLogon = &this.m_pLSPostLogon[i];
+                pAPPItem = new TAPPItem();
+                pAPPItem.bValid = true;
+                pAPPItem.iIndex = (int)i;
+                pAPPItem.pLSPostLogon = pLSPostLogon;
+
+                sName = new string(pLSPostLogon->szUserName);
+                if (pLSPostLogon->szDomain[0] != 0)
+                {
+                    sName = new string(pLSPostLogon->szDomain) + "\\" + sName;
+                }
+                this.m_pChild = this.m_pRootNode.Nodes.Add(sName);
+                this.m_pChild.Tag = pAPPItem;
+                this.m_pChild.ImageIndex = 11;
+                this.m_pChild.SelectedImageIndex = 11;
+            }
+            this.m_pRootNode.Expand();
+
+            this.m_pSelNode = null;
+            if ((IntPtr)this.m_AccountID != IntPtr.Zero)
+            {
+                this.m_pSelNode = this.SetFindRecursive(this.m_pRootNode, (sbyte*)(IntPtr)0, 0, this.m_AccountID);
+            }
+            if (this.m_pSelNode == null && (IntPtr)this.m_piSelIndex != IntPtr.Zero)
+            {
+                this.m_pSelNode = this.DoGetTreeNodeByIndex(*this.m_piSelIndex);
+            }
+            this.tvLogon.SelectedNode = this.m_pSelNode != null ? this.m_pSelNode : this.m_pRootNode;
+
+            return true;
+        }
+
+        unsafe public void DoStartUp()
+        {
+            int iIndex;
+
+            this.m_bOnStartUp = true;
+            this.lblTitle.Text = this.Text;
+            this.SetWindows10Style((HWND__*)this.Handle.ToPointer());
+            this.m_bIsSyncClient = this.IsSyncClient();
+            this.btnCreate.Visible = this.m_pNetOnNewAccount != null && !this.m_bWriteProtected && !this.m_bIsSyncClient;
+
+            this.DoListAccounts();
+
+            // Time-out in seconds, after which the selected account logs on
+            this.cmbTimeOut.Items.Clear();
+            this.cmbTimeOut.Items.AddRange(new object[] { "0", "5", "10", "15", "30", "60" });
+            iIndex = this.cmbTimeOut.Items.IndexOf(this.m_dwTimeOut.ToString());
+            if (iIndex < 0)
+            {
+                iIndex = this.cmbTimeOut.Items.Add(this.m_dwTimeOut.ToString());
+            }
+            this.cmbTimeOut.SelectedIndex = iIndex;
+            this.lTimer.Text = this.m_dwTimeOut.ToString();
+            this.lTimer.Visible = this.m_dwTimeOut > 0 && this.btnOk.Enabled;
+            this.tmrTimeOut.Enabled = this.lTimer.Visible;
+
+            this.tmrCardInsert.Enabled = this.m_pNetIsCardInsert != null;
+            this.tvLogon.Focus();
+            this.m_bOnStartUp = false;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe public bool OnNewAccount()     // Create Button
+        {
+            bool bRetVal = false;
+            TLSPostLogon* pLSPostLogon = this.m_pLSPostLogon;
+            uint dwLSPostLogon = this.m_dwLSPostLogon;
+
+            this.DoCancelOutTimer();
+            if (this.m_pNetOnNewAccount != null)
+            {
+                bRetVal = this.m_pNetOnNewAccount(this.m_pNetUserData, this.m_pUserData, this.m_pKeyFile, &pLSPostLogon, &dwLSPostLogon);
+                if (bRetVal)
+                {
+                    this.m_pLSPostLogon = pLSPostLogon;
+                    this.m_dwLSPostLogon = dwLSPostLogon;
+                    Module1.rvn((void*)this.m_AccountID);
+                    this.m_AccountID = (sbyte*)(IntPtr)0;
+                    this.DoListAccounts();
+                    this.m_pSelNode = this.DoGetTreeNodeByIndex((int)dwLSPostLogon - 1);
+                    if (this.m_pSelNode != null)
+                    {
+                        this.tvLogon.SelectedNode = this.m_pSelNode;
+                    }
+                }
+            }
+
+            return bRetVal;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe public bool OnRmvAccount()     // Delete Button
+        {
+            bool bRetVal = false;
+            TAPPItem pAPPItem = null;
+            TLSPostLogon* pLSPostLogon = this.m_pLSPostLogon;
+            uint dwLSPostLogon = this.m_dwLSPostLogon;
+
+            this.DoCancelOutTimer();
+            this.m_pSelNode = this.tvLogon.SelectedNode;
+            if (this.m_pSelNode != null && this.m_pSelNode != this.m_pRootNode && this.m_pNetOnRmvAccount != null)
+            {
+                pAPPItem = this.m_pSelNode.Tag as TAPPItem;
+                if (pAPPItem != null && pAPPItem.bValid)
+                {
+                    bRetVal = this.m_pNetOnRmvAccount(this.m_pNetUserData, this.m_pUserData, this.m_pKeyFile, pAPPItem.iIndex, &pLSPostLogon, &dwLSPostLogon);
+                    if (bRetVal)
+                    {
+                        this.m_pLSPostLogon = pLSPostLogon;
+                        this.m_dwLSPostLogon = dwLSPostLogon;
+                        Module1.rvn((void*)this.m_AccountID);
+                        this.m_AccountID = (sbyte*)(IntPtr)0;
+                        if ((IntPtr)this.m_piSelIndex != IntPtr.Zero)
+                        {
+                            *this.m_piSelIndex = -1;
+                        }
+                        this.DoListAccounts();
+                    }
+                }
+            }
+
+            return bRetVal;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        unsafe public bool IsCardInsert()
+        {
+            return this.m_pNetIsCardInsert == null || this.m_pNetIsCardInsert(this.m_pNetUserData, this.m_pUserData);
+        }
+
         #region onEvent
+        private unsafe void GUIDlgLogonAccounts_Activated(object sender, System.EventArgs e)
+        {
+            this.lblTitle.Text = this.Text;
+        }
+
+        private unsafe void GUIDlgLogonAccounts_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            this.tmrTimeOut.Enabled = false;
+            this.tmrCardInsert.Enabled = false;
+
+            if ((IntPtr)this.m_pdwTimeOut != IntPtr.Zero && this.cmbTimeOut.SelectedItem != null)
+            {
+                *this.m_pdwTimeOut = uint.Parse((string)this.cmbTimeOut.SelectedItem);
+            }
+            this.m_bRetVal = !this.m_bGlobalAbort;
+            if ((IntPtr)this.m_pbAbort != IntPtr.Zero)
+            {
+                *this.m_pbAbort = this.m_bGlobalAbort;
+            }
+        }
+
+        private void tmrTimeOut_Tick(object sender, System.EventArgs e)
+        {
+            if (this.m_dwTimeOut > 0)
+            {
+                this.m_dwTimeOut--;
+            }
+            this.lTimer.Text = this.m_dwTimeOut.ToString();
+            if (this.m_dwTimeOut == 0)
+            {
+                this.tmrTimeOut.Enabled = false;
+                if (this.btnOk.Enabled)
+                {
+                    this.btnOk_Click(sender, e);
+                }
+            }
+        }
+
+        private void btnMaximize_Click(object sender, System.EventArgs e)
+        {
+            this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            this.btnMaximize.Text = this.WindowState == FormWindowState.Maximized ? "2" : "1";
+        }
+
 
         private void tvLogon_Click(object sender, System.EventArgs e)
         {
@@ -821,4 +1056,18 @@ namespace SELVONOR
         #endregion Methods
     }
 
+    /// <summary>An account of the list: its entry in the caller's array and its index there.</summary>
+    public class TAPPItem
+    {
+        public bool bValid;
+        public int iIndex;
+        public unsafe TLSPostLogon* pLSPostLogon;
+    }
+
+    /// <summary>Creates an account in the key file; hands back the caller's account array, renewed.</summary>
+    public unsafe delegate bool TNETOnNewAccount(Object pNetUserData, void* pUserData, sbyte* pKeyFile, TLSPostLogon** ppLSPostLogon, uint* pdwLSPostLogon);
+    /// <summary>Removes the account of the index from the key file; hands back the caller's account array, renewed.</summary>
+    public unsafe delegate bool TNETOnRmvAccount(Object pNetUserData, void* pUserData, sbyte* pKeyFile, int iIndex, TLSPostLogon** ppLSPostLogon, uint* pdwLSPostLogon);
+    /// <summary>Whether the card that logs on is still in its reader.</summary>
+    public unsafe delegate bool TNETIsCardInsert(Object pNetUserData, void* pUserData);
 }
