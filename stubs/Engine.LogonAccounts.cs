@@ -15,3 +15,47 @@ internal partial class Module1
 		return false;
 	}
 }
+
+// Outside libraries that GUIDlgCredLogon names in its usings (JK's definitions, the LSA interface library);
+// nothing of them is used: their namespaces stand here empty.
+namespace JKDef
+{
+}
+
+namespace LSA_IFC_Lib.LSATAN_Def
+{
+}
+
+internal partial class Module1
+{
+	/// <summary>Whether the logon shows its SecureID button and its shut-down button (the engine's globals).</summary>
+	internal static bool g_bSecureIDVisible;
+	internal static bool g_bShutdownVisible;
+
+	/// <summary>What the logon shows: 1 wait for the card, 2 wait, 4 card logon, 8 logon, 0 none.</summary>
+	internal static uint g_dwProgressStatus;
+
+	/// <summary>Whether a card is in the reader named (SCardGetStatusChange). No reader here: no card.</summary>
+	internal static unsafe bool sfq(TLSSCard* pLSScard, sbyte* pReaderName, int iTimeOut, bool bWait, bool bPresent)
+	{
+		return false;
+	}
+
+	/// <summary>Whether the logon runs on the secure desktop of Winlogon: it does not.</summary>
+	internal static unsafe bool saq(TLSOwner* owner)
+	{
+		return false;
+	}
+
+	/// <summary>Whether the screen saver runs: it does not.</summary>
+	internal static unsafe bool saz(TLSOwner* owner)
+	{
+		return false;
+	}
+
+	/// <summary>Keeps the screen on (resets the idle time of the screen saver): nothing to reset here.</summary>
+	internal static unsafe bool sba(TLSOwner* owner, bool bActive, uint dwFlags)
+	{
+		return true;
+	}
+}

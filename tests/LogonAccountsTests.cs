@@ -120,3 +120,23 @@ public unsafe class LogonAccountsTests
 		Module1.free(more);
 	}
 }
+
+public unsafe class CredLogonTests
+{
+	[Fact]
+	public void WithNoCardTheLogonWaitsAndEscCancelsIt()
+	{
+		bool* abort = stackalloc bool[1];
+		bool got = true;
+		string info = null;
+		Ui.Drive(() => got = Module1.STA_DoInputAPMLogon(Module1.CreateOwner(), null, 0, abort, null), form =>
+		{
+			info = Ui.Get<Label>(form, "lblInfo").Text;
+			Ui.Click(form, "btnCancel");
+			return true;
+		});
+		Assert.Equal("Insert your smart card into the reader.", info);
+		Assert.False(got);
+		Assert.True(*abort);
+	}
+}

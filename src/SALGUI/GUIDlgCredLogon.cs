@@ -767,6 +767,85 @@ namespace SELVONOR
             return pszReaderName;
         }
 
+        private unsafe void tfr()
+        {
+            m_bNotifyCloseThread = true;
+            if (m_plblInfo != null)
+            {
+                Module1.rvn(m_plblInfo);
+                m_plblInfo = null;
+            }
+            if (m_plblStart != null)
+            {
+                Module1.rvn(m_plblStart);
+                m_plblStart = null;
+            }
+            if (m_pLSOwner != null)
+            {
+                Module1.ruv(m_pLSOwner);
+                m_pLSOwner = null;
+            }
+            if (components != null)
+                components.Dispose();
+        }
+
+        // Messages of the logon: none of its own here, Windows handles them all
+        private Boolean OnMsgApp(System.Windows.Forms.Message m)
+        {
+            return false;
+        }
+
+        // The certificate manager of the card (F10): opens while no logon runs
+        private void DoCertificateMgr()
+        {
+            m_bOnCertMgr = true;
+            m_bShowCertMgr = true;
+            m_bOnCertMgr = false;
+        }
+
+        private unsafe void GUIDlgCredLogon_Activated(object sender, EventArgs e)
+        {
+            lblProgramName.Text = new string(Module1.XLS_PROGRAM_NAME(m_pLSOwner, m_pProductID, false));
+        }
+
+        // Starts the logon once, then watches for its end: cancelled (Esc) or shut down
+        private unsafe void tmrStartUp_Tick(object sender, EventArgs e)
+        {
+            if (m_bOnStartUp == false)
+            {
+                m_bOnStartUp = true;
+                SetWindows10Style((HWND__*)Handle.ToPointer());
+                DoLogonUpdateGUI();
+                if (backgroundWorker.IsBusy == false)
+                    backgroundWorker.RunWorkerAsync();
+            }
+
+            if ((m_bGlobalAbort != false) || (m_bShutdown != false))
+            {
+                tmrStartUp.Enabled = false;
+                this.Close();
+            }
+        }
+
+        private void btnSecureID_Click(object sender, EventArgs e)
+        {
+            m_bSecureID = true;
+            Module1.g_bSecureIDVisible = false;
+            btnSecureID.Visible = Module1.g_bSecureIDVisible;
+        }
+
+        private unsafe void GUIDlgCredLogon_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            tmrStartUp.Enabled = false;
+            tmrScrSaver.Enabled = false;
+            m_bNotifyCloseThread = true;
+            backgroundWorker.CancelAsync();
+
+            m_bRetVal = (m_bGlobalAbort == false) && m_bUserLoggedOn;
+            if (m_pbAbort != null)
+                *m_pbAbort = (m_bGlobalAbort != false) || (m_bUserLoggedOn == false);
+        }
+
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             m_bUpdateThreadRun = true;

@@ -49,3 +49,37 @@ internal partial class Module1
 		return result;
 	}
 }
+
+internal partial class Module1
+{
+	/// <summary>The logon of the APM (card) logon: waits for the card and logs on; Esc cancels, the shut-down button ends it.</summary>
+	internal static unsafe bool STA_DoInputAPMLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, bool* pbAbort, void* pvParam)
+	{
+		bool result = false;
+		if (pbAbort != null)
+		{
+			*pbAbort = true;
+		}
+		RunOnSta(() =>
+		{
+			using (GUIDlgCredLogon dlg = new GUIDlgCredLogon())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_dwOption = dwOption;
+				dlg.m_pvParam = pvParam;
+				dlg.m_pbAbort = pbAbort;
+				dlg.m_bAllowESCKey = true;
+				dlg.m_dwScreenTO = 50;
+				dlg.m_plblInfo = CopyString(XLS_TXT_SCARD_INSERT(pLSOwner));
+				dlg.m_plblStart = CopyString(XLS_TXT_SCARD_WAIT(pLSOwner));
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = dlg.m_bRetVal;
+				}
+			}
+		});
+		return result;
+	}
+}
