@@ -806,9 +806,11 @@ namespace SELVONOR
         private unsafe void GUIDlgCredLogon_Activated(object sender, EventArgs e)
         {
             lblProgramName.Text = new string(Module1.XLS_PROGRAM_NAME(m_pLSOwner, m_pProductID, false));
+            if (m_bOnStartUp == false)
+                tmrStartUp.Enabled = true;
         }
 
-        // Starts the logon once, then watches for its end: cancelled (Esc) or shut down
+        // Starts the logon once, then keeps its view up to date (as the worker's reports do) and watches for its end: cancelled (Esc) or shut down
         private unsafe void tmrStartUp_Tick(object sender, EventArgs e)
         {
             if (m_bOnStartUp == false)
@@ -819,6 +821,8 @@ namespace SELVONOR
                 if (backgroundWorker.IsBusy == false)
                     backgroundWorker.RunWorkerAsync();
             }
+            else
+                DoLogonUpdateGUI();
 
             if ((m_bGlobalAbort != false) || (m_bShutdown != false))
             {
