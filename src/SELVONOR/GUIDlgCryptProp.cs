@@ -28,7 +28,7 @@ namespace SELVONOR
       unsafe
       {
         TreeNode elem = null;
-        elem = this.DoFindNode(tvProp, tabKeySafe1, 0);
+        elem = this.DoFindNode(tvProp, tabKeySafe1, null);
         if (elem != null) tvProp.SelectedNode = elem;
       }
     }
@@ -60,6 +60,51 @@ namespace SELVONOR
       };
     }
 
+    private void tbKeySafeOpen_Click(object sender, EventArgs e)
+    {
+      unsafe
+      {
+        this.tbKeySafeOpen.Enabled = false;
+
+        if (Module1.GUIPropItemOpen(m_pGUIProp, this.lvKeySafe))
+        {
+          this.DoReadTabKeySafe(this.tabKeySafe1, false);
+        }
+
+        this.tbKeySafeOpen.Enabled = true;
+      }
+    }
+
+    private void tbKeySafeModify_Click(object sender, EventArgs e)
+    {
+      unsafe
+      {
+        this.tbKeySafeModify.Enabled = false;
+
+        if (Module1.GUIPropItemModify(m_pGUIProp, this.lvKeySafe))
+        {
+          this.DoReadTabKeySafe(this.tabKeySafe1, false);
+        }
+
+        this.tbKeySafeModify.Enabled = true;
+      }
+    }
+
+    private void tbKeySafeRemove_Click(object sender, EventArgs e)
+    {
+      unsafe
+      {
+        this.tbKeySafeRemove.Enabled = false;
+
+        if (Module1.GUIPropItemRemove(m_pGUIProp, this.lvKeySafe))
+        {
+          this.DoReadTabKeySafe(this.tabKeySafe1, false);
+        }
+
+        this.tbKeySafeRemove.Enabled = true;
+      }
+    }
+
     private void tbKeySafeDefault_Click(object sender, EventArgs e)
     {
       unsafe
@@ -80,7 +125,7 @@ namespace SELVONOR
       unsafe
       {
         TreeNode elem = null;
-        elem = this.DoFindNode(tvProp, tabKeyMgmt1, 0);
+        elem = this.DoFindNode(tvProp, tabKeyMgmt1, null);
         if (elem != null) tvProp.SelectedNode = elem;
       }
     }
@@ -90,7 +135,7 @@ namespace SELVONOR
       unsafe
       {
         TreeNode elem = null;
-        elem = this.DoFindNode(tvProp, tabKeyMgmt2, 0);
+        elem = this.DoFindNode(tvProp, tabKeyMgmt2, null);
         if (elem != null) tvProp.SelectedNode = elem;
       }
     }
@@ -294,7 +339,7 @@ namespace SELVONOR
       unsafe
       {
         TreeNode elem = null;
-        elem = this.DoFindNode(tvProp, tabAdmin1, 0);
+        elem = this.DoFindNode(tvProp, tabAdmin1, null);
         if (elem != null) tvProp.SelectedNode = elem;
       }
     }
@@ -380,7 +425,7 @@ namespace SELVONOR
       unsafe
       {
         TreeNode elem = null;
-        elem = this.DoFindNode(tvProp, tabAllgemein1, 0);
+        elem = this.DoFindNode(tvProp, tabAllgemein1, null);
         if (elem != null) tvProp.SelectedNode = elem;
       }
     }
@@ -693,6 +738,15 @@ namespace SELVONOR
       }
     }
 
+    private void btnMaximize_Click(object sender, EventArgs e)
+    {
+      unsafe
+      {
+        if (this.WindowState == FormWindowState.Maximized) this.WindowState = FormWindowState.Normal;
+        else this.WindowState = FormWindowState.Maximized;
+      }
+    }
+
     private void btnMinimize_Click(object sender, EventArgs e)
     {
       unsafe
@@ -732,7 +786,7 @@ namespace SELVONOR
         TreeNode elem = null;
         if (e != null && e.TabPage != null && this.m_bOnReadTab == false)
         {
-          elem = this.DoFindNode(tvProp, e.TabPage, 0u);
+          elem = this.DoFindNode(tvProp, e.TabPage, null);
           if (elem != null) tvProp.SelectedNode = elem;
         }
       }
@@ -772,6 +826,25 @@ namespace SELVONOR
 
         tbbtnDonate.Enabled = true;
       }
+    }
+
+    private unsafe void tgf()
+    {
+      if (this.m_pProductID != null) Module1.rvn(this.m_pProductID);
+      this.m_pProductID = null;
+      if (this.m_pUsrNam != null) Module1.rvn(this.m_pUsrNam);
+      this.m_pUsrNam = null;
+      if (this.m_pLSOwner != null) Module1.ruv(this.m_pLSOwner);
+      this.m_pLSOwner = null;
+      if (this.m_pLSFile != null) Module1.rvs(this.m_pLSFile);
+      this.m_pLSFile = null;
+      if (this.m_pLSUserConfig != null) Module1.delete(this.m_pLSUserConfig, 732uL);
+      this.m_pLSUserConfig = null;
+      if (this.m_pLSSkin != null) Module1.delete(this.m_pLSSkin, 200uL);
+      this.m_pLSSkin = null;
+      if (this.m_pGUIProp != null) Module1.delete(this.m_pGUIProp, 6616uL);
+      this.m_pGUIProp = null;
+      if (this.components != null) this.components.Dispose();
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -197,7 +197,7 @@ namespace SELVONOR
             string sVal = null;
 
             bParamsAreValid = true;
-            pMemMgr = (IntPtr)ProtCOM.Module1.rut(4098);
+            pMemMgr = (IntPtr)Module1.rut(4098);
             sVal = null;
 
             // Parameter überprüfen
@@ -213,7 +213,7 @@ namespace SELVONOR
             // Freigabe des Speichers
             if (pMemMgr != IntPtr.Zero)
             {
-                ProtCOM.Module1.rvn((void*)pMemMgr);
+                Module1.rvn((void*)pMemMgr);
             }
             pMemMgr = IntPtr.Zero;
 
@@ -234,22 +234,22 @@ namespace SELVONOR
 
             tvProp.BackColor = SystemColors.ButtonFace;
 
-            ProtCOM.Module1.rwv(IntPtr.Zero, 0, 0);
+            Module1.rwv(null, 0, 0);
             Application.DoEvents();
 
             // Besonderheit ... bei CG6CE ist es besser alles von der Initialisierung erledigen zu lassen,
             // ohne dass der User mit einer Kartenauswahl von sich aus genervt wird.
 
-            m_bIsSSOAdminCard = ProtCOM.Module1.sif(m_pLSOwner, IntPtr.Zero, 0, true, false, true);
+            m_bIsSSOAdminCard = Module1.sif(m_pLSOwner, null, 0, true, false, true);
 
             // Verzeichnis mit den Steuerdateien
-            m_bIsSSOEnvWriteProtected = ProtCOM.Module1.sie(m_pLSOwner, IntPtr.Zero, null);
+            m_bIsSSOEnvWriteProtected = Module1.sie(m_pLSOwner, null, null);
 
             // Zustand des Polices Verzeichnisses
-            m_bIsSSOEnvValid = ProtCOM.Module1.sid(m_pLSOwner);
+            m_bIsSSOEnvValid = Module1.sid(m_pLSOwner);
 
             // Revision der Steuerdatei
-            m_bIsSSOConfigFileValid = ProtCOM.Module1.sic(m_pLSOwner, IntPtr.Zero, true);
+            m_bIsSSOConfigFileValid = Module1.sic(m_pLSOwner, null, true);
 
             if (bSetEnabled)
             {
@@ -264,22 +264,22 @@ namespace SELVONOR
 
         private void btnFacebook_Click(object sender, System.EventArgs e)
         {
-            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private void btnTwitter_Click(object sender, System.EventArgs e)
         {
-            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnSupport_Click(System.Object sender, System.EventArgs e)
         {
-            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_MAIL_Support(m_pLSOwner, 0), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private void btnShop_Click(object sender, System.EventArgs e)
         {
-            ProtCOM.Module1.rzi(m_pLSOwner, ProtCOM.Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, 0), false);
+            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
         }
 
         private void btnClose_Click(object sender, System.EventArgs e)
@@ -295,7 +295,7 @@ namespace SELVONOR
             if (Visible)
             {
                 this.TopMost = true;
-                ProtCOM.Module1.rww(50);
+                Module1.rww(50);
                 this.TopMost = false;
                 toolStrip.Visible = true;
 
@@ -317,7 +317,7 @@ namespace SELVONOR
                 toolStripKeyMgmt2.Visible = true;
                 toolStripAdmin1.Visible = true;
                 toolStripAllgemein1.Visible = true;
-                tbbtnRunAsAdmin.Visible = (!m_bRegAccessAdm && ProtCOM.Module1.sap(m_pLSOwner));
+                tbbtnRunAsAdmin.Visible = (!m_bRegAccessAdm && Module1.sap(m_pLSOwner));
                 btnClose.Text = "r";
                 // Falls die Tab-Seite per Kommandozeile vorgegeben wurde,
                 // verzweige direkt auf den korrekten Tab
@@ -420,10 +420,10 @@ namespace SELVONOR
                 else
                 {
                     // Update
-                    ProtCOM.Module1.rdl(m_pGUIProp);
+                    Module1.rdl(m_pGUIProp);
 
                     // Beschriftung der letzten Summe ...
-                    ProtCOM.Module1.rye(m_pLSOwner, IntPtr.Zero, 0x3);
+                    Module1.rye(m_pLSOwner, null, 0x3);
 
                     // Ggf. das Timing einschalten
                     tmrOperationUpdate.Enabled = true;
@@ -459,6 +459,284 @@ namespace SELVONOR
             }
         }
 
+        private void GUIDlgCryptProp_Load(object sender, System.EventArgs e)
+        {
+            TreeNode pNode = null;
+
+            m_bOnStartUp = true;
+            m_ptvPropBackColor = tvProp.BackColor;
+            lblTitle.Text = this.Text;
+
+            // Der Baum der Seiten: je Bereich, den die Optionen zeigen, ein Knoten mit seinen Unterseiten
+            tvProp.Nodes.Clear();
+            if (DoIsTabShown(1)) { pNode = DoAddNode(null, tabOLE); DoAddNode(pNode, tabOLE1); }
+            if (DoIsTabShown(2)) { DoAddNode(null, tabManager); }
+            if (DoIsTabShown(8)) { pNode = DoAddNode(null, tabSharedDrive); DoAddNode(pNode, tabSharedDrive1); }
+            if (DoIsTabShown(1024)) { pNode = DoAddNode(null, tabCryptDrive); DoAddNode(pNode, tabCryptDrive1); }
+            if (DoIsTabShown(16)) { pNode = DoAddNode(null, tabLogon); DoAddNode(pNode, tabLogon1); DoAddNode(pNode, tabLogon2); }
+            if (DoIsTabShown(16384)) { pNode = DoAddNode(null, tabSSO); DoAddNode(pNode, tabSSO1); DoAddNode(pNode, tabSSO2); DoAddNode(pNode, tabSSO3); DoAddNode(pNode, tabSSO4); }
+            if (DoIsTabShown(32)) { pNode = DoAddNode(null, tabCryptMail); DoAddNode(pNode, tabCryptMail1); }
+            if (DoIsTabShown(8192)) { pNode = DoAddNode(null, tabKeySafe); DoAddNode(pNode, tabKeySafe1); }
+            if (DoIsTabShown(64)) { pNode = DoAddNode(null, tabKeyMgmt); DoAddNode(pNode, tabKeyMgmt1); DoAddNode(pNode, tabKeyMgmt2); }
+            if (DoIsTabShown(128) || DoIsTabShown(512)) { pNode = DoAddNode(null, tabAdmin); DoAddNode(pNode, tabAdmin1); }
+            if (DoIsTabShown(256) || DoIsTabShown(2048)) { pNode = DoAddNode(null, tabAllgemein); DoAddNode(pNode, tabAllgemein1); }
+            tvProp.ExpandAll();
+        }
+
+        private bool DoIsTabShown(uint dwOption)
+        {
+            // Keine Vorgabe: alle Bereiche
+            return ((m_dwShowOptions == 0) || ((m_dwShowOptions & dwOption) != 0));
+        }
+
+        private TreeNode DoAddNode(TreeNode pParent, TabPage pTabPage)
+        {
+            TreeNode pNode = new TreeNode(pTabPage.Text);
+
+            pNode.Tag = pTabPage;
+            if (pParent != null)
+            {
+                pParent.Nodes.Add(pNode);
+            }
+            else
+            {
+                tvProp.Nodes.Add(pNode);
+            }
+            return pNode;
+        }
+
+        // Die Einstellungen einer Seite, die in der Registry stehen
+        private object[] DoGetTabSettings(TabPage pTabPage)
+        {
+            if (pTabPage == tabOLE1) return new object[] { toolStripComboBoxOLEEnc };
+            if (pTabPage == tabSharedDrive1) return new object[] { toolStripComboBoxSharedDriveEnc, toolStripComboBoxSharedDriveTimeOut };
+            if (pTabPage == tabCryptDrive1) return new object[] { toolStripComboBoxCryptDriveEnc };
+            if (pTabPage == tabLogon1) return new object[] { toolStripComboBoxLogonEnc };
+            if (pTabPage == tabLogon2) return new object[] { toolStripComboBoxLogonReader, toolStripComboBoxLogonCSP };
+            if (pTabPage == tabSSO1) return new object[] { toolStripComboBoxSSOEnc };
+            if (pTabPage == tabSSO4) return new object[] { toolStripComboBoxSSOReader, edtSSOConfigFile, edtSSOKeyFile };
+            if (pTabPage == tabCryptMail1) return new object[] { toolStripComboBoxCryptMailEnc };
+            if (pTabPage == tabKeySafe1) return new object[] { toolStripComboBoxKeySafeEnc };
+            if (pTabPage == tabKeyMgmt1) return new object[] { toolStripComboBoxSymmReader, rbSymmKeyPassword, rbSymmKeySmartcard, rbSymmKeyBoth };
+            if (pTabPage == tabKeyMgmt2) return new object[] { cmbEncRSAOIDs, cmbSigRSAOIDs, edtFilePKIStore };
+            if (pTabPage == tabAdmin1) return new object[] { edtRegAdminServer, edtAdminAccountPath, edtAdminPrivatePath, chkAdminPropOnlyForAdmins };
+            if (pTabPage == tabAllgemein1) return new object[] { tbRmvLevel };
+            return new object[0];
+        }
+
+        // Schlüssel der Einstellungen einer Seite: HKCU\Software\<Programm>\Settings\<Seite>
+        private string DoGetRegKey(TabPage pTabPage)
+        {
+            return "Software\\" + new string(Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false)) + "\\Settings\\" + pTabPage.Name;
+        }
+
+        public bool DoSaveToReg(TabPage pTabPage, string sName, object oValue)
+        {
+            using (Microsoft.Win32.RegistryKey hKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(DoGetRegKey(pTabPage)))
+            {
+                if (hKey == null)
+                {
+                    return false;
+                }
+                hKey.SetValue(sName, oValue);
+            }
+            return true;
+        }
+
+        public object DoReadFromReg(TabPage pTabPage, string sName)
+        {
+            using (Microsoft.Win32.RegistryKey hKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(DoGetRegKey(pTabPage)))
+            {
+                return (hKey != null) ? hKey.GetValue(sName) : null;
+            }
+        }
+
+        // Gewählter Algorithmus eines Bereichs
+        public bool DoSaveEncAlg(TabPage pTabPage, ToolStripComboBox cmbEncAlg)
+        {
+            if (cmbEncAlg.SelectedIndex < 0)
+            {
+                return false;
+            }
+            return DoSaveToReg(pTabPage, cmbEncAlg.Name, cmbEncAlg.SelectedIndex);
+        }
+
+        public bool DoSaveTabToReg(TabPage pTabPage)
+        {
+            bool bResult = false;
+
+            // Während des Einlesens nichts zurückschreiben
+            if ((pTabPage == null) || m_bOnReadTab)
+            {
+                return bResult;
+            }
+            bResult = true;
+            foreach (object oSetting in DoGetTabSettings(pTabPage))
+            {
+                if (oSetting is ToolStripComboBox)
+                {
+                    DoSaveEncAlg(pTabPage, (ToolStripComboBox)oSetting);
+                }
+                else if ((oSetting is ComboBox) && (((ComboBox)oSetting).SelectedIndex >= 0))
+                {
+                    bResult &= DoSaveToReg(pTabPage, ((ComboBox)oSetting).Name, ((ComboBox)oSetting).SelectedIndex);
+                }
+                else if (oSetting is CheckBox)
+                {
+                    bResult &= DoSaveToReg(pTabPage, ((CheckBox)oSetting).Name, ((CheckBox)oSetting).Checked ? 1 : 0);
+                }
+                else if (oSetting is RadioButton)
+                {
+                    bResult &= DoSaveToReg(pTabPage, ((RadioButton)oSetting).Name, ((RadioButton)oSetting).Checked ? 1 : 0);
+                }
+                else if (oSetting is TrackBar)
+                {
+                    bResult &= DoSaveToReg(pTabPage, ((TrackBar)oSetting).Name, ((TrackBar)oSetting).Value);
+                }
+                else if (oSetting is TextBox)
+                {
+                    bResult &= DoSaveToReg(pTabPage, ((TextBox)oSetting).Name, ((TextBox)oSetting).Text);
+                }
+            }
+            return bResult;
+        }
+
+        public bool DoReadTabFromReg(TabPage pTabPage)
+        {
+            object oValue = null;
+
+            if (pTabPage == null)
+            {
+                return false;
+            }
+            m_bOnReadTab = true;
+
+            // Die gewählte Seite zeigen
+            tabSettings.SelectedTab = pTabPage;
+            lblTitle.Text = this.Text + " - " + pTabPage.Text;
+
+            foreach (object oSetting in DoGetTabSettings(pTabPage))
+            {
+                if (oSetting is ToolStripItem)
+                {
+                    oValue = DoReadFromReg(pTabPage, ((ToolStripItem)oSetting).Name);
+                }
+                else
+                {
+                    oValue = DoReadFromReg(pTabPage, ((Control)oSetting).Name);
+                }
+                if (oValue == null)
+                {
+                    continue;
+                }
+                if ((oSetting is ToolStripComboBox) && ((int)oValue < ((ToolStripComboBox)oSetting).Items.Count))
+                {
+                    ((ToolStripComboBox)oSetting).SelectedIndex = (int)oValue;
+                }
+                else if ((oSetting is ComboBox) && ((int)oValue < ((ComboBox)oSetting).Items.Count))
+                {
+                    ((ComboBox)oSetting).SelectedIndex = (int)oValue;
+                }
+                else if (oSetting is CheckBox)
+                {
+                    ((CheckBox)oSetting).Checked = ((int)oValue != 0);
+                }
+                else if (oSetting is RadioButton)
+                {
+                    ((RadioButton)oSetting).Checked = ((int)oValue != 0);
+                }
+                else if (oSetting is TrackBar)
+                {
+                    ((TrackBar)oSetting).Value = Math.Min(Math.Max((int)oValue, ((TrackBar)oSetting).Minimum), ((TrackBar)oSetting).Maximum);
+                }
+                else if (oSetting is TextBox)
+                {
+                    ((TextBox)oSetting).Text = oValue.ToString();
+                }
+            }
+
+            // Was die Seite sonst noch zeigt
+            if (pTabPage == tabManager)
+            {
+                DoReadTabManager(pTabPage, true);
+            }
+            else if ((pTabPage == tabSSO) || (pTabPage == tabSSO1) || (pTabPage == tabSSO2) || (pTabPage == tabSSO3) || (pTabPage == tabSSO4))
+            {
+                DoReadTabSSO(pTabPage, true);
+            }
+            else if ((pTabPage == tabKeySafe) || (pTabPage == tabKeySafe1))
+            {
+                DoReadTabKeySafe(pTabPage, true);
+            }
+            else if ((pTabPage == tabKeyMgmt) || (pTabPage == tabKeyMgmt1) || (pTabPage == tabKeyMgmt2))
+            {
+                DoReadTabKeyMgmt(pTabPage, true);
+            }
+            else if ((pTabPage == tabAdmin) || (pTabPage == tabAdmin1))
+            {
+                DoReadTabAdmin(pTabPage, true);
+            }
+
+            m_bOnReadTab = false;
+            return true;
+        }
+
+        public bool DoReadTabManager(TabPage pTabPage, bool bSetEnabled)
+        {
+            // Verbunden?
+            bool bIsConnected = Module1.rzl(m_pLSOwner);
+
+            pbManagerActive.Visible = bIsConnected;
+            pbManagerInactive.Visible = !bIsConnected;
+            DoSetEnabled(bSetEnabled);
+            return true;
+        }
+
+        public bool DoReadTabSSO(TabPage pTabPage, bool bSetEnabled)
+        {
+            // Zustand der Karte und der Steuerdateien
+            DoReadSSOCardStatus(bSetEnabled);
+
+            pnlSSOAdminCard.Enabled = m_bIsSSOAdminCard;
+            tbSSOAppRmv.Enabled = (lvSSOApplications.SelectedItems.Count > 0) && !m_bIsSSOEnvWriteProtected;
+            tbSSORmvUser.Enabled = (tvSSOAccounts.SelectedNode != null) && (tvSSOAccounts.SelectedNode.Parent == null) && !m_bIsSSOEnvWriteProtected;
+            tbSSORmvApplication.Enabled = (tvSSOAccounts.SelectedNode != null) && (tvSSOAccounts.SelectedNode.Parent != null) && !m_bIsSSOEnvWriteProtected;
+            return true;
+        }
+
+        public bool DoReadTabKeySafe(TabPage pTabPage, bool bSetEnabled)
+        {
+            bool bSelected = (lvKeySafe.SelectedItems.Count > 0);
+
+            tbKeySafeOpen.Enabled = bSelected;
+            tbKeySafeModify.Enabled = bSelected;
+            tbKeySafeRemove.Enabled = bSelected;
+            DoSetEnabled(bSetEnabled || tvProp.Enabled);
+            return true;
+        }
+
+        public bool DoReadTabKeyMgmt(TabPage pTabPage, bool bSetEnabled)
+        {
+            // Symmetrisches System nur, wenn vorhanden
+            pnlSymmSystem.Enabled = Module1.FLS_IS_SYMM(m_pLSOwner);
+            btnAddPKIStore.Enabled = false;
+            btnRmvPKIStore.Enabled = false;
+            DoSetEnabled(bSetEnabled || tvProp.Enabled);
+            return true;
+        }
+
+        public bool DoReadTabAdmin(TabPage pTabPage, bool bSetEnabled)
+        {
+            // Den Dienst wieder starten, anhalten und neu starten lassen
+            tbStartService.Enabled = true;
+            tbStopService.Enabled = true;
+            tbRestartService.Enabled = true;
+            tbUSBInstall.Enabled = Module1.saa(m_pLSOwner, null);
+            pnlAdminProp.Enabled = m_bRegAccessAdm;
+            DoSetEnabled(bSetEnabled || tvProp.Enabled);
+            return true;
+        }
+
         private void btnUpdate_Click(object sender, System.EventArgs e)
         {
             if (tvProp != null)
@@ -487,7 +765,7 @@ namespace SELVONOR
         {
             byte bIsConnected;
 
-            if (ProtCOM.Module1.rzl(m_pLSOwner))
+            if (Module1.rzl(m_pLSOwner))
             {
                 bIsConnected = 0;
             }
@@ -496,7 +774,7 @@ namespace SELVONOR
                 bIsConnected = 1;
             }
 
-            if (ProtCOM.Module1.rkg(m_pGUIProp, (bIsConnected != 0 ? true : false), true, true))
+            if (Module1.rkg(m_pGUIProp, (bIsConnected != 0 ? true : false), true, true))
             {
                 DoReadTabManager(tabManager, true);
             }
@@ -512,6 +790,30 @@ namespace SELVONOR
                 // Additional
                 tvProp.SelectedNode = pFindNode;
             }
+        }
+
+        private unsafe void tbSharedDriveModify_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSharedDriveModify.Enabled = false;
+
+            if (Module1.GUIPropItemModify(m_pGUIProp, lvSharedDrive))
+            {
+                DoReadTabFromReg(tabSharedDrive1);
+            }
+
+            tbSharedDriveModify.Enabled = true;
+        }
+
+        private unsafe void tbSharedDriveRemove_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSharedDriveRemove.Enabled = false;
+
+            if (Module1.GUIPropItemRemove(m_pGUIProp, lvSharedDrive))
+            {
+                DoReadTabFromReg(tabSharedDrive1);
+            }
+
+            tbSharedDriveRemove.Enabled = true;
         }
 
         // lvSharedDrive_KeyDown
@@ -558,7 +860,7 @@ namespace SELVONOR
         {
             tbCryptDriveCheck.Enabled = false;
 
-            ProtCOM.Module1.rkz(m_pGUIProp, lvCryptDrive, true);
+            Module1.rkz(m_pGUIProp, lvCryptDrive, true);
 
             tbCryptDriveCheck.Enabled = true;
         }
@@ -567,7 +869,7 @@ namespace SELVONOR
         {
             tbCryptDriveShortCut.Enabled = false;
 
-            ProtCOM.Module1.rky(m_pGUIProp, lvCryptDrive, false, true, IntPtr.Zero);
+            Module1.rky(m_pGUIProp, lvCryptDrive, false, true, null);
 
             tbCryptDriveShortCut.Enabled = true;
         }
@@ -576,7 +878,7 @@ namespace SELVONOR
         {
             tbCryptDriveOpen.Enabled = false;
 
-            ProtCOM.Module1.rks(m_pGUIProp, lvCryptDrive, IntPtr.Zero, true);
+            Module1.rks(m_pGUIProp, lvCryptDrive, null, true);
 
             tbCryptDriveOpen.Enabled = true;
         }
@@ -585,9 +887,33 @@ namespace SELVONOR
         {
             tbCryptDriveClose.Enabled = false;
 
-            ProtCOM.Module1.rks(m_pGUIProp, lvCryptDrive, IntPtr.Zero, false);
+            Module1.rks(m_pGUIProp, lvCryptDrive, null, false);
 
             tbCryptDriveClose.Enabled = true;
+        }
+
+        private unsafe void tbCryptDriveModify_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptDriveModify.Enabled = false;
+
+            if (Module1.GUIPropItemModify(m_pGUIProp, lvCryptDrive))
+            {
+                DoReadTabFromReg(tabCryptDrive1);
+            }
+
+            tbCryptDriveModify.Enabled = true;
+        }
+
+        private unsafe void tbCryptDriveRemove_Click(System.Object sender, System.EventArgs e)
+        {
+            tbCryptDriveRemove.Enabled = false;
+
+            if (Module1.GUIPropItemRemove(m_pGUIProp, lvCryptDrive))
+            {
+                DoReadTabFromReg(tabCryptDrive1);
+            }
+
+            tbCryptDriveRemove.Enabled = true;
         }
 
         // lvCryptDrive_KeyDown
@@ -642,6 +968,24 @@ namespace SELVONOR
             }
         }
 
+        private unsafe void tbLogonRmvAccount_Click(System.Object sender, System.EventArgs e)
+        {
+            tbLogonRmvAccount.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum entfernen
+            if (tvLogonAccounts.SelectedNode != null)
+            {
+                if (Module1.GUIPropItemRemove(m_pGUIProp, tvLogonAccounts))
+                {
+                    DoReadTabFromReg(tabLogon1);
+                }
+            }
+
+            DoSetEnabled(true);
+            tbLogonRmvAccount.Enabled = true;
+        }
+
         // tvLogonAccounts_KeyDown
         private void tvLogonAccounts_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -672,9 +1016,9 @@ namespace SELVONOR
             btntabSSOReset.Enabled = tbSSOReset.Enabled;
             tbSSOReset4.Enabled = tbSSOReset.Enabled;
 
-            ProtCOM.Module1.rym(m_pLSOwner, true);
+            Module1.rym(m_pLSOwner, true);
 
-            ProtCOM.Module1.rln(m_pGUIProp);
+            Module1.rln(m_pGUIProp);
 
             tbSSOReset.Enabled = true;
             btntabSSOReset.Enabled = tbSSOReset.Enabled;
@@ -703,6 +1047,57 @@ namespace SELVONOR
                 // Additional
                 tvProp.SelectedNode = pFindNode;
             }
+        }
+
+        private unsafe void tbSSOAppRmv_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSSOAppRmv.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum entfernen
+            if (lvSSOApplications.SelectedItems.Count > 0)
+            {
+                if (Module1.rls(m_pGUIProp, lvSSOApplications, null, false))
+                {
+                    DoReadTabSSO(tabSSO1, true);
+                }
+            }
+
+            DoSetEnabled(true);
+        }
+
+        private unsafe void tbSSORmvUser_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSSORmvUser.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum entfernen
+            if (tvSSOAccounts.SelectedNode != null)
+            {
+                if (Module1.rlv(m_pGUIProp, null, tvSSOAccounts, false))
+                {
+                    DoReadTabSSO(tabSSO2, true);
+                }
+            }
+
+            DoSetEnabled(true);
+        }
+
+        private unsafe void tbSSORmvApplication_Click(System.Object sender, System.EventArgs e)
+        {
+            tbSSORmvApplication.Enabled = false;
+            DoSetEnabled(false);
+
+            // Gibt es etwas zum entfernen
+            if (tvSSOAccounts.SelectedNode != null)
+            {
+                if (Module1.rls(m_pGUIProp, null, tvSSOAccounts, true))
+                {
+                    DoReadTabSSO(tabSSO2, true);
+                }
+            }
+
+            DoSetEnabled(true);
         }
 
         // lvSSOApplications_KeyDown
@@ -755,6 +1150,31 @@ namespace SELVONOR
 
         }
 
+        // rbSSOUserActive_CheckedChanged
+        private void rbSSOUserActive_CheckedChanged(System.Object sender, System.EventArgs e)
+        {
+            TreeNode tnSelNode = null;
+
+            // Für das Update verwendeter Node ...
+            tnSelNode = tvSSOAccounts.SelectedNode;
+            if (tnSelNode != null)
+            {
+                if (rbSSOUserActive.Checked)
+                {
+                    tnSelNode.ImageIndex = 1;
+                }
+                else if (rbSSOUserLocked.Checked)
+                {
+                    tnSelNode.ImageIndex = 2;
+                }
+                else
+                {
+                    tnSelNode.ImageIndex = 0;
+                }
+                tnSelNode.SelectedImageIndex = tnSelNode.ImageIndex;
+            }
+        }
+
         // rbSSOUserInActive_CheckedChanged
         private void rbSSOUserInActive_CheckedChanged(System.Object sender, System.EventArgs e)
         {
@@ -780,21 +1200,21 @@ namespace SELVONOR
                     // Anzeige des Textes ausschalten ...
                     edtSSOLogonPass.PasswordChar = '*';
                     // Unsere "Hilfe"
-                    sMessage = new string(ProtCOM.Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
+                    sMessage = new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
                     toolTip.SetToolTip(btnSSOPasswortSichtbar, sMessage);
                     break;
                 case '*':
                     // Anzeige des Textes einschalten ...
                     edtSSOLogonPass.PasswordChar = '\0';
                     // Unsere "Hilfe"
-                    sMessage = new string(ProtCOM.Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
+                    sMessage = new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
                     toolTip.SetToolTip(btnSSOPasswortSichtbar, sMessage);
                     break;
                 default:
                     // Anzeige des Textes einschalten ...
                     edtSSOLogonPass.PasswordChar = '\0';
                     // Unsere "Hilfe"
-                    sMessage = new string(ProtCOM.Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
+                    sMessage = new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
                     toolTip.SetToolTip(btnSSOPasswortSichtbar, sMessage);
                     break;
             }
@@ -840,7 +1260,7 @@ namespace SELVONOR
             tnSelNode = tvSSOCards.SelectedNode;
             if (tnSelNode != null)
             {
-                if (ProtCOM.Module1.rma(m_pGUIProp, tvSSOCards, true))
+                if (Module1.rma(m_pGUIProp, tvSSOCards, true))
                 {
                     DoReadTabSSO(tabSSO3, true);
                 }
@@ -861,7 +1281,7 @@ namespace SELVONOR
             tnSelNode = tvSSOCards.SelectedNode;
             if (tnSelNode != null)
             {
-                if (ProtCOM.Module1.rmb(m_pGUIProp, tvSSOCards, true))
+                if (Module1.rmb(m_pGUIProp, tvSSOCards, true))
                 {
                     DoReadTabSSO(tabSSO3, true);
                 }
@@ -876,7 +1296,7 @@ namespace SELVONOR
             tbSSOCardAddUser.Enabled = false;
             DoSetEnabled(false);
 
-            if (ProtCOM.Module1.rlu(m_pGUIProp, null, tvSSOCards, true, false))
+            if (Module1.rlu(m_pGUIProp, null, tvSSOCards, true, false))
             {
                 DoReadTabSSO(tabSSO3, true);
             }
@@ -901,7 +1321,7 @@ namespace SELVONOR
                 pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
                 if (pSSOAccountItem != null)
                 {
-                    if (ProtCOM.Module1.rlu(m_pGUIProp, null, tvSSOCards, false, false))
+                    if (Module1.rlu(m_pGUIProp, null, tvSSOCards, false, false))
                     {
                         DoReadTabSSO(tabSSO3, true);
                     }
@@ -927,7 +1347,7 @@ namespace SELVONOR
                 pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
                 if (pSSOAccountItem != null)
                 {
-                    if (ProtCOM.Module1.rlv(m_pGUIProp, null, tvSSOCards, false))
+                    if (Module1.rlv(m_pGUIProp, null, tvSSOCards, false))
                     {
                         DoReadTabSSO(tabSSO3, true);
                     }
@@ -958,7 +1378,7 @@ namespace SELVONOR
                         pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
                         if (pAPMCardSSO != null)
                         {
-                            if (ProtCOM.Module1.rlr(m_pGUIProp, null, tvSSOCards, false))
+                            if (Module1.rlr(m_pGUIProp, null, tvSSOCards, false))
                             {
                                 DoReadTabSSO(tabSSO3, true);
                             }
@@ -992,7 +1412,7 @@ namespace SELVONOR
                         pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
                         if (pAPMCardSSO != null)
                         {
-                            if (ProtCOM.Module1.rls(m_pGUIProp, null, tvSSOCards, true))
+                            if (Module1.rls(m_pGUIProp, null, tvSSOCards, true))
                             {
                                 DoReadTabSSO(tabSSO3, true);
                             }
@@ -1083,7 +1503,7 @@ namespace SELVONOR
             btnSSOCardDefineAdmCard.Enabled = false;
             DoSetEnabled(false);
 
-            if (ProtCOM.Module1.rlz(m_pGUIProp))
+            if (Module1.rlz(m_pGUIProp))
             {
                 // Kartenauswahl neu übernehmen ...
                 DoReadTabSSO(tabSSO3, true);
@@ -1111,7 +1531,7 @@ namespace SELVONOR
             reCryptMailMapi.Enabled = tbCryptMailMapi.Enabled;
 
             // Um die Registry zu rufen
-            ProtCOM.Module1.rmg(m_pGUIProp);
+            Module1.rmg(m_pGUIProp);
 
             tbCryptMailMapi.Enabled = true;
 
@@ -1127,7 +1547,7 @@ namespace SELVONOR
             tbCryptMailReset.Enabled = false;
 
             // Neue Vorgabe wiederherstellen
-            sEmailText = new string(ProtCOM.Module1.XLS_TXT_EMAILTEXT6(m_pLSOwner, IntPtr.Zero, true));
+            sEmailText = new string(Module1.XLS_TXT_EMAILTEXT6(m_pLSOwner, null, true));
             reCryptMailText.Text = sEmailText;
 
             sEmailText = null;

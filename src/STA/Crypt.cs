@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+using SELVONOR;
+
+internal partial class Module1
+{
+	internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bStartSSO)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIDlgCryptProp dlg = new GUIDlgCryptProp())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pGUIProp = New<TGUIProp>();
+				dlg.m_dwShowOptions = dwShowOptions;
+				dlg.m_dwExpandOption = dwExpandOption;
+				dlg.m_dwExecOption = dwExecOption;
+				dlg.m_bAutoClose = bAutoClose;
+				dlg.m_bStartSSO = bStartSSO;
+				dlg.m_bOnStartUp = true;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = true;
+				}
+			}
+		});
+		return result;
+	}
+}
