@@ -165,6 +165,8 @@ internal partial class Module1
 		return iFile == 0xFFFFFFFF ? n : 0u;
 	}
 
+	internal static unsafe void DragAcceptFiles(HWND__* hWnd, bool fAccept) { }
+
 	internal static void DragFinish(IntPtr hDrop)
 	{
 		Marshal.FreeHGlobal(hDrop);

@@ -1,17 +1,13 @@
-using System.Drawing;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
+// WinForms under Mono (libgdiplus, pango) crashes when two dialogs lay out text on two threads at once: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public unsafe class CryptDialogsTests
 {
-	private static void Shot(Form form, string name)
-	{
-		if (System.Environment.GetEnvironmentVariable("SHOTS") == null) return;
-		Application.DoEvents();
-		System.Diagnostics.Process.Start("import", "-window root /tmp/i8/" + name + ".png").WaitForExit();
-	}
-
 	[Fact]
 	public void CryptPropReadsBackASettingSavedBefore()
 	{
@@ -22,7 +18,6 @@ public unsafe class CryptDialogsTests
 		{
 			page = Ui.Get<TabControl>(form, "tabSettings").SelectedTab.Name;
 			Ui.Get<TrackBar>(form, "tbRmvLevel").Value = 4;
-			Shot(form, "prop1");
 			Ui.Click(form, "tbbtnUpdate");
 			Ui.Click(form, "btnClose");
 			return true;
@@ -55,18 +50,85 @@ public unsafe class CryptDialogsTests
 			first = tabs.SelectedTab.Name;
 			Ui.Click(form, "btntabKeyMgmtHybrid");
 			hybrid = tabs.SelectedTab.Name + "/" + ((TabPage)tree.SelectedNode.Tag).Name;
-			Shot(form, "prop2");
 			foreach (TreeNode node in tree.Nodes)
 			{
 				if (((TabPage)node.Tag).Name == "tabSSO") tree.SelectedNode = node;
 			}
 			sso = tabs.SelectedTab.Name;
-			Shot(form, "prop3");
 			Ui.Click(form, "btnClose");
 			return true;
 		});
 		Assert.Equal("tabKeyMgmt", first);
 		Assert.Equal("tabKeyMgmt2/tabKeyMgmt2", hybrid);
 		Assert.Equal("tabSSO", sso);
+	}
+
+	private static bool Crypt(string file, string password, string button, out string status)
+	{
+		tag_TLSLngFil* files = stackalloc tag_TLSLngFil[1];
+		byte[] name = System.Text.Encoding.Default.GetBytes(file);
+		for (int i = 0; i < name.Length; i++) files->szFileName[i] = (sbyte)name[i];
+		bool* abort = stackalloc bool[1];
+		bool result = false;
+		string got = null;
+		Ui.Drive(() => result = Module1.STA_DoInputCryptIxletra(null, null, files, 1, 0, abort), form =>
+		{
+			Ui.Get<TextBox>(form, "edtPassword").Text = password;
+			Ui.Click(form, button);
+			got = Ui.Get<ListView>(form, "lvFiles").Items[0].SubItems[1].Text;
+			if (!form.IsDisposed && form.Visible) Ui.Click(form, "btnClose");
+			return true;
+		});
+		status = got;
+		Assert.Equal(!result, *abort);
+		return result;
+	}
+
+	[Fact]
+	public void CryptIxletraEncryptsAndDecryptsAFileBackToTheSame()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "the plain text of a file");
+		Assert.True(Crypt(file, "s3cret", "btnEncrypt", out string status));
+		Assert.Equal("Encrypted", status);
+		Assert.NotEqual("the plain text of a file", File.ReadAllText(file));
+		Assert.True(Crypt(file, "s3cret", "btnDecrypt", out status));
+		Assert.Equal("the plain text of a file", File.ReadAllText(file));
+		File.Delete(file);
+	}
+
+	[Fact]
+	public void CryptIxletraRefusesAWrongPassword()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "secret data");
+		Assert.True(Crypt(file, "right", "btnEncrypt", out _));
+		byte[] encrypted = File.ReadAllBytes(file);
+		Assert.False(Crypt(file, "wrong", "btnDecrypt", out string status));
+		Assert.Equal("Refused", status);
+		Assert.Equal(encrypted, File.ReadAllBytes(file));
+		File.Delete(file);
+	}
+
+	[Fact]
+	public void CryptIxletraListsFilesDroppedOnIt()
+	{
+		bool* abort = stackalloc bool[1];
+		string[] listed = null;
+		Ui.Drive(() => Module1.STA_DoInputCryptIxletra(null, null, null, 0, 0, abort), form =>
+		{
+			// A DROPFILES block as Windows hands it with WM_DROPFILES: offset of the names, point, flags, wide names.
+			string names = "/tmp/a.txt\0/tmp/b.txt\0\0";
+			System.IntPtr hDrop = System.Runtime.InteropServices.Marshal.AllocHGlobal(20 + names.Length * 2);
+			System.Runtime.InteropServices.Marshal.Copy(new int[] { 20, 0, 0, 0, 1 }, 0, hDrop, 5);
+			System.Runtime.InteropServices.Marshal.Copy(names.ToCharArray(), 0, hDrop + 20, names.Length);
+			Message m = Message.Create(form.Handle, 0x0233, hDrop, System.IntPtr.Zero);
+			Ui.Get<IMessageFilter>(form, "m_LSMessageFilter").PreFilterMessage(ref m);
+			listed = Ui.Get<ListView>(form, "lvFiles").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal(new[] { "/tmp/a.txt", "/tmp/b.txt" }, listed);
+		Assert.True(*abort);
 	}
 }

@@ -29,4 +29,27 @@ internal partial class Module1
 		});
 		return result;
 	}
+
+	internal static unsafe bool STA_DoInputCryptIxletra(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
+	{
+		bool result = false;
+		RunOnSta(() =>
+		{
+			using (GUIDlgCryptIxletra dlg = new GUIDlgCryptIxletra())
+			{
+				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_hWndParent = hWndOwner;
+				dlg.m_pSelFiles = pSelFiles;
+				dlg.m_dwSelFiles = dwSelFiles;
+				dlg.m_dwOption = dwOption;
+				dlg.m_pbAbort = pbAbort;
+				if (dlg.LSInitializeComponent())
+				{
+					dlg.ShowDialog();
+					result = dlg.m_bResult;
+				}
+			}
+		});
+		return result;
+	}
 }
