@@ -1,0 +1,134 @@
+using System.Linq;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+// WinForms under Mono (libgdiplus, pango) crashes when two dialogs lay out text on two threads at once: one at a time.
+
+
+public unsafe class CryptDialogsTests
+{
+	[Fact]
+	public void CryptPropReadsBackASettingSavedBefore()
+	{
+		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
+		TLSOwner* owner = Module1.CreateOwner();
+		string page = null;
+		Ui.Drive(() => Module1.STA_DoInputCryptProp(owner, null, 0, 2048, 0, false, false), form =>
+		{
+			page = Ui.Get<TabControl>(form, "tabSettings").SelectedTab.Name;
+			Ui.Get<TrackBar>(form, "tbRmvLevel").Value = 4;
+			Ui.Click(form, "tbbtnUpdate");
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal("tabAllgemein1", page);
+		int level = -1;
+		string info = null;
+		Ui.Drive(() => Module1.STA_DoInputCryptProp(owner, null, 0, 2048, 0, false, false), form =>
+		{
+			level = Ui.Get<TrackBar>(form, "tbRmvLevel").Value;
+			info = Ui.Get<Label>(form, "lblLevelInfo").Text;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal(4, level);
+		Assert.StartsWith("Level 4", info);
+		Assert.Equal(1L, *(long*)owner);
+		Module1.ruv(owner);
+		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
+	}
+
+	[Fact]
+	public void CryptPropShowsThePageChosen()
+	{
+		string first = null, hybrid = null, sso = null;
+		Ui.Drive(() => Module1.STA_DoInputCryptProp(null, null, 0, 64, 0, false, false), form =>
+		{
+			TabControl tabs = Ui.Get<TabControl>(form, "tabSettings");
+			TreeView tree = Ui.Get<TreeView>(form, "tvProp");
+			first = tabs.SelectedTab.Name;
+			Ui.Click(form, "btntabKeyMgmtHybrid");
+			hybrid = tabs.SelectedTab.Name + "/" + ((TabPage)tree.SelectedNode.Tag).Name;
+			foreach (TreeNode node in tree.Nodes)
+			{
+				if (((TabPage)node.Tag).Name == "tabSSO") tree.SelectedNode = node;
+			}
+			sso = tabs.SelectedTab.Name;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal("tabKeyMgmt", first);
+		Assert.Equal("tabKeyMgmt2/tabKeyMgmt2", hybrid);
+		Assert.Equal("tabSSO", sso);
+	}
+
+	private static bool Crypt(string file, string password, string button, out string status)
+	{
+		tag_TLSLngFil* files = stackalloc tag_TLSLngFil[1];
+		byte[] name = System.Text.Encoding.Default.GetBytes(file);
+		for (int i = 0; i < name.Length; i++) files->szFileName[i] = (sbyte)name[i];
+		bool* abort = stackalloc bool[1];
+		bool result = false;
+		string got = null;
+		Ui.Drive(() => result = Module1.STA_DoInputCryptIxletra(null, null, files, 1, 0, abort), form =>
+		{
+			Ui.Get<TextBox>(form, "edtPassword").Text = password;
+			Ui.Click(form, button);
+			got = Ui.Get<ListView>(form, "lvFiles").Items[0].SubItems[1].Text;
+			if (!form.IsDisposed && form.Visible) Ui.Click(form, "btnClose");
+			return true;
+		});
+		status = got;
+		Assert.Equal(!result, *abort);
+		return result;
+	}
+
+	[Fact]
+	public void CryptIxletraEncryptsAndDecryptsAFileBackToTheSame()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "the plain text of a file");
+		Assert.True(Crypt(file, "s3cret", "btnEncrypt", out string status));
+		Assert.Equal("Encrypted", status);
+		Assert.NotEqual("the plain text of a file", File.ReadAllText(file));
+		Assert.True(Crypt(file, "s3cret", "btnDecrypt", out status));
+		Assert.Equal("the plain text of a file", File.ReadAllText(file));
+		File.Delete(file);
+	}
+
+	[Fact]
+	public void CryptIxletraRefusesAWrongPassword()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "secret data");
+		Assert.True(Crypt(file, "right", "btnEncrypt", out _));
+		byte[] encrypted = File.ReadAllBytes(file);
+		Assert.False(Crypt(file, "wrong", "btnDecrypt", out string status));
+		Assert.Equal("Refused", status);
+		Assert.Equal(encrypted, File.ReadAllBytes(file));
+		File.Delete(file);
+	}
+
+	[Fact]
+	public void CryptIxletraListsFilesDroppedOnIt()
+	{
+		bool* abort = stackalloc bool[1];
+		string[] listed = null;
+		Ui.Drive(() => Module1.STA_DoInputCryptIxletra(null, null, null, 0, 0, abort), form =>
+		{
+			// A DROPFILES block as Windows hands it with WM_DROPFILES: offset of the names, point, flags, wide names.
+			string names = "/tmp/a.txt\0/tmp/b.txt\0\0";
+			System.IntPtr hDrop = System.Runtime.InteropServices.Marshal.AllocHGlobal(20 + names.Length * 2);
+			System.Runtime.InteropServices.Marshal.Copy(new int[] { 20, 0, 0, 0, 1 }, 0, hDrop, 5);
+			System.Runtime.InteropServices.Marshal.Copy(names.ToCharArray(), 0, hDrop + 20, names.Length);
+			Message m = Message.Create(form.Handle, 0x0233, hDrop, System.IntPtr.Zero);
+			Ui.Get<IMessageFilter>(form, "m_LSMessageFilter").PreFilterMessage(ref m);
+			listed = Ui.Get<ListView>(form, "lvFiles").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal(new[] { "/tmp/a.txt", "/tmp/b.txt" }, listed);
+		Assert.True(*abort);
+	}
+}
