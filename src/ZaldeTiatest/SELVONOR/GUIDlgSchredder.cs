@@ -374,7 +374,6 @@ namespace SELVONOR
         private System.Windows.Forms.Timer tmrProgress;
         private TreeView tvProgress2;
         private TreeView tvProgress1;
-        private IContainer components;
 
         #endregion
 
