@@ -1692,7 +1692,10 @@ namespace SELVONOR
                {
                   Module1.XCommon_SetStandardExtensions(m_pLSOwner, true);
                }
-               DoFillListFromReg(lvTempExtensions, pKey, "TempExtensions", false);
+               using (RegistryKey pEngineKey = Registry.CurrentUser.OpenSubKey(sRegKeySchredder))
+               {
+                  DoFillListFromReg(lvTempExtensions, pEngineKey, "TempExtensions", false);
+               }
                string sPath = (string) pKey.GetValue("TempFilesPath", System.IO.Path.GetTempPath());
                cmpTempFilesPath.Items.Clear();
                cmpTempFilesPath.Items.Add(System.IO.Path.GetTempPath());
@@ -1713,7 +1716,10 @@ namespace SELVONOR
                {
                   Module1.XCommon_SetStandardTempDIRS(m_pLSOwner, true);
                }
-               DoFillListFromReg(lvTempDirs, pKey, "TempDirs", true);
+               using (RegistryKey pEngineKey = Registry.CurrentUser.OpenSubKey(sRegKeySchredder))
+               {
+                  DoFillListFromReg(lvTempDirs, pEngineKey, "TempDirs", true);
+               }
                btnWipe.Tag = 8u;
             }
             else if (pTabPage == tsFreeBAT)
