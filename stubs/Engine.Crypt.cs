@@ -11,12 +11,6 @@ using System.Windows.Forms;
 
 internal partial class Module1
 {
-	internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL0(TLSOwner* owner) { return Text("Level 0: delete only"); }
-	internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL1(TLSOwner* owner) { return Text("Level 1: overwrite once with zeros"); }
-	internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL2(TLSOwner* owner) { return Text("Level 2: overwrite once with random data"); }
-	internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL3(TLSOwner* owner) { return Text("Level 3: overwrite three times (DoD short)"); }
-	internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL4(TLSOwner* owner) { return Text("Level 4: overwrite seven times (DoD 5220.22-M)"); }
-	internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL5(TLSOwner* owner) { return Text("Level 5: overwrite 35 times (Gutmann)"); }
 
 	private static string emailText6;
 
