@@ -329,24 +329,4 @@ internal partial class Module1
 		System.Windows.Forms.MessageBox.Show(cert.ToString(true), cert.GetNameInfo(X509NameType.SimpleName, false));
 		return true;
 	}
-
-	// Until src/Module1.cs is built (it defines these two, and TAPMLSCheckCertItem calls rgf), they stand here; delete them then.
-	internal static unsafe void rge(TLSCheckCertItem* a)
-	{
-		if (*(sbyte**)a != null)
-		{
-			rvn(*(sbyte**)a);
-		}
-		*(sbyte**)a = null;
-	}
-
-	internal static unsafe void* rgf(TLSCheckCertItem* a, uint A_0)
-	{
-		rge(a);
-		if ((A_0 & 1) != 0)
-		{
-			delete(a, 16);
-		}
-		return a;
-	}
 }

@@ -19,7 +19,7 @@ internal partial class Module1
 			xml.WriteAttributeString("Name", name);
 			xml.WriteAttributeString("Kind", key.GetValueKind(name).ToString());
 			object value = key.GetValue(name);
-			xml.WriteString(value is byte[] bytes ? System.Convert.ToBase64String(bytes) : System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
+			xml.WriteString(value is byte[] bytes ? System.Convert.ToBase64String(bytes) : value is string[] lines ? string.Join("\n", lines) : System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
 			xml.WriteEndElement();
 		}
 		xml.WriteEndElement();
@@ -74,6 +74,7 @@ internal partial class Module1
 					object value = kind == RegistryValueKind.DWord ? int.Parse(text, System.Globalization.CultureInfo.InvariantCulture)
 						: kind == RegistryValueKind.QWord ? long.Parse(text, System.Globalization.CultureInfo.InvariantCulture)
 						: kind == RegistryValueKind.Binary ? System.Convert.FromBase64String(text)
+						: kind == RegistryValueKind.MultiString ? text.Split('\n')
 						: (object)text;
 					key.SetValue(valueElement.GetAttribute("Name"), value, kind == RegistryValueKind.Unknown ? RegistryValueKind.String : kind);
 				}

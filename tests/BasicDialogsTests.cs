@@ -10,7 +10,7 @@ public unsafe class BasicDialogsTests
 		bool* abort = stackalloc bool[1];
 		*abort = true;
 		string title = null, message = null;
-		Ui.Drive(() => got = Module1.STA_DoInputYesNoAll(owner, null, Ui.Str("Delete"), Ui.Str("Delete all?"), abort, null), form =>
+		Ui.Drive(() => got = Module1.DoInputYesNoAll(null, owner, null, Ui.Str("Delete"), Ui.Str("Delete all?"), abort, null), form =>
 		{
 			title = Ui.Get<ToolStripLabel>(form, "lblTitle").Text;
 			message = Ui.Get<RichTextBox>(form, "redtMsg").Text;
@@ -30,7 +30,7 @@ public unsafe class BasicDialogsTests
 	{
 		bool* abort = stackalloc bool[1];
 		tag_TLSEvent got = tag_TLSEvent.LSEVENT_NONE;
-		Ui.Drive(() => got = Module1.STA_DoInputYesNoAll(null, null, null, Ui.Str("?"), abort, null), form =>
+		Ui.Drive(() => got = Module1.DoInputYesNoAll(null, null, null, null, Ui.Str("?"), abort, null), form =>
 		{
 			Ui.Click(form, "btnClose");
 			return true;
@@ -45,7 +45,7 @@ public unsafe class BasicDialogsTests
 		bool got = false;
 		string message = null;
 		bool saveVisible = true;
-		Ui.Drive(() => got = Module1.STA_DoInputErrorMsg(null, null, Ui.Str("Error"), Ui.Str("Yes"), Ui.Str("No"), null, Ui.Str("Disk full"), null), form =>
+		Ui.Drive(() => got = Module1.DoInputErrorMsg(null, null, null, Ui.Str("Error"), Ui.Str("Yes"), Ui.Str("No"), null, Ui.Str("Disk full"), null), form =>
 		{
 			message = Ui.Get<RichTextBox>(form, "redtMsg").Text;
 			saveVisible = Ui.Get<Button>(form, "btnClose").Visible;
@@ -61,7 +61,7 @@ public unsafe class BasicDialogsTests
 	public void ErrorMsgAnsweredNoIsFalse()
 	{
 		bool got = true;
-		Ui.Drive(() => got = Module1.STA_DoInputErrorMsg(null, null, Ui.Str("Error"), Ui.Str("Yes"), Ui.Str("No"), Ui.Str("Close"), Ui.Str("?"), null), form =>
+		Ui.Drive(() => got = Module1.DoInputErrorMsg(null, null, null, Ui.Str("Error"), Ui.Str("Yes"), Ui.Str("No"), Ui.Str("Close"), Ui.Str("?"), null), form =>
 		{
 			Ui.Click(form, "btnNein");
 			return true;
@@ -79,7 +79,7 @@ public unsafe class BasicDialogsTests
 		sbyte* saveTo = stackalloc sbyte[260];
 		string shown = null;
 		bool got = false;
-		Ui.Drive(() => got = Module1.STA_DoInputOpenOrSave(null, null, Ui.Str("/tmp/report.pdf"), saveTo, save, abort), form =>
+		Ui.Drive(() => got = Module1.rfh(null, null, null, Ui.Str("/tmp/report.pdf"), saveTo, save, abort), form =>
 		{
 			shown = Ui.Get<RichTextBox>(form, "redtMsg").Text;
 			Ui.Click(form, "btnOpen");
@@ -97,7 +97,7 @@ public unsafe class BasicDialogsTests
 		bool* save = stackalloc bool[1];
 		bool* abort = stackalloc bool[1];
 		bool got = true;
-		Ui.Drive(() => got = Module1.STA_DoInputOpenOrSave(null, null, Ui.Str("a.txt"), null, save, abort), form =>
+		Ui.Drive(() => got = Module1.rfh(null, null, null, Ui.Str("a.txt"), null, save, abort), form =>
 		{
 			Ui.Click(form, "btnCancel");
 			return true;
@@ -111,7 +111,7 @@ public unsafe class BasicDialogsTests
 	{
 		tag_TLSEvent got = tag_TLSEvent.LSEVENT_NONE;
 		string importText = null;
-		Ui.Drive(() => got = Module1.STA_DoInputImportSave(null, null, 0, Ui.Str("Import the file"), Ui.Str("Save the file")), form =>
+		Ui.Drive(() => got = Module1.DoInputImportSave(null, null, null, 0, Ui.Str("Import the file"), Ui.Str("Save the file")), form =>
 		{
 			importText = Ui.Get<RadioButton>(form, "rbImport").Text;
 			Ui.Get<RadioButton>(form, "rbSave").Checked = true;
@@ -126,7 +126,7 @@ public unsafe class BasicDialogsTests
 	public void ImportSaveCancelled()
 	{
 		tag_TLSEvent got = tag_TLSEvent.LSEVENT_NONE;
-		Ui.Drive(() => got = Module1.STA_DoInputImportSave(null, null, 0, Ui.Str("Import"), Ui.Str("Save")), form =>
+		Ui.Drive(() => got = Module1.DoInputImportSave(null, null, null, 0, Ui.Str("Import"), Ui.Str("Save")), form =>
 		{
 			Ui.Click(form, "btnCancel");
 			return true;
@@ -141,7 +141,7 @@ public unsafe class BasicDialogsTests
 		bool* ready = (bool*)Module1.malloc(1);
 		bool got = false;
 		string caption = null;
-		Ui.Drive(() => got = Module1.STA_DoWait(null, null, Ui.Str("Loading"), handle, ready), form =>
+		Ui.Drive(() => got = Module1.rfj(null, null, null, Ui.Str("Loading"), handle, ready), form =>
 		{
 			if (!*ready)
 			{

@@ -43,7 +43,7 @@ public unsafe class CertificateDialogsTests
 		TLSOwner* owner = Module1.CreateOwner();
 		uint serial = 0x5E000000u + (uint)Module1.FLS_GetRandom(0xFFFFFF);
 		bool created = false;
-		Ui.Drive(() => created = Module1.STA_DoInputCreateCertificate(owner, null, Ui.Str("Erika Muster"), Ui.Str("erika@example.com"), Ui.Str("erika"), serial, 0, 30), form =>
+		Ui.Drive(() => created = Module1.DoInputCreateCertificate(null, owner, null, Ui.Str("Erika Muster"), Ui.Str("erika@example.com"), Ui.Str("erika"), serial, 0, 30), form =>
 		{
 			Snap(form, "selfcert");
 			Ui.Get<TextBox>(form, "edtOrganisation").Text = "Muster AG";
@@ -76,7 +76,7 @@ public unsafe class CertificateDialogsTests
 	{
 		bool created = true;
 		bool canCreate = true;
-		Ui.Drive(() => created = Module1.STA_DoInputCreateCertificate(null, null, null, null, null, 7, 1, 365), form =>
+		Ui.Drive(() => created = Module1.DoInputCreateCertificate(null, null, null, null, null, null, 7, 1, 365), form =>
 		{
 			canCreate = Ui.Get<ToolStripButton>(form, "btnCreate").Enabled;
 			Ui.Click(form, "btnClose");
@@ -110,7 +110,7 @@ public unsafe class CertificateDialogsTests
 		bool* abort = stackalloc bool[1];
 		bool goOn = false, couldGoOn = true;
 		string[] states = null;
-		Ui.Drive(() => goOn = Module1.STA_DoInputCheckCertificate(null, null, Ui.Str("CheckCertTest"), certs, 2, abort), form =>
+		Ui.Drive(() => goOn = Module1.rfd(null, null, null, Ui.Str("CheckCertTest"), certs, 2, abort), form =>
 		{
 			Snap(form, "checkcert");
 			var lv = Ui.Get<ListView>(form, "lvCert");
@@ -146,7 +146,7 @@ public unsafe class CertificateDialogsTests
 		string file = MakeCert(certs, "CN=Max Muster");
 		bool* abort = stackalloc bool[1];
 		bool goOn = true;
-		Ui.Drive(() => goOn = Module1.STA_DoInputCheckCertificate(null, null, Ui.Str("CheckCertTest"), certs, 1, abort), form =>
+		Ui.Drive(() => goOn = Module1.rfd(null, null, null, Ui.Str("CheckCertTest"), certs, 1, abort), form =>
 		{
 			Ui.Click(form, "btnCancel");
 			return true;
@@ -164,7 +164,7 @@ public unsafe class CertificateDialogsTests
 		string serial = new X509Certificate2(file).SerialNumber;
 		bool done = false;
 		string[] lines = null;
-		Ui.Drive(() => done = Module1.STA_DoInputDlgCRLInfo(null, null, cert, 1, Ui.Str("00000001")), form =>
+		Ui.Drive(() => done = Module1.rfe(null, null, null, cert, 1, Ui.Str("00000001")), form =>
 		{
 			Snap(form, "crlinfo");
 			lines = Ui.Get<ListView>(form, "lvCRLInfo").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();

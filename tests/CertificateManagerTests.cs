@@ -47,7 +47,7 @@ public unsafe class CertificateManagerTests
 		bool* abort = stackalloc bool[1];
 		bool ok = false;
 		int listedBefore = -1;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgCertificateMgr(null, null, certs, count, store, 0, abort, false), form =>
+		Ui.Drive(() => ok = Module1.rfc(null, null, null, certs, count, store, 0, abort, false), form =>
 		{
 			var tv = Ui.Get<TreeView>(form, "tvCert");
 			listedBefore = Ui.Get<ListView>(form, "lvCert").Items.Count;
@@ -87,7 +87,7 @@ public unsafe class CertificateManagerTests
 		string dir = NewStore(store);
 		bool* abort = stackalloc bool[1];
 		bool ok = true;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgCertificateMgr(null, null, null, null, store, 0, abort, false), form =>
+		Ui.Drive(() => ok = Module1.rfc(null, null, null, null, null, store, 0, abort, false), form =>
 		{
 			var tv = Ui.Get<TreeView>(form, "tvCert");
 			tv.SelectedNode = tv.Nodes[1];

@@ -17,7 +17,7 @@ public unsafe class CredProviderTests
 		*credType = 0;
 		bool ok = false;
 		string title = null;
-		Ui.Drive(() => ok = Module1.STA_DoInputCredProvider(owner, null, password, 64, credType, true, abort, null, Ui.Str("New key"), Ui.Str("Key of the safe"), true, null, null), form =>
+		Ui.Drive(() => ok = Module1.DoInputCredProvider(null, owner, null, password, 64, credType, true, abort, null, Ui.Str("New key"), Ui.Str("Key of the safe"), true, null, null), form =>
 		{
 			title = Ui.Get<ToolStripLabel>(form, "lblTitle").Text;
 			Type(form, "edtSymmPasswordChange1", "Geheim-42!");
@@ -43,7 +43,7 @@ public unsafe class CredProviderTests
 		bool ok = false, stayedOpen = false;
 		string secondAfter = null;
 		int step = 0;
-		Ui.Drive(() => ok = Module1.STA_DoInputCredProvider(null, null, password, 64, credType, true, abort, null, null, null, false, null, null), form =>
+		Ui.Drive(() => ok = Module1.DoInputCredProvider(null, null, null, password, 64, credType, true, abort, null, null, null, false, null, null), form =>
 		{
 			if (step++ == 0)
 			{
@@ -71,7 +71,7 @@ public unsafe class CredProviderTests
 		uint* credType = stackalloc uint[1];
 		bool* abort = stackalloc bool[1];
 		bool ok = true;
-		Ui.Drive(() => ok = Module1.STA_DoInputCredProvider(null, null, password, 64, credType, false, abort, null, null, null, true, null, null), form =>
+		Ui.Drive(() => ok = Module1.DoInputCredProvider(null, null, null, password, 64, credType, false, abort, null, null, null, true, null, null), form =>
 		{
 			Type(form, "edtSymmPassword", "typed");
 			Ui.Click(form, "btnCancel");

@@ -14,7 +14,7 @@ public unsafe class CryptDialogsTests
 		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
 		TLSOwner* owner = Module1.CreateOwner();
 		string page = null;
-		Ui.Drive(() => Module1.STA_DoInputCryptProp(owner, null, 0, 2048, 0, false, false), form =>
+		Ui.Drive(() => Module1.DoInputCryptProp(null, owner, null, 0, 2048, 0, false), form =>
 		{
 			page = Ui.Get<TabControl>(form, "tabSettings").SelectedTab.Name;
 			Ui.Get<TrackBar>(form, "tbRmvLevel").Value = 4;
@@ -25,7 +25,7 @@ public unsafe class CryptDialogsTests
 		Assert.Equal("tabAllgemein1", page);
 		int level = -1;
 		string info = null;
-		Ui.Drive(() => Module1.STA_DoInputCryptProp(owner, null, 0, 2048, 0, false, false), form =>
+		Ui.Drive(() => Module1.DoInputCryptProp(null, owner, null, 0, 2048, 0, false), form =>
 		{
 			level = Ui.Get<TrackBar>(form, "tbRmvLevel").Value;
 			info = Ui.Get<Label>(form, "lblLevelInfo").Text;
@@ -43,7 +43,7 @@ public unsafe class CryptDialogsTests
 	public void CryptPropShowsThePageChosen()
 	{
 		string first = null, hybrid = null, sso = null;
-		Ui.Drive(() => Module1.STA_DoInputCryptProp(null, null, 0, 64, 0, false, false), form =>
+		Ui.Drive(() => Module1.DoInputCryptProp(null, null, null, 0, 64, 0, false), form =>
 		{
 			TabControl tabs = Ui.Get<TabControl>(form, "tabSettings");
 			TreeView tree = Ui.Get<TreeView>(form, "tvProp");
@@ -71,7 +71,7 @@ public unsafe class CryptDialogsTests
 		bool* abort = stackalloc bool[1];
 		bool result = false;
 		string got = null;
-		Ui.Drive(() => result = Module1.STA_DoInputCryptIxletra(null, null, files, 1, 0, abort), form =>
+		Ui.Drive(() => result = Module1.DoInputCryptFiles(null, null, null, files, 1, 0, abort), form =>
 		{
 			Ui.Get<TextBox>(form, "edtPassword").Text = password;
 			Ui.Click(form, button);
@@ -115,7 +115,7 @@ public unsafe class CryptDialogsTests
 	{
 		bool* abort = stackalloc bool[1];
 		string[] listed = null;
-		Ui.Drive(() => Module1.STA_DoInputCryptIxletra(null, null, null, 0, 0, abort), form =>
+		Ui.Drive(() => Module1.DoInputCryptFiles(null, null, null, null, 0, 0, abort), form =>
 		{
 			// A DROPFILES block as Windows hands it with WM_DROPFILES: offset of the names, point, flags, wide names.
 			string names = "/tmp/a.txt\0/tmp/b.txt\0\0";

@@ -57,7 +57,7 @@ public unsafe class FileDialogsTests
 		bool ok = false;
 		string size = null, created = null;
 		bool hiddenShown = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputFileProperties(null, null, name, Ui.Str("/data/image.img"), 12345uL, 0, Ui.Str("2024-01-02 03:04"), Ui.Str("2024-02-03 04:05"), Ui.Str("2024-03-04 05:06"), &flags[0], &flags[1], &flags[2]), form =>
+		Ui.Drive(() => ok = Module1.rff(null, null, null, name, Ui.Str("/data/image.img"), 12345uL, 0, Ui.Str("2024-01-02 03:04"), Ui.Str("2024-02-03 04:05"), Ui.Str("2024-03-04 05:06"), &flags[0], &flags[1], &flags[2]), form =>
 		{
 			Shot(form, "FileProperties");
 			size = Ui.Get<Label>(form, "lblGroessea").Text;
@@ -85,7 +85,7 @@ public unsafe class FileDialogsTests
 		sbyte* name = Buffer("report.txt", 260);
 		bool* flags = stackalloc bool[3];
 		bool ok = true, stayedOpen = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputFileProperties(null, null, name, null, 1uL, 0, null, null, null, &flags[0], &flags[1], &flags[2]), form =>
+		Ui.Drive(() => ok = Module1.rff(null, null, null, name, null, 1uL, 0, null, null, null, &flags[0], &flags[1], &flags[2]), form =>
 		{
 			Ui.Get<CheckBox>(form, "cboxSchreibg").Checked = true;
 			Ui.Get<TextBox>(form, "edtName").Text = "";
@@ -110,7 +110,7 @@ public unsafe class FileDialogsTests
 		uint* timeOut = stackalloc uint[1];
 		bool ok = false;
 		int shown = 0;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgListView(null, null, list, 3, selected, &flags[0], timeOut, null, Ui.Str("Choose a file"), &flags[1], null, Ui.Str("Take"), Ui.Str("Leave"), Ui.Str("Files")), form =>
+		Ui.Drive(() => ok = Module1.DoInputDlgListView(null, null, null, list, 3, selected, &flags[0], timeOut, null, Ui.Str("Choose a file"), &flags[1], null, Ui.Str("Take"), Ui.Str("Leave"), Ui.Str("Files")), form =>
 		{
 			Shot(form, "ListView");
 			var lv = Ui.Get<ListView>(form, "lvInfo");
@@ -135,7 +135,7 @@ public unsafe class FileDialogsTests
 		uint* timeOut = stackalloc uint[1];
 		*timeOut = 1;
 		bool ok = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgListView(null, null, list, 3, selected, &flags[0], timeOut, Ui.Str("gamma"), null, &flags[1], null, null, null, null), form => true);
+		Ui.Drive(() => ok = Module1.DoInputDlgListView(null, null, null, list, 3, selected, &flags[0], timeOut, Ui.Str("gamma"), null, &flags[1], null, null, null, null), form => true);
 		Assert.True(ok);
 		Assert.Equal("gamma", Ui.Read(selected));
 		Assert.Equal(0u, *timeOut);
@@ -151,7 +151,7 @@ public unsafe class FileDialogsTests
 		uint* timeOut = stackalloc uint[1];
 		*timeOut = 30;
 		bool ok = true;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgListView(null, null, list, 1, selected, &flags[0], timeOut, Ui.Str("alpha"), null, &flags[1], null, null, null, null), form =>
+		Ui.Drive(() => ok = Module1.DoInputDlgListView(null, null, null, list, 1, selected, &flags[0], timeOut, Ui.Str("alpha"), null, &flags[1], null, null, null, null), form =>
 		{
 			Ui.Click(form, "btnCancel");
 			return true;
@@ -169,7 +169,7 @@ public unsafe class FileDialogsTests
 		TLSDriveImage* image = Module1.New<TLSDriveImage>();
 		bool* abort = stackalloc bool[1];
 		bool ok = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputAddDrive(null, null, image, 4, abort), form =>
+		Ui.Drive(() => ok = Module1.DoInputAddDrive(null, null, null, image, 4, abort), form =>
 		{
 			Shot(form, "AddDrive");
 			Ui.Get<TextBox>(form, "edtDisplayName").Text = "Work";
@@ -198,7 +198,7 @@ public unsafe class FileDialogsTests
 		TLSDriveImage* image = Module1.New<TLSDriveImage>();
 		bool* abort = stackalloc bool[1];
 		bool ok = true, stayedOpen = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputAddDrive(null, null, image, 7, abort), form =>
+		Ui.Drive(() => ok = Module1.DoInputAddDrive(null, null, null, image, 7, abort), form =>
 		{
 			Ui.Get<TextBox>(form, "edtDisplayName").Text = "Keys";
 			Ui.Click(form, "btnAddImage");

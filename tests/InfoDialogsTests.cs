@@ -12,7 +12,7 @@ public unsafe class InfoDialogsTests
 		sbyte* pwd = stackalloc sbyte[256];
 		bool* abort = stackalloc bool[1];
 		bool ok = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputKeyGenerator(null, null, pwd, abort), form =>
+		Ui.Drive(() => ok = Module1.rfg(null, null, null, pwd, abort), form =>
 		{
 			Ui.Get<ComboBox>(form, "cmbAnzahl").SelectedItem = "20";
 			Ui.Get<CheckBox>(form, "cboxAlle").Checked = false;
@@ -38,7 +38,7 @@ public unsafe class InfoDialogsTests
 		pwd[1] = 0;
 		bool* abort = stackalloc bool[1];
 		bool ok = true;
-		Ui.Drive(() => ok = Module1.STA_DoInputKeyGenerator(null, null, pwd, abort), form =>
+		Ui.Drive(() => ok = Module1.rfg(null, null, null, pwd, abort), form =>
 		{
 			Ui.Click(form, "btnClose");
 			return true;
@@ -53,7 +53,7 @@ public unsafe class InfoDialogsTests
 	{
 		bool ok = false, regVisible = false, regUserVisible = true;
 		string title = null;
-		Ui.Drive(() => ok = Module1.STA_DoInputAbout(null, null, Ui.Str("About Security")), form =>
+		Ui.Drive(() => ok = Module1.DoInputAbout(null, null, null, Ui.Str("About Security")), form =>
 		{
 			title = Ui.Get<ToolStripLabel>(form, "lblTitle").Text;
 			regVisible = Ui.Get<Button>(form, "btnReg").Visible;
@@ -71,7 +71,7 @@ public unsafe class InfoDialogsTests
 	public void DonateHandsBackWhetherToShowItAgain()
 	{
 		bool showNext = true;
-		Ui.Drive(() => showNext = Module1.STA_DoInputDonate(null, null, Ui.Str("Donate"), true), form =>
+		Ui.Drive(() => showNext = Module1.DoInputDonate(null, null, null, Ui.Str("Donate"), true), form =>
 		{
 			Assert.True(Ui.Get<CheckBox>(form, "chkbShowNext").Visible);
 			Ui.Get<CheckBox>(form, "chkbShowNext").Checked = false;
@@ -86,7 +86,7 @@ public unsafe class InfoDialogsTests
 	{
 		bool ok = true, openAfterReg = false;
 		string title = null;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgInAppReg(null, null, Ui.Str("Safe module"), Ui.Str("MOD1"), false), form =>
+		Ui.Drive(() => ok = Module1.DoInputDlgInAppReg(null, null, null, Ui.Str("Safe module"), Ui.Str("MOD1"), false), form =>
 		{
 			title = Ui.Get<ToolStripLabel>(form, "lblTitle").Text;
 			Ui.Get<TextBox>(form, "edtKey").Text = "AAAA-BBBB-CCCC";
@@ -105,7 +105,7 @@ public unsafe class InfoDialogsTests
 	{
 		Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Registration", false);
 		bool ok = true, openAfterReg = false;
-		Ui.Drive(() => ok = Module1.STA_DoInputDlgRegistry(null, null, true), form =>
+		Ui.Drive(() => ok = Module1.DoInputDlgRegistry(null, null, null, true), form =>
 		{
 			Ui.Get<TextBox>(form, "edtName").Text = "JANE DOE";
 			Ui.Get<TextBox>(form, "edtKey").Text = "1234-5678";
@@ -121,7 +121,7 @@ public unsafe class InfoDialogsTests
 			Assert.Equal("JANE DOE", key.GetValue("Name"));
 		}
 		string name = null, regKey = null;
-		Ui.Drive(() => Module1.STA_DoInputDlgRegistry(null, null, true), form =>
+		Ui.Drive(() => Module1.DoInputDlgRegistry(null, null, null, true), form =>
 		{
 			name = Ui.Get<TextBox>(form, "edtName").Text;
 			regKey = Ui.Get<TextBox>(form, "edtKey").Text;

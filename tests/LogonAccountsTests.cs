@@ -129,7 +129,7 @@ public unsafe class CredLogonTests
 		bool* abort = stackalloc bool[1];
 		bool got = true;
 		string info = null;
-		Ui.Drive(() => got = Module1.STA_DoInputAPMLogon(Module1.CreateOwner(), null, 0, abort, null), form =>
+		Ui.Drive(() => got = Module1.DoInputAPMLogon(null, Module1.CreateOwner(), null, 0, abort, null), form =>
 		{
 			info = Ui.Get<Label>(form, "lblInfo").Text;
 			Ui.Click(form, "btnCancel");

@@ -14,7 +14,7 @@ public unsafe class LogonDialogsTests
 		bool* abort = stackalloc bool[1];
 		bool got = false;
 		string info = null;
-		Ui.Drive(() => got = Module1.STA_DoInputPassword(Module1.CreateOwner(), null, password, 8, abort, null, Ui.Str("Open the safe"), Ui.Str("Safe"), false, true), form =>
+		Ui.Drive(() => got = Module1.DoInputPassword(null, Module1.CreateOwner(), null, password, 8, abort, null, Ui.Str("Open the safe"), Ui.Str("Safe"), false), form =>
 		{
 			info = Ui.Get<Label>(form, "lblInfo").Text;
 			Type(form, "edtPassword", "secret-password");
@@ -34,7 +34,7 @@ public unsafe class LogonDialogsTests
 		sbyte* password = (sbyte*)Module1.malloc(32);
 		bool* abort = stackalloc bool[1];
 		bool got = true, stayed = false;
-		Ui.Drive(() => got = Module1.STA_DoInputPassword(null, null, password, 32, abort, null, null, null, false, true), form =>
+		Ui.Drive(() => got = Module1.DoInputPassword(null, null, null, password, 32, abort, null, null, null, false), form =>
 		{
 			Ui.Click(form, "btnOk");
 			stayed = form.Visible;
@@ -55,7 +55,7 @@ public unsafe class LogonDialogsTests
 		bool* abort = stackalloc bool[1];
 		bool got = false, refused = false;
 		string second = null;
-		Ui.Drive(() => got = Module1.STA_DoInputPasswordChange(null, null, password, 32, abort, null, null, Ui.Str("New"), false, Ui.Str(@"Software\SecurityTests"), Ui.Str("EncAlg"), true), form =>
+		Ui.Drive(() => got = Module1.DoInputPasswordChange(null, null, null, password, 32, abort, null, null, Ui.Str("New"), false, Ui.Str(@"Software\SecurityTests"), Ui.Str("EncAlg")), form =>
 		{
 			Type(form, "edtPassword1", "Tr0ub4dor&3");
 			Type(form, "edtPassword2", "Tr0ub4dor&4");
@@ -81,7 +81,7 @@ public unsafe class LogonDialogsTests
 		Module1.strcpy(user, Ui.Str("alice"));
 		bool* abort = stackalloc bool[1];
 		bool got = false, userLocked = false, domainShown = true;
-		Ui.Drive(() => got = Module1.STA_DoInputLogon(null, null, user, 16, password, 6, domain, 16, alias, 16, abort, true, true, true, false, true, null, Ui.Str("Logon")), form =>
+		Ui.Drive(() => got = Module1.DoInputLogon(null, null, null, user, 16, password, 6, domain, 16, alias, 16, abort, true, true, true, false, true, null, Ui.Str("Logon")), form =>
 		{
 			userLocked = !Ui.Get<TextBox>(form, "edtUsername").Enabled;
 			domainShown = Ui.Get<TextBox>(form, "edtDomain").Visible;
@@ -108,7 +108,7 @@ public unsafe class LogonDialogsTests
 		bool got = true;
 		string info = null;
 		int polls = 0;
-		Ui.Drive(() => got = Module1.STA_DoInputSmartCard(null, null, password, 32, false, abort, null), form =>
+		Ui.Drive(() => got = Module1.DoInputSmartCard(null, null, null, password, 32, false, abort, null), form =>
 		{
 			if (++polls < 3)
 			{

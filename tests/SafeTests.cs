@@ -23,7 +23,7 @@ public unsafe class SafeTests : IDisposable
 	private static bool Open(string password, Action<Form, TreeView> act, bool* abort)
 	{
 		bool opened = false;
-		Ui.Drive(() => opened = Module1.STA_DoInputZenritorSafe(null, null, abort, Ui.Str(password), (uint)password.Length), form =>
+		Ui.Drive(() => opened = Module1.DoInputSafe(null, null, null, abort, Ui.Str(password), (uint)password.Length), form =>
 		{
 			if (act == null || !Ui.Get<System.Windows.Forms.Timer>(form, "tmrSaveCache").Enabled)
 			{

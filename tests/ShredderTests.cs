@@ -55,7 +55,7 @@ public unsafe class ShredderTests : IDisposable
 		*abort = true;
 		bool got = false;
 		int shown = 0;
-		Ui.Drive(() => got = Module1.STA_DoSchredder(owner, null, sel, 1, 0, 2, null, abort, false), form =>
+		Ui.Drive(() => got = Module1.DoShredder(null, owner, null, sel, 1, 0, 2, null, abort), form =>
 		{
 			shown = Ui.Get<ListView>(form, "lvWipeFiles").Items.Count;
 			Ui.Click(form, "tbWipeFiles");
@@ -83,7 +83,7 @@ public unsafe class ShredderTests : IDisposable
 		string[] marked = null;
 		int listed = 0;
 		bool* abort = stackalloc bool[1];
-		Ui.Drive(() => Module1.STA_DoSchredder(null, null, null, 0, 0, -1, null, abort, false), form =>
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
 		{
 			Show(form, "tsDupeFiles");
 			TLSStringList* drop = Module1.StringList_Create();
@@ -108,7 +108,7 @@ public unsafe class ShredderTests : IDisposable
 	{
 		string tmp = MakeFile("old.tmp", 1), txt = MakeFile("keep.txt", 2);
 		bool* abort = stackalloc bool[1];
-		Ui.Drive(() => Module1.STA_DoSchredder(null, null, null, 0, 0, -1, null, abort, false), form =>
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
 		{
 			Show(form, "tsTempFiles");
 			ComboBox path = Ui.Get<ComboBox>(form, "cmpTempFilesPath");
@@ -127,14 +127,14 @@ public unsafe class ShredderTests : IDisposable
 	{
 		bool* abort = stackalloc bool[1];
 		int read = -1;
-		Ui.Drive(() => Module1.STA_DoSchredder(null, null, null, 0, 0, -1, null, abort, false), form =>
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
 		{
 			Show(form, "tsFiles");
 			Ui.Get<TrackBar>(form, "tbWipeFilesRmvLevel").Value = 4;
 			Ui.Click(form, "btnClose");
 			return true;
 		});
-		Ui.Drive(() => Module1.STA_DoSchredder(null, null, null, 0, 0, -1, null, abort, false), form =>
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
 		{
 			read = Ui.Get<TrackBar>(form, "tbWipeFilesRmvLevel").Value;
 			Ui.Click(form, "btnClose");

@@ -31,7 +31,7 @@ public unsafe class SigInfoTests
 		bool done = false;
 		string[] states = null;
 		string details = null, summary = null;
-		Ui.Drive(() => done = Module1.STA_DoShowSigInfo(owner, null, list, abort), form =>
+		Ui.Drive(() => done = Module1.rfi(null, owner, null, list, abort), form =>
 		{
 			var lv = Ui.Get<ListView>(form, "lvSigInfo");
 			states = lv.Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[4].Text).ToArray();
@@ -66,7 +66,7 @@ public unsafe class SigInfoTests
 		bool* abort = stackalloc bool[1];
 		bool done = true, canShow = true;
 		string summary = null;
-		Ui.Drive(() => done = Module1.STA_DoShowSigInfo(null, null, MakeList(), abort), form =>
+		Ui.Drive(() => done = Module1.rfi(null, null, null, MakeList(), abort), form =>
 		{
 			canShow = Ui.Get<ToolStripButton>(form, "btnInfo").Enabled;
 			summary = Ui.Get<RichTextBox>(form, "richmemText").Text;
