@@ -108,7 +108,7 @@ internal partial class Module1
 
 
 	// The shredder's settings that the engine keeps: its folder and extension lists.
-	internal const string SchredderRegKey = @"Software\SELVONOR\Schredder";
+	internal const string SchredderRegKey = @"Software\Security\Schredder";
 
 	internal static string[] XCommon_GetSetting(string name, string[] def)
 	{

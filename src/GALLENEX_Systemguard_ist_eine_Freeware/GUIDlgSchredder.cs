@@ -1146,7 +1146,7 @@ namespace SELVONOR
 
 
       // Registry key of the shredder's settings
-      private const string sRegKeySchredder = "Software\\SELVONOR\\Schredder";
+      private const string sRegKeySchredder = "Software\\Security\\Schredder";
 
       // Message filter that hands files dropped from the shell to OnDropFiles
       private LSMessageWipeFilter m_LSMessageWipeFilter;
