@@ -620,7 +620,7 @@ namespace SELVONOR {
             m_bMouseDown = false;
         }
         private void btnAbout_Click(object sender, EventArgs e) {
-            Module1.XLS_AboutEx(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
+            Module1.rxz(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
         }
         private void btnUpdate_Click(object sender, EventArgs e) {
             tbbtnRunAsAdmin.Enabled = false;
@@ -628,7 +628,7 @@ namespace SELVONOR {
             tbbtnRunAsAdmin.Enabled = true;
         }
         private void tbbtnReg_Click(object sender, EventArgs e) {
-            Module1.XLS_APIRegister(m_pLSOwner, null, true);
+            Module1.ryk(m_pLSOwner, null, true);
             tbbtnRunAsAdmin.Visible = !m_bRegAccessAdm && Module1.XLS_RegisterNeeded(m_pLSOwner);
             btnReg.Visible = !Module1.XLS_IsRegOK(m_pLSOwner, m_pProductID, true);
             if (m_pLSOwner != null) {

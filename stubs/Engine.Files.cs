@@ -20,34 +20,16 @@ internal partial class Module1
 		return false;
 	}
 
-	/// <summary>Demo-expiry check: the stand-in always answers refused.</summary>
+	/// <summary>Whether the demo has expired: the stand-in always answers that it has.</summary>
 	internal static unsafe bool XLS_CheckDemoExpire(TLSOwner* owner, sbyte* pProductID, bool bShow)
 	{
-		return false;
-	}
-
-	/// <summary>Opens a page of the program's help; the stand-in has no help to open.</summary>
-	internal static unsafe bool LSOpenHelp(TLSOwner* owner, sbyte* pProductID, uint dwTopic, bool bWait)
-	{
-		return false;
-	}
-
-	/// <summary>Registers the program; the stand-in refuses, as every registration here.</summary>
-	internal static unsafe bool XLS_APIRegister(TLSOwner* owner, sbyte* pProductID, bool bShow)
-	{
-		return false;
+		return true;
 	}
 
 	/// <summary>Whether the program still needs registering: always, here.</summary>
 	internal static unsafe bool XLS_RegisterNeeded(TLSOwner* owner)
 	{
 		return true;
-	}
-
-	/// <summary>The engine's About box; the stand-in shows none.</summary>
-	internal static unsafe bool XLS_AboutEx(TLSOwner* owner, HWND__* hWnd, sbyte* pCaption, bool bWait)
-	{
-		return false;
 	}
 
 	/// <summary>Finds the files under a folder (and its subfolders) whose names match the patterns (separated by ';')

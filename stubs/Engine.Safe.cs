@@ -498,11 +498,6 @@ internal partial class Module1
 		return Text("Password safe");
 	}
 
-	internal static unsafe sbyte* XLS_TXT_HOMEPAGE(TLSOwner* owner)
-	{
-		return Text("https://www.example.com");
-	}
-
 	// user32's clipboard: Mono's WinForms clipboard.
 	internal static unsafe int OpenClipboard(HWND__* hWnd)
 	{

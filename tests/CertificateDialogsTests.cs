@@ -9,21 +9,6 @@ using System.Windows.Forms;
 
 public unsafe class CertificateDialogsTests
 {
-	/// <summary>With SNAP_DIR set, saves a picture of the form (each control drawn in turn, as Mono draws no children) to look at by eye.</summary>
-	private static void Snap(Form form, string name)
-	{
-		string dir = Environment.GetEnvironmentVariable("SNAP_DIR");
-		if (dir == null)
-		{
-			return;
-		}
-		using (var bmp = new System.Drawing.Bitmap(form.ClientSize.Width, form.ClientSize.Height))
-		{
-			Draw(form, bmp, form);
-			bmp.Save(Path.Combine(dir, name + ".png"));
-		}
-	}
-
 	private static void Draw(Form form, System.Drawing.Bitmap bmp, Control control)
 	{
 		foreach (Control child in control.Controls)
@@ -45,7 +30,6 @@ public unsafe class CertificateDialogsTests
 		bool created = false;
 		Ui.Drive(() => created = Module1.DoInputCreateCertificate(null, owner, null, Ui.Str("Erika Muster"), Ui.Str("erika@example.com"), Ui.Str("erika"), serial, 0, 30), form =>
 		{
-			Snap(form, "selfcert");
 			Ui.Get<TextBox>(form, "edtOrganisation").Text = "Muster AG";
 			Ui.Click(form, "btnCreate");
 			return true;
@@ -112,7 +96,6 @@ public unsafe class CertificateDialogsTests
 		string[] states = null;
 		Ui.Drive(() => goOn = Module1.rfd(null, null, null, Ui.Str("CheckCertTest"), certs, 2, abort), form =>
 		{
-			Snap(form, "checkcert");
 			var lv = Ui.Get<ListView>(form, "lvCert");
 			couldGoOn = Ui.Get<Button>(form, "btnWeiter").Enabled;
 			states = new[] { lv.Items[0].SubItems[4].Text, lv.Items[1].SubItems[4].Text };
@@ -166,7 +149,6 @@ public unsafe class CertificateDialogsTests
 		string[] lines = null;
 		Ui.Drive(() => done = Module1.rfe(null, null, null, cert, 1, Ui.Str("00000001")), form =>
 		{
-			Snap(form, "crlinfo");
 			lines = Ui.Get<ListView>(form, "lvCRLInfo").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 			Ui.Click(form, "btnWeiter");
 			return true;

@@ -8,26 +8,6 @@ using System.Windows.Forms;
 
 public unsafe class FileDialogsTests
 {
-	// With FORM_SHOTS set to a folder, each driven form is saved there as a picture for checking by eye.
-	private static void Shot(Form form, string name)
-	{
-		string dir = Environment.GetEnvironmentVariable("FORM_SHOTS");
-		if (dir == null)
-		{
-			return;
-		}
-		form.Refresh();
-		Application.DoEvents();
-		using (var bitmap = new System.Drawing.Bitmap(form.Width, form.Height))
-		{
-			using (var g = System.Drawing.Graphics.FromImage(bitmap))
-			{
-				g.CopyFromScreen(form.Location, System.Drawing.Point.Empty, form.Size);
-			}
-			bitmap.Save(Path.Combine(dir, name + ".png"));
-		}
-	}
-
 	private static sbyte* Buffer(string s, int size)
 	{
 		sbyte* p = (sbyte*)Module1.malloc((ulong)size);
@@ -59,7 +39,6 @@ public unsafe class FileDialogsTests
 		bool hiddenShown = false;
 		Ui.Drive(() => ok = Module1.rff(null, null, null, name, Ui.Str("/data/image.img"), 12345uL, 0, Ui.Str("2024-01-02 03:04"), Ui.Str("2024-02-03 04:05"), Ui.Str("2024-03-04 05:06"), &flags[0], &flags[1], &flags[2]), form =>
 		{
-			Shot(form, "FileProperties");
 			size = Ui.Get<Label>(form, "lblGroessea").Text;
 			created = Ui.Get<Label>(form, "lblErstellta").Text;
 			hiddenShown = Ui.Get<CheckBox>(form, "cboxVersteckt").Checked;
@@ -112,7 +91,6 @@ public unsafe class FileDialogsTests
 		int shown = 0;
 		Ui.Drive(() => ok = Module1.DoInputDlgListView(null, null, null, list, 3, selected, &flags[0], timeOut, null, Ui.Str("Choose a file"), &flags[1], null, Ui.Str("Take"), Ui.Str("Leave"), Ui.Str("Files")), form =>
 		{
-			Shot(form, "ListView");
 			var lv = Ui.Get<ListView>(form, "lvInfo");
 			shown = lv.Items.Count;
 			lv.Items[1].Selected = true;
@@ -171,7 +149,6 @@ public unsafe class FileDialogsTests
 		bool ok = false;
 		Ui.Drive(() => ok = Module1.DoInputAddDrive(null, null, null, image, 4, abort), form =>
 		{
-			Shot(form, "AddDrive");
 			Ui.Get<TextBox>(form, "edtDisplayName").Text = "Work";
 			var letters = Ui.Get<ComboBox>(form, "cmbLetters");
 			letters.SelectedIndex = letters.Items.IndexOf("X:");
@@ -265,7 +242,6 @@ public unsafe class FileDialogsTests
 		string opened = null, count = null;
 		Ui.Drive(() => ok = Module1.STA_DoInputFindFile(null, null, folders, 1, Ui.Str("*.txt"), null, abort), Search((form, lv) =>
 		{
-			Shot(form, "FindFile");
 			found = lv.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
 			count = Ui.Get<Label>(form, "lblInhalta").Text;
 			lv.Items.Cast<ListViewItem>().First(i => i.Text == "two.txt").Selected = true;

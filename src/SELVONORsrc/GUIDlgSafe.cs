@@ -3473,7 +3473,7 @@ namespace SELVONOR
 
         public unsafe bool OnHomepage()
         {
-            bool bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGE(m_pLSOwner), false);
+            bool bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
             Module1.rww(100);
             return (bRes);
         }

@@ -374,17 +374,17 @@ namespace SELVONOR
                 case 1u:
                 case 2u:
                 case 3u:
-                    Module1.LSOpenHelp(this.m_pLSOwner, null, 31u, false);
+                    Module1.rzh(this.m_pLSOwner, null, 31u, false);
                     break;
                 case 4u:
                 case 5u:
                 case 6u:
-                    Module1.LSOpenHelp(this.m_pLSOwner, null, 56u, false);
+                    Module1.rzh(this.m_pLSOwner, null, 56u, false);
                     break;
                 case 7u:
                 case 8u:
                 case 9u:
-                    Module1.LSOpenHelp(this.m_pLSOwner, null, 57u, false);
+                    Module1.rzh(this.m_pLSOwner, null, 57u, false);
                     break;
             }
         }
