@@ -20,11 +20,7 @@ internal static unsafe class Program
 		tag_TLSLngFil* files = (tag_TLSLngFil*)Module1.malloc((ulong)(sizeof(tag_TLSLngFil) * Math.Max(1, count)));
 		for (int i = 0; i < count; i++)
 		{
-			byte[] name = System.Text.Encoding.Default.GetBytes(Path.GetFullPath(a[from + i]));
-			for (int j = 0; j < name.Length && j < 2047; j++)
-			{
-				files[i].szFileName[j] = (sbyte)name[j];
-			}
+			Module1.CopyToField(files[i].szFileName, 2048, Path.GetFullPath(a[from + i]));
 		}
 		return files;
 	}
@@ -53,13 +49,13 @@ internal static unsafe class Program
 			["InAppReg"] = () => Module1.DoInputDlgInAppReg(null, owner, null, S(1, "Safe module"), S(2, "MOD1"), true),
 			["Registry"] = () => Module1.DoInputDlgRegistry(null, owner, null, true),
 			["KeyGenerator"] = () => { sbyte* pwd = Buffer(); return Module1.rfg(null, owner, null, pwd, abort) + " password=" + R(pwd); },
-			["FileProperties"] = () => { string file = Path.GetFullPath(a.Length > 1 ? a[1] : "."); var info = new FileInfo(file); sbyte* name = Buffer(); byte[] b = System.Text.Encoding.Default.GetBytes(file); for (int i = 0; i < b.Length; i++) name[i] = (sbyte)b[i]; bool* hidden = (bool*)Module1.malloc(1); *flag = info.IsReadOnly; bool r = Module1.rff(null, owner, null, name, null, info.Exists ? (ulong)info.Length : 0, 0, S(9, info.CreationTime.ToString()), S(9, info.LastWriteTime.ToString()), S(9, info.LastAccessTime.ToString()), flag, hidden, abort); return r + " name=" + R(name) + " readonly=" + *flag + " hidden=" + *hidden; },
+			["FileProperties"] = () => { string file = Path.GetFullPath(a.Length > 1 ? a[1] : "."); var info = new FileInfo(file); sbyte* name = Buffer(); Module1.CopyToField(name, 4096, file); bool* hidden = (bool*)Module1.malloc(1); *flag = info.IsReadOnly; bool r = Module1.rff(null, owner, null, name, null, info.Exists ? (ulong)info.Length : 0, 0, S(9, info.CreationTime.ToString()), S(9, info.LastWriteTime.ToString()), S(9, info.LastAccessTime.ToString()), flag, hidden, abort); return r + " name=" + R(name) + " readonly=" + *flag + " hidden=" + *hidden; },
 			["FindFile"] = () => Module1.STA_DoInputFindFile(owner, null, Files(1, out count), count, S(99, "*"), null, abort),
-			["ListView"] = () => { count = (uint)Math.Max(1, a.Length - 1); tag_TLSSelFil* items = (tag_TLSSelFil*)Module1.malloc((ulong)(sizeof(tag_TLSSelFil) * count)); for (int i = 0; i < count; i++) { byte[] b = System.Text.Encoding.Default.GetBytes(a.Length > i + 1 ? a[i + 1] : "item"); for (int j = 0; j < b.Length && j < 259; j++) items[i].szName[j] = (sbyte)b[j]; } sbyte* sel = Buffer(); uint* timeOut = (uint*)Module1.malloc(4); bool r = Module1.DoInputDlgListView(null, owner, null, items, count, sel, abort, timeOut, null, S(99, "Choose one"), flag, null, null, null, null); return r + " selected=" + R(sel) + " cancel=" + *flag; },
+			["ListView"] = () => { count = (uint)Math.Max(1, a.Length - 1); tag_TLSSelFil* items = (tag_TLSSelFil*)Module1.malloc((ulong)(sizeof(tag_TLSSelFil) * count)); for (int i = 0; i < count; i++) Module1.CopyToField(items[i].szName, 260, a.Length > i + 1 ? a[i + 1] : "item"); sbyte* sel = Buffer(); uint* timeOut = (uint*)Module1.malloc(4); bool r = Module1.DoInputDlgListView(null, owner, null, items, count, sel, abort, timeOut, null, S(99, "Choose one"), flag, null, null, null, null); return r + " selected=" + R(sel) + " cancel=" + *flag; },
 			["AddDrive"] = () => { TLSDriveImage* image = Module1.New<TLSDriveImage>(); bool r = Module1.DoInputAddDrive(null, owner, null, image, 4, abort); return r + " image=" + R(image->szImageFile) + " name=" + R(image->szDisplayName) + " sizeMB=" + image->dwSizeMB; },
 			["CertificateMgr"] = () => { TLSCryptCert* certs = null; uint n = 0; bool r = Module1.rfc(null, owner, null, &certs, &n, null, 0, abort, false); return r + " selected=" + n + (n > 0 ? " " + R(certs->szFile) : ""); },
 			["CheckCertificate"] = () => Module1.rfd(null, owner, null, S(1, "HostCheck"), Module1.New<TLSCryptCert>(), 0, abort),
-			["CRLInfo"] = () => { TLSCryptCert* cert = Module1.New<TLSCryptCert>(); byte[] b = System.Text.Encoding.Default.GetBytes(a.Length > 1 ? Path.GetFullPath(a[1]) : ""); for (int i = 0; i < b.Length; i++) cert->szFile[i] = (sbyte)b[i]; return Module1.rfe(null, owner, null, cert, 1, S(2, "")); },
+			["CRLInfo"] = () => { TLSCryptCert* cert = Module1.New<TLSCryptCert>(); Module1.CopyToField(cert->szFile, 1024, a.Length > 1 ? Path.GetFullPath(a[1]) : ""); return Module1.rfe(null, owner, null, cert, 1, S(2, "")); },
 			["CreateCertificate"] = () => Module1.DoInputCreateCertificate(null, owner, null, S(1, "Erika Muster"), S(2, "erika@example.com"), S(3, "erika"), 1, 1, 365),
 			["SigInfo"] = () => Module1.rfi(null, owner, null, Module1.XLS_ListCreate(), abort),
 			["Logon"] = () => { sbyte* user = Buffer(), pwd = Buffer(), domain = Buffer(), alias = Buffer(); bool r = Module1.DoInputLogon(null, owner, null, user, 64, pwd, 64, domain, 64, alias, 64, abort, false, true, true, true, true, null, S(1, "Logon")); return r + " user=" + R(user) + " password=" + R(pwd) + " domain=" + R(domain) + " alias=" + R(alias); },
@@ -67,7 +63,7 @@ internal static unsafe class Program
 			["Password"] = () => { sbyte* pwd = Buffer(); return Module1.DoInputPassword(null, owner, null, pwd, 64, abort, null, S(2, "Enter the password"), S(1, "Password"), false) + " password=" + R(pwd); },
 			["PasswordChange"] = () => { sbyte* pwd = Buffer(); return Module1.DoInputPasswordChange(null, owner, null, pwd, 64, abort, null, null, S(1, "New password"), false, null, null) + " password=" + R(pwd); },
 			["SmartCard"] = () => { sbyte* pwd = Buffer(); return Module1.DoInputSmartCard(null, owner, null, pwd, 64, false, abort, null) + " password=" + R(pwd); },
-			["LogonAccounts"] = () => { int sel = 0; TLSPostLogon* accounts = Module1.New<TLSPostLogon>(); byte[] b = System.Text.Encoding.Default.GetBytes(a.Length > 1 ? a[1] : "user"); for (int i = 0; i < b.Length && i < 127; i++) accounts->szUserName[i] = (sbyte)b[i]; bool r = Module1.STA_DoInputLogonAccounts(owner, null, null, null, accounts, 1, &sel, null, abort, null, null, null, null, null, false, true, S(99, "Accounts")); return r + " selected=" + sel; },
+			["LogonAccounts"] = () => { int sel = 0; TLSPostLogon* accounts = Module1.New<TLSPostLogon>(); Module1.CopyToField(accounts->szUserName, 128, a.Length > 1 ? a[1] : "user"); bool r = Module1.STA_DoInputLogonAccounts(owner, null, null, null, accounts, 1, &sel, null, abort, null, null, null, null, null, false, true, S(99, "Accounts")); return r + " selected=" + sel; },
 			["CredProvider"] = () => { sbyte* pwd = Buffer(); uint type = 0; bool r = Module1.DoInputCredProvider(null, owner, null, pwd, 64, &type, true, abort, null, null, S(1, "New key"), false, null, null); return r + " password=" + R(pwd) + " type=" + type; },
 			["CryptProp"] = () => Module1.DoInputCryptProp(null, owner, null, 0, 0, 0, false),
 			["CryptFiles"] = () => Module1.DoInputCryptFiles(null, owner, null, Files(1, out count), count, 0, abort),

@@ -29,16 +29,6 @@ internal partial class Module1
 			GCHandle.FromIntPtr((IntPtr)hCrypt).Free();
 		}
 	}
-
-	/// <summary>Copies a string into a fixed field of a native record, cut to its size.</summary>
-	internal static unsafe void CopyToField(sbyte* field, int size, string s)
-	{
-		byte[] bytes = Encoding.Default.GetBytes(s ?? "");
-		int n = Math.Min(bytes.Length, size - 1);
-		Marshal.Copy(bytes, 0, (IntPtr)field, n);
-		field[n] = 0;
-	}
-
 	/// <summary>The X.509 certificate that the record names, or null when its file is missing or unreadable.</summary>
 	internal static unsafe X509Certificate2 LoadCryptCert(TLSCryptCert* pCert)
 	{

@@ -308,10 +308,7 @@ internal partial class Module1
 	{
 		if (pInfo != null)
 		{
-			byte[] bytes = System.Text.Encoding.Default.GetBytes(text);
-			int n = Math.Min(bytes.Length, 4096);
-			Marshal.Copy(bytes, 0, (IntPtr)pInfo, n);
-			pInfo[n] = 0;
+			CopyToField(pInfo, 4097, text);
 		}
 	}
 

@@ -81,6 +81,16 @@ internal partial class Module1
 		return p;
 	}
 
+
+	/// <summary>Copies a string into a fixed field of a native record, cut to its size.</summary>
+	internal static unsafe void CopyToField(sbyte* field, int size, string s)
+	{
+		byte[] bytes = System.Text.Encoding.Default.GetBytes(s ?? "");
+		int n = Math.Min(bytes.Length, size - 1);
+		Marshal.Copy(bytes, 0, (IntPtr)field, n);
+		field[n] = 0;
+	}
+
 	/// <summary>Frees a string of the engine's (TSFinishStrAsBELRIRIA8).</summary>
 	internal static unsafe void rvn(void* s)
 	{

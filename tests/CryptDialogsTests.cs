@@ -66,8 +66,7 @@ public unsafe class CryptDialogsTests
 	private static bool Crypt(string file, string password, string button, out string status)
 	{
 		tag_TLSLngFil* files = stackalloc tag_TLSLngFil[1];
-		byte[] name = System.Text.Encoding.Default.GetBytes(file);
-		for (int i = 0; i < name.Length; i++) files->szFileName[i] = (sbyte)name[i];
+		Module1.CopyToField(files->szFileName, 2048, file);
 		bool* abort = stackalloc bool[1];
 		bool result = false;
 		string got = null;

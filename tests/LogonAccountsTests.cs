@@ -12,21 +12,11 @@ public unsafe class LogonAccountsTests
 		for (int i = 0; i < accounts.Length; i++)
 		{
 			string[] a = accounts[i].Split(' ');
-			Put(p[i].szAccountID, a[0]);
-			Put(p[i].szUserName, a[1]);
-			Put(p[i].szDomain, a[2]);
+			Module1.CopyToField(p[i].szAccountID, 64, a[0]);
+			Module1.CopyToField(p[i].szUserName, 128, a[1]);
+			Module1.CopyToField(p[i].szDomain, 128, a[2]);
 		}
 		return p;
-	}
-
-	private static void Put(sbyte* to, string s)
-	{
-		byte[] b = Encoding.ASCII.GetBytes(s);
-		for (int i = 0; i < b.Length; i++)
-		{
-			to[i] = (sbyte)b[i];
-		}
-		to[b.Length] = 0;
 	}
 
 	private static string[] Listed(Form form) => Ui.Get<TreeView>(form, "tvLogon").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();

@@ -48,8 +48,7 @@ public unsafe class ShredderTests : IDisposable
 		string seen = Path.Combine(dir, "seen");
 		Assert.Equal(0, link(listed, seen)); // a second name of the same bytes shows what the wipe wrote
 		tag_TLSLngFil* sel = stackalloc tag_TLSLngFil[1];
-		byte[] name = System.Text.Encoding.Default.GetBytes(listed);
-		Marshal.Copy(name, 0, (IntPtr)sel->szFileName, name.Length);
+		Module1.CopyToField(sel->szFileName, 2048, listed);
 		TLSOwner* owner = Module1.CreateOwner();
 		bool* abort = stackalloc bool[1];
 		*abort = true;

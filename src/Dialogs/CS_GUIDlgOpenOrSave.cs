@@ -214,12 +214,7 @@ namespace SELVONOR
             {
                 if (m_pFileName != null) { dlg.FileName = System.IO.Path.GetFileName(new string(m_pFileName)); }
                 if (dlg.ShowDialog(this) != DialogResult.OK) { return false; }
-                byte[] path = System.Text.Encoding.Default.GetBytes(dlg.FileName);
-                if (m_pSaveTo != null)
-                {
-                    System.Runtime.InteropServices.Marshal.Copy(path, 0, (System.IntPtr)m_pSaveTo, System.Math.Min(path.Length, 259));
-                    m_pSaveTo[System.Math.Min(path.Length, 259)] = 0;
-                }
+                if (m_pSaveTo != null) { Module1.CopyToField(m_pSaveTo, 260, dlg.FileName); }
                 if (m_pbSave != null) { *m_pbSave = true; }
                 return true;
             }

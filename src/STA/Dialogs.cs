@@ -104,7 +104,7 @@ internal partial class Module1
 	/// <summary>Labels a dialog's button with the caller's caption, or hides it where the caller gives none.</summary>
 	private static unsafe void SetButton(Form dlg, string name, sbyte* pCaption)
 	{
-		Control button = dlg.Controls.Find(name, true)[0];
+		Control button = FindControl<Control>(dlg, name);
 		button.Visible = pCaption != null;
 		if (pCaption != null)
 		{

@@ -1,19 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows.Forms;
 
 internal partial class Module1
 {
-	/// <summary>Copies a path into the caller's buffer of MAX_PATH characters.</summary>
-	private static unsafe void CopyPath(string path, sbyte* pBuffer)
-	{
-		byte[] bytes = Encoding.Default.GetBytes(path);
-		int length = Math.Min(bytes.Length, 259);
-		Marshal.Copy(bytes, 0, (IntPtr)pBuffer, length);
-		pBuffer[length] = 0;
-	}
-
 	/// <summary>Shows a common dialog on an STA thread; false, and *pbAbort set, when the user cancels.</summary>
 	private static unsafe bool ShowCommonDialog(CommonDialog dlg, bool* pbAbort)
 	{
@@ -40,7 +30,7 @@ internal partial class Module1
 		bool ok = ShowCommonDialog(dlg, pbAbort);
 		if (ok)
 		{
-			CopyPath(path, pDirNam);
+			CopyToField(pDirNam, 260, path);
 		}
 		return ok;
 	}
@@ -75,7 +65,7 @@ internal partial class Module1
 		bool ok = ShowCommonDialog(dlg, pbAbort);
 		if (ok)
 		{
-			CopyPath(dlg.FileName, pFileName);
+			CopyToField(pFileName, 260, dlg.FileName);
 		}
 		return ok;
 	}
@@ -91,7 +81,7 @@ internal partial class Module1
 		bool ok = ShowCommonDialog(dlg, pbAbort);
 		if (ok)
 		{
-			CopyPath(dlg.FileName, pFileName);
+			CopyToField(pFileName, 260, dlg.FileName);
 		}
 		return ok;
 	}

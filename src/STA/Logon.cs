@@ -10,6 +10,20 @@ internal partial class Module1
 		return found.Length == 0 ? null : found[0] as T;
 	}
 
+	/// <summary>The caption, the info text and the change-system button that the password dialogs take from their starter.</summary>
+	private static unsafe void SetPasswordTexts(Form dlg, sbyte* pCaption, sbyte* pAltInfo, bool bAltSymm)
+	{
+		if (pCaption != null)
+		{
+			dlg.Text = new string(pCaption);
+		}
+		if (pAltInfo != null)
+		{
+			FindControl<Label>(dlg, "lblInfo").Text = new string(pAltInfo);
+		}
+		FindControl<Button>(dlg, "btnChangeSymmSystem").Visible = bAltSymm;
+	}
+
 	internal static unsafe bool STA_DoInputPassword(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, bool bNewLogonDesign)
 	{
 		bool result = false;
@@ -29,15 +43,7 @@ internal partial class Module1
 				dlg.m_LSEvent = tag_TLSEvent.LSEVENT_NONE;
 				if (dlg.LSInitializeComponent())
 				{
-					if (pCaption != null)
-					{
-						dlg.Text = new string(pCaption);
-					}
-					if (pAltInfo != null)
-					{
-						FindControl<Label>(dlg, "lblInfo").Text = new string(pAltInfo);
-					}
-					FindControl<Button>(dlg, "btnChangeSymmSystem").Visible = bAltSymm;
+					SetPasswordTexts(dlg, pCaption, pAltInfo, bAltSymm);
 					dlg.ShowDialog();
 					result = dlg.m_bRetVal;
 					if (pbAbort != null)
@@ -70,15 +76,7 @@ internal partial class Module1
 				dlg.m_bNewLogonDesign = bNewLogonDesign;
 				if (dlg.LSInitializeComponent())
 				{
-					if (pCaption != null)
-					{
-						dlg.Text = new string(pCaption);
-					}
-					if (pAltInfo != null)
-					{
-						FindControl<Label>(dlg, "lblInfo").Text = new string(pAltInfo);
-					}
-					FindControl<Button>(dlg, "btnChangeSymmSystem").Visible = bAltSymm;
+					SetPasswordTexts(dlg, pCaption, pAltInfo, bAltSymm);
 					dlg.ShowDialog();
 					result = dlg.m_bRetVal;
 					if (pbAbort != null)
