@@ -580,7 +580,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DoCryptFilesAsAdmin(TfrmDlgWrapperInt* self, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [MarshalAs(UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
     {
-        bool result = false;
+        // Running elevated is Windows' part and is left out: the files go to the encryption dialog as DoInputCryptFiles hands them.
+        bool result = STA_DoInputCryptIxletra(pLSOwner, hWndOwner, pSelFiles, dwSelFiles, dwExecOption, pbAbort);
         return result;
     }
 
