@@ -141,4 +141,23 @@ public unsafe class ShredderTests : IDisposable
 		});
 		Assert.Equal(4, read);
 	}
+
+	[Fact]
+	public void CompleteWipesATickedTempFolderWithoutItsPageOpenedFirst()
+	{
+		string one = MakeFile("one.bin", 1), two = MakeFile("two.txt", 2);
+		Module1.XCommon_SetSetting("TempDirs", new[] { "1" + dir });
+		bool* abort = stackalloc bool[1];
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
+		{
+			Show(form, "tsComplete");
+			TabPage tempDirs = Ui.Get<TabPage>(form, "tsTempDirs");
+			Ui.Get<ListView>(form, "lvCompleteOption").Items.Cast<ListViewItem>().Single(i => i.Tag == tempDirs).Checked = true;
+			Ui.Click(form, "tbWipeComplete");
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.False(File.Exists(one));
+		Assert.False(File.Exists(two));
+	}
 }

@@ -1316,6 +1316,9 @@ namespace SELVONOR
          DoReadTabFromReg(tsFiles, true);
          DoReadTabFromReg(tsWipeDrives, true);
          DoReadTabFromReg(tsWipeTemp, true);
+         DoReadTabFromReg(tsTempFiles, true);
+         DoReadTabFromReg(tsTempDirs, true);
+         DoReadTabFromReg(tsFreeBAT, true);
          DoReadTabFromReg(tsInternet, true);
          tvFunc.BeginUpdate();
          tvFunc.Nodes.Clear();
@@ -1563,7 +1566,7 @@ namespace SELVONOR
          {
             if (bChecks && (sValue.Length > 1))
             {
-               pLV.Items.Add(sValue.Substring(1)).Checked = (sValue[0] == '1');
+               pLV.Items.Add(sValue.Substring(1), sValue.Substring(1), 0).Checked = (sValue[0] == '1');
             }
             else if (!bChecks)
             {
@@ -1708,6 +1711,11 @@ namespace SELVONOR
                   cmpTempFilesPath.Items.Add(sPath);
                }
                cmpTempFilesPath.SelectedItem = sPath;
+               foreach (string sFolder in Module1.XCommon_GetSetting("TempFilesFolders", new string[0]))
+               {
+                  TreeNode[] pFound = tvTmpFolder.Nodes.Find(sFolder, true);
+                  (pFound.Length > 0 ? pFound[0] : DoAddFolderNode(tvTmpFolder.Nodes, sFolder, true)).Checked = true;
+               }
                btnWipe.Tag = 7u;
             }
             else if (pTabPage == tsTempDirs)
@@ -1805,6 +1813,9 @@ namespace SELVONOR
                {
                   pKey.SetValue("TempFilesPath", cmpTempFilesPath.SelectedItem.ToString());
                }
+               List<string> sFolders = new List<string>();
+               DoGetCheckedFolders(tvTmpFolder.Nodes, sFolders);
+               Module1.XCommon_SetSetting("TempFilesFolders", sFolders.ToArray());
             }
             else if (pTabPage == tsTempDirs)
             {
