@@ -63,6 +63,48 @@ public unsafe class CryptDialogsTests
 		Assert.Equal("tabSSO", sso);
 	}
 
+	/// <summary>The next file dialog that opens gets <paramref name="file"/> typed into its name box and its Save or Open button clicked (Mono's file dialogs are forms).</summary>
+	private static void AnswerFileDialog(string file)
+	{
+		var timer = new Timer { Interval = 300 };
+		timer.Tick += (s, e) =>
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+			if (dialog == null) return;
+			timer.Dispose();
+			object fileDialog = Ui.Get<object>(dialog, "owner");
+			Ui.Get<ComboBox>(fileDialog, "fileNameComboBox").Text = file;
+			Ui.Get<Button>(fileDialog, "openSaveButton").PerformClick();
+		};
+		timer.Start();
+	}
+
+	[Fact]
+	public void CryptPropImportsBackTheSettingsItExported()
+	{
+		string file = Path.Combine(Path.GetTempPath(), "CryptProp-" + System.Guid.NewGuid().ToString("N") + ".xml");
+		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
+		int shown = -1;
+		Ui.Drive(() => Module1.DoInputCryptProp(null, null, null, 0, 2048, 0, false), form =>
+		{
+			TrackBar level = Ui.Get<TrackBar>(form, "tbRmvLevel");
+			level.Value = 3;
+			AnswerFileDialog(file);
+			Ui.Click(form, "tbExportSettings");
+			level.Value = 5;
+			Ui.Click(form, "tbbtnUpdate");
+			AnswerFileDialog(file);
+			Ui.Click(form, "tbImportSettings");
+			shown = level.Value;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal(3, shown);
+		Assert.Equal(3, Registry.GetValue(@"HKEY_CURRENT_USER\Software\Security\Settings\tabAllgemein1", "tbRmvLevel", null));
+		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
+		File.Delete(file);
+	}
+
 	private static bool Crypt(string file, string password, string button, out string status)
 	{
 		tag_TLSLngFil* files = stackalloc tag_TLSLngFil[1];

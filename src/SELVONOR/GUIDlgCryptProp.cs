@@ -491,6 +491,48 @@ namespace SELVONOR
       }
     }
 
+    private void tbExportSettings_Click(object sender, EventArgs e)
+    {
+      unsafe
+      {
+        bool bAbort = false;
+        sbyte* pFile = (sbyte*)Module1.rut(260);
+
+        this.tbExportSettings.Enabled = false;
+
+        this.btnUpdate_Click(sender, e);
+        if (Module1.LSDoFileSaveAs(m_pLSOwner, null, pFile, null, &bAbort))
+        {
+          Module1.DoExportSettingsXMLInt(pFile, m_pUsrNam, false, false, m_pGUIProp);
+        }
+        Module1.rvn(pFile);
+
+        this.tbExportSettings.Enabled = true;
+      }
+    }
+
+    private void tbImportSettings_Click(object sender, EventArgs e)
+    {
+      unsafe
+      {
+        bool bAbort = false;
+        TLSStringList* pFiles = Module1.StringList_Create();
+
+        this.tbImportSettings.Enabled = false;
+
+        if (Module1.LSAskSelectFiles(m_pLSOwner, null, pFiles, false, &bAbort, null) && Module1.DoImportSettingsXMLInt(Module1.ryg(pFiles, 0), m_pGUIProp))
+        {
+          if (this.tvProp != null && this.tvProp.SelectedNode != null)
+          {
+            this.DoReadTabFromReg((TabPage)this.tvProp.SelectedNode.Tag);
+          }
+        }
+        Module1.rup(pFiles);
+
+        this.tbImportSettings.Enabled = true;
+      }
+    }
+
     private void tbResetMessages_Click(object sender, EventArgs e)
     {
       unsafe

@@ -2687,11 +2687,13 @@ namespace SELVONOR
             // tbExportSettings
             resources.ApplyResources(this.tbExportSettings, "tbExportSettings");
             this.tbExportSettings.Name = "tbExportSettings";
+            this.tbExportSettings.Click += new System.EventHandler(this.tbExportSettings_Click);
             // toolStripSeparator35
             this.toolStripSeparator35.Name = "toolStripSeparator35";
             // tbImportSettings
             resources.ApplyResources(this.tbImportSettings, "tbImportSettings");
             this.tbImportSettings.Name = "tbImportSettings";
+            this.tbImportSettings.Click += new System.EventHandler(this.tbImportSettings_Click);
             // pbExportXML
             resources.ApplyResources(this.pbExportXML, "pbExportXML");
             this.pbExportXML.Name = "pbExportXML";
