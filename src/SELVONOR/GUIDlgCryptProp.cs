@@ -66,7 +66,7 @@ namespace SELVONOR
       {
         this.tbKeySafeOpen.Enabled = false;
 
-        if (Module1.GUIPropItemOpen(m_pGUIProp, this.lvKeySafe))
+        if (Module1.rml(m_pGUIProp, this.lvKeySafe))
         {
           this.DoReadTabKeySafe(this.tabKeySafe1, false);
         }

@@ -706,6 +706,7 @@ namespace SELVONOR
 
         public bool DoReadTabKeySafe(TabPage pTabPage, bool bSetEnabled)
         {
+            Module1.APMSafeListKeySafes(m_pGUIProp, lvKeySafe);
             bool bSelected = (lvKeySafe.SelectedItems.Count > 0);
 
             tbKeySafeOpen.Enabled = bSelected;
