@@ -1,8 +1,8 @@
 // Stand-in for the native engine's functions of the password safe (MODAPMSafe and the safe's share of MODGUI,
 // MODLS and MODLSOwner). The safe file is the engine's: here it is a file encrypted with .NET's AES under the
 // password that opens it, holding the tree of groups and entries. The key-safe list (the safe files known) is kept
-// small in memory. The engine's own dialogs (password change, certificate manager, extended settings, USB install,
-// run as) are not here: they answer the neutral result that lets the safe go on.
+// small in memory. The key is changed through the module's password-change dialog. The engine's own dialogs (certificate
+// manager, extended settings, USB install, run as) are not here: they answer the neutral result that lets the safe go on.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,9 +30,12 @@ internal partial class Module1
 	private const int SafeKeyOffset = 8, SafeKeyMax = 790;
 	private static readonly byte[] SafeMagic = Encoding.ASCII.GetBytes("LSSAFE1");
 
-	/// <summary>The key-safe list: the safe files the engine knows; <see cref="SafeCurrent"/> is the one opened.</summary>
+	/// <summary>The key-safe list: the safe files the engine knows; <see cref="SafeCurrent"/> is the current one (opened next).</summary>
 	internal static readonly List<string> SafeKeySafes = new List<string> { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Security", "Safe.lss") };
 	internal static string SafeCurrent = SafeKeySafes[0];
+
+	/// <summary>The safe file the tree shown was read from: the one written.</summary>
+	private static string SafeOpened;
 
 	/// <summary>Hands the safe's credentials the key that opens the safe file.</summary>
 	internal static unsafe void APMSafeSetKey(TAPMSafeCred* pAPMSafeCred, sbyte* pKey)
@@ -140,6 +143,7 @@ internal partial class Module1
 		}
 		treeView.EndUpdate();
 		read.Dispose();
+		SafeOpened = SafeCurrent;
 		*(byte*)pAPMSafeCred = 1;
 		return true;
 	}
@@ -164,8 +168,8 @@ internal partial class Module1
 			rng.GetBytes(iv);
 		}
 		byte[] data = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, plain.ToArray(), true);
-		Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(SafeCurrent)));
-		using (FileStream f = File.Create(SafeCurrent))
+		Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(SafeOpened)));
+		using (FileStream f = File.Create(SafeOpened))
 		{
 			f.Write(salt, 0, 16);
 			f.Write(iv, 0, 16);
@@ -421,7 +425,7 @@ internal partial class Module1
 		return true;
 	}
 
-	/// <summary>Puts a backup back in place of the current safe file (the safe is opened again after).</summary>
+	/// <summary>Puts a backup back in place of the current safe file; the tree shown is no longer its content, nothing is written until the safe is opened again.</summary>
 	internal static unsafe bool APMSafeRestore(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, string file)
 	{
 		if (!File.Exists(file))
@@ -429,13 +433,34 @@ internal partial class Module1
 			return false;
 		}
 		File.Copy(file, SafeCurrent, true);
+		*(byte*)pAPMSafeCred = 0;
 		return true;
 	}
 
-	/// <summary>Changes the key of the key safe (the engine asks for it in its own dialog): not here, nothing changes.</summary>
+	/// <summary>Changes the key of the opened safe: asks for the new one in the password-change dialog and writes the safe file again under it.</summary>
 	internal static unsafe bool APMSafeChangeKey(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, ListView listView)
 	{
-		return false;
+		bool bAbort;
+		sbyte* pKey = (sbyte*)malloc(SafeKeyMax);
+		bool bRes = *(byte*)pAPMSafeCred != 0 && File.Exists(SafeOpened) && STA_DoInputPasswordChange(null, null, pKey, SafeKeyMax, &bAbort, null, null, null, false, null, null, true);
+		if (bRes)
+		{
+			byte[] file = File.ReadAllBytes(SafeOpened), salt = new byte[16], iv = new byte[16], data = new byte[file.Length - 32];
+			Buffer.BlockCopy(file, 0, salt, 0, 16);
+			Buffer.BlockCopy(file, 16, iv, 0, 16);
+			Buffer.BlockCopy(file, 32, data, 0, data.Length);
+			data = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, data, false);
+			APMSafeSetKey(pAPMSafeCred, pKey);
+			data = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, data, true);
+			using (FileStream f = File.Create(SafeOpened))
+			{
+				f.Write(file, 0, 32);
+				f.Write(data, 0, data.Length);
+			}
+		}
+		memset(pKey, 0, SafeKeyMax);
+		free(pKey);
+		return bRes;
 	}
 
 	/// <summary>The engine's certificate manager for the key safes: not here.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 // Ui.Drive finds the dialog among Application.OpenForms, which all test threads share: dialog tests must not run side by side.
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 public unsafe class SafeTests : IDisposable
 {
 	private readonly string file = Path.Combine(Path.GetTempPath(), "SafeTests-" + Guid.NewGuid().ToString("N") + ".lss");
+	private readonly string other = Path.Combine(Path.GetTempPath(), "SafeTests-" + Guid.NewGuid().ToString("N") + ".lss");
 
 	public SafeTests()
 	{
@@ -17,6 +19,8 @@ public unsafe class SafeTests : IDisposable
 	public void Dispose()
 	{
 		File.Delete(file);
+		File.Delete(other);
+		Module1.SafeKeySafes.Remove(other);
 	}
 
 	/// <summary>Opens the safe with the password; <paramref name="act"/> acts once the safe is open, then the safe is closed by its close button.</summary>
@@ -51,6 +55,35 @@ public unsafe class SafeTests : IDisposable
 		ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(form, "contextMenuStripBezeichnung");
 		typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(Ui.Get<ToolStripItem>(form, item)) });
 	}
+
+	/// <summary>Clicks a button of the safe and answers the dialog it opens (the next form shown) while it is open.</summary>
+	private static void ClickAndAnswer(Form form, string button, Action<Form> answer)
+	{
+		using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+		{
+			timer.Tick += (s, e) =>
+			{
+				Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != form);
+				if (dlg != null)
+				{
+					timer.Stop();
+					answer(dlg);
+				}
+			};
+			timer.Start();
+			Ui.Click(form, button);
+		}
+	}
+
+	/// <summary>Picks a file in Mono's file dialog (its form's owner is the dialog).</summary>
+	private static void PickFile(Form dlg, string path)
+	{
+		object fileDialog = Ui.Get<object>(dlg, "owner");
+		Ui.Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+		Ui.Click(fileDialog, "openSaveButton");
+	}
+
+	private static string Names(TreeView tv) => string.Join(",", tv.Nodes.Cast<TreeNode>().Select(n => n.Text));
 
 	[Fact]
 	public void AnEntrySavedIsThereWhenTheSafeIsOpenedAgain()
@@ -131,5 +164,71 @@ public unsafe class SafeTests : IDisposable
 		}, abort);
 		Assert.Equal(new[] { "1", "Private", "Mail" }, names);
 		Assert.Equal("joe/ann", copyUser);
+	}
+
+	[Fact]
+	public void AnotherSafeOpenedFromTheListIsShownAndBothFilesKeepTheirEntries()
+	{
+		bool* abort = stackalloc bool[1];
+		Module1.SafeCurrent = other;
+		Open("pw", (form, tv) => Add(form, tv, "tbNeuerEintrag", "Bank"), abort);
+		Module1.SafeCurrent = file;
+		string shown = null;
+		Open("pw", (form, tv) =>
+		{
+			Add(form, tv, "tbNeuerEintrag", "Mail");
+			Ui.Click(form, "toolStripButtonSettings");
+			ClickAndAnswer(form, "tbKeySafeImport", dlg => PickFile(dlg, other));
+			Ui.Get<ListView>(form, "lvKeySafe").Items.Cast<ListViewItem>().First(i => i.Text == other).Selected = true;
+			Ui.Click(form, "tbKeySafeOpen");
+			shown = Names(tv);
+		}, abort);
+		Assert.Equal("Bank", shown);
+		string first = null, second = null;
+		Module1.SafeCurrent = file;
+		Open("pw", (form, tv) => first = Names(tv), abort);
+		Module1.SafeCurrent = other;
+		Open("pw", (form, tv) => second = Names(tv), abort);
+		Assert.Equal(("Mail", "Bank"), (first, second));
+	}
+
+	[Fact]
+	public void ARestoreBringsBackTheEntryDeletedAfterTheBackup()
+	{
+		bool* abort = stackalloc bool[1];
+		string restored = null, reopened = null;
+		Open("pw", (form, tv) =>
+		{
+			Add(form, tv, "tbNeuerEintrag", "Mail");
+			Add(form, tv, "tbNeuerEintrag", "Bank");
+			ClickAndAnswer(form, "tbBackupSafe", dlg => PickFile(dlg, other));
+			tv.SelectedNode = tv.Nodes[0];
+			Ui.Click(form, "tbEintragLoeschen");
+			ClickAndAnswer(form, "tbRestoreSafe", dlg => PickFile(dlg, other));
+			restored = Names(tv);
+		}, abort);
+		Open("pw", (form, tv) => reopened = Names(tv), abort);
+		Assert.Equal(("Mail,Bank", "Mail,Bank"), (restored, reopened));
+	}
+
+	[Fact]
+	public void AChangedPasswordOpensTheSafeAndTheOldOneIsRefused()
+	{
+		bool* abort = stackalloc bool[1];
+		Open("old", (form, tv) =>
+		{
+			Add(form, tv, "tbNeuerEintrag", "Mail");
+			Ui.Click(form, "toolStripButtonSettings");
+			ClickAndAnswer(form, "tbKeySafePassChange", dlg =>
+			{
+				Ui.Get<TextBox>(dlg, "edtPassword1").Text = "new-one";
+				Ui.Get<TextBox>(dlg, "edtPassword2").Text = "new-one";
+				Ui.Click(dlg, "btnOk");
+			});
+		}, abort);
+		Assert.False(Open("old", (form, tv) => { }, abort));
+		string names = null;
+		Assert.True(Open("new-one", (form, tv) => names = Names(tv), abort));
+		Assert.Equal("Mail", names);
 	}
 }
