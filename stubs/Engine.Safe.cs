@@ -113,12 +113,7 @@ internal partial class Module1
 		{
 			if (File.Exists(SafeCurrent))
 			{
-				byte[] file = File.ReadAllBytes(SafeCurrent);
-				byte[] salt = new byte[16], iv = new byte[16], data = new byte[file.Length - 32];
-				Buffer.BlockCopy(file, 0, salt, 0, 16);
-				Buffer.BlockCopy(file, 16, iv, 0, 16);
-				Buffer.BlockCopy(file, 32, data, 0, data.Length);
-				byte[] plain = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, data, false);
+				byte[] plain = SafeReadFile(SafeCurrent, SafeKey(pAPMSafeCred));
 				using (BinaryReader r = new BinaryReader(new MemoryStream(plain), Encoding.UTF8))
 				{
 					if (Encoding.ASCII.GetString(r.ReadBytes(SafeMagic.Length)) != Encoding.ASCII.GetString(SafeMagic))
@@ -161,21 +156,38 @@ internal partial class Module1
 			w.Write(SafeMagic);
 			SafeWriteNodes(w, treeView.Nodes);
 		}
+		SafeWriteFile(SafeOpened, SafeKey(pAPMSafeCred), plain.ToArray());
+		return true;
+	}
+
+	/// <summary>A safe file's content, decrypted with the key (its salt and IV stand before it).</summary>
+	private static byte[] SafeReadFile(string path, string key)
+	{
+		byte[] file = File.ReadAllBytes(path);
+		byte[] salt = new byte[16], iv = new byte[16], data = new byte[file.Length - 32];
+		Buffer.BlockCopy(file, 0, salt, 0, 16);
+		Buffer.BlockCopy(file, 16, iv, 0, 16);
+		Buffer.BlockCopy(file, 32, data, 0, data.Length);
+		return SafeCrypt(key, salt, iv, data, false);
+	}
+
+	/// <summary>Writes a safe file's content encrypted with the key, under a new salt and IV.</summary>
+	private static void SafeWriteFile(string path, string key, byte[] plain)
+	{
 		byte[] salt = new byte[16], iv = new byte[16];
 		using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
 		{
 			rng.GetBytes(salt);
 			rng.GetBytes(iv);
 		}
-		byte[] data = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, plain.ToArray(), true);
-		Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(SafeOpened)));
-		using (FileStream f = File.Create(SafeOpened))
+		byte[] data = SafeCrypt(key, salt, iv, plain, true);
+		Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+		using (FileStream f = File.Create(path))
 		{
 			f.Write(salt, 0, 16);
 			f.Write(iv, 0, 16);
 			f.Write(data, 0, data.Length);
 		}
-		return true;
 	}
 
 	/// <summary>Adds a new group (dwType 1) or entry (dwType 2) under the group selected (or beside the entry selected), selects it and lets its name be edited.</summary>
@@ -445,18 +457,9 @@ internal partial class Module1
 		bool bRes = *(byte*)pAPMSafeCred != 0 && File.Exists(SafeOpened) && STA_DoInputPasswordChange(null, null, pKey, SafeKeyMax, &bAbort, null, null, null, false, null, null, true);
 		if (bRes)
 		{
-			byte[] file = File.ReadAllBytes(SafeOpened), salt = new byte[16], iv = new byte[16], data = new byte[file.Length - 32];
-			Buffer.BlockCopy(file, 0, salt, 0, 16);
-			Buffer.BlockCopy(file, 16, iv, 0, 16);
-			Buffer.BlockCopy(file, 32, data, 0, data.Length);
-			data = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, data, false);
+			byte[] plain = SafeReadFile(SafeOpened, SafeKey(pAPMSafeCred));
 			APMSafeSetKey(pAPMSafeCred, pKey);
-			data = SafeCrypt(SafeKey(pAPMSafeCred), salt, iv, data, true);
-			using (FileStream f = File.Create(SafeOpened))
-			{
-				f.Write(file, 0, 32);
-				f.Write(data, 0, data.Length);
-			}
+			SafeWriteFile(SafeOpened, SafeKey(pAPMSafeCred), plain);
 		}
 		memset(pKey, 0, SafeKeyMax);
 		free(pKey);

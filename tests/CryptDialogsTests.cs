@@ -63,22 +63,6 @@ public unsafe class CryptDialogsTests
 		Assert.Equal("tabSSO", sso);
 	}
 
-	/// <summary>The next file dialog that opens gets <paramref name="file"/> typed into its name box and its Save or Open button clicked (Mono's file dialogs are forms).</summary>
-	private static void AnswerFileDialog(string file)
-	{
-		var timer = new Timer { Interval = 300 };
-		timer.Tick += (s, e) =>
-		{
-			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-			if (dialog == null) return;
-			timer.Dispose();
-			object fileDialog = Ui.Get<object>(dialog, "owner");
-			Ui.Get<ComboBox>(fileDialog, "fileNameComboBox").Text = file;
-			Ui.Get<Button>(fileDialog, "openSaveButton").PerformClick();
-		};
-		timer.Start();
-	}
-
 	[Fact]
 	public void CryptPropImportsBackTheSettingsItExported()
 	{
@@ -89,12 +73,10 @@ public unsafe class CryptDialogsTests
 		{
 			TrackBar level = Ui.Get<TrackBar>(form, "tbRmvLevel");
 			level.Value = 3;
-			AnswerFileDialog(file);
-			Ui.Click(form, "tbExportSettings");
+			Ui.ClickAndAnswer(form, "tbExportSettings", dlg => Ui.PickFile(dlg, file));
 			level.Value = 5;
 			Ui.Click(form, "tbbtnUpdate");
-			AnswerFileDialog(file);
-			Ui.Click(form, "tbImportSettings");
+			Ui.ClickAndAnswer(form, "tbImportSettings", dlg => Ui.PickFile(dlg, file));
 			shown = level.Value;
 			Ui.Click(form, "btnClose");
 			return true;

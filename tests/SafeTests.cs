@@ -56,33 +56,6 @@ public unsafe class SafeTests : IDisposable
 		typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(Ui.Get<ToolStripItem>(form, item)) });
 	}
 
-	/// <summary>Clicks a button of the safe and answers the dialog it opens (the next form shown) while it is open.</summary>
-	private static void ClickAndAnswer(Form form, string button, Action<Form> answer)
-	{
-		using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
-		{
-			timer.Tick += (s, e) =>
-			{
-				Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != form);
-				if (dlg != null)
-				{
-					timer.Stop();
-					answer(dlg);
-				}
-			};
-			timer.Start();
-			Ui.Click(form, button);
-		}
-	}
-
-	/// <summary>Picks a file in Mono's file dialog (its form's owner is the dialog).</summary>
-	private static void PickFile(Form dlg, string path)
-	{
-		object fileDialog = Ui.Get<object>(dlg, "owner");
-		Ui.Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
-		Ui.Click(fileDialog, "openSaveButton");
-	}
-
 	private static string Names(TreeView tv) => string.Join(",", tv.Nodes.Cast<TreeNode>().Select(n => n.Text));
 
 	[Fact]
@@ -178,7 +151,7 @@ public unsafe class SafeTests : IDisposable
 		{
 			Add(form, tv, "tbNeuerEintrag", "Mail");
 			Ui.Click(form, "toolStripButtonSettings");
-			ClickAndAnswer(form, "tbKeySafeImport", dlg => PickFile(dlg, other));
+			Ui.ClickAndAnswer(form, "tbKeySafeImport", dlg => Ui.PickFile(dlg, other));
 			Ui.Get<ListView>(form, "lvKeySafe").Items.Cast<ListViewItem>().First(i => i.Text == other).Selected = true;
 			Ui.Click(form, "tbKeySafeOpen");
 			shown = Names(tv);
@@ -201,10 +174,10 @@ public unsafe class SafeTests : IDisposable
 		{
 			Add(form, tv, "tbNeuerEintrag", "Mail");
 			Add(form, tv, "tbNeuerEintrag", "Bank");
-			ClickAndAnswer(form, "tbBackupSafe", dlg => PickFile(dlg, other));
+			Ui.ClickAndAnswer(form, "tbBackupSafe", dlg => Ui.PickFile(dlg, other));
 			tv.SelectedNode = tv.Nodes[0];
 			Ui.Click(form, "tbEintragLoeschen");
-			ClickAndAnswer(form, "tbRestoreSafe", dlg => PickFile(dlg, other));
+			Ui.ClickAndAnswer(form, "tbRestoreSafe", dlg => Ui.PickFile(dlg, other));
 			restored = Names(tv);
 		}, abort);
 		Open("pw", (form, tv) => reopened = Names(tv), abort);
@@ -219,7 +192,7 @@ public unsafe class SafeTests : IDisposable
 		{
 			Add(form, tv, "tbNeuerEintrag", "Mail");
 			Ui.Click(form, "toolStripButtonSettings");
-			ClickAndAnswer(form, "tbKeySafePassChange", dlg =>
+			Ui.ClickAndAnswer(form, "tbKeySafePassChange", dlg =>
 			{
 				Ui.Get<TextBox>(dlg, "edtPassword1").Text = "new-one";
 				Ui.Get<TextBox>(dlg, "edtPassword2").Text = "new-one";

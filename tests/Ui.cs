@@ -95,6 +95,33 @@ internal static class Ui
 		}
 	}
 
+	/// <summary>Clicks a button of the form and answers the dialog it opens (the next form shown) while it is open.</summary>
+	public static void ClickAndAnswer(Form form, string button, Action<Form> answer)
+	{
+		using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+		{
+			timer.Tick += (s, e) =>
+			{
+				Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != form);
+				if (dlg != null)
+				{
+					timer.Stop();
+					answer(dlg);
+				}
+			};
+			timer.Start();
+			Click(form, button);
+		}
+	}
+
+	/// <summary>Picks a file in Mono's file dialog (its form's owner is the dialog).</summary>
+	public static void PickFile(Form dlg, string path)
+	{
+		object fileDialog = Get<object>(dlg, "owner");
+		Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+		Click(fileDialog, "openSaveButton");
+	}
+
 	public static unsafe sbyte* Str(string s) => Module1.NewString(s);
 
 	public static unsafe string Read(sbyte* s) => s == null ? null : new string(s);
