@@ -75,7 +75,6 @@ internal partial class Module1
 	}
 
 	// Drives, accounts, SSO applications and cards: the stand-in lists none, so nothing is opened, changed or removed.
-	internal static unsafe bool GUIPropItemOpen(TGUIProp* gp, Control list) { return false; }
 	internal static unsafe bool GUIPropItemModify(TGUIProp* gp, Control list) { return false; }
 	internal static unsafe bool GUIPropItemRemove(TGUIProp* gp, Control list) { return false; }
 	internal static unsafe bool rkz(TGUIProp* gp, ListView lvDrives, bool bShow) { return false; }
