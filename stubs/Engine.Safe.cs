@@ -1,8 +1,9 @@
 // Stand-in for the native engine's functions of the password safe (MODAPMSafe and the safe's share of MODGUI,
 // MODLS and MODLSOwner). The safe file is the engine's: here it is a file encrypted with .NET's AES under the
-// password that opens it, holding the tree of groups and entries. The key-safe list (the safe files known) is kept
-// small in memory. The key is changed through the module's password-change dialog. The engine's own dialogs (certificate
-// manager, extended settings, USB install, run as) are not here: they answer the neutral result that lets the safe go on.
+// password that opens it, holding the tree of groups and entries. The key-safe list (the safe files known) and the
+// current safe are kept in the registry under the suite's key. The key is changed through the module's password-change
+// dialog. The engine's own dialogs (certificate manager, extended settings, USB install, run as) are not here: they
+// answer the neutral result that lets the safe go on.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,6 +11,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using Microsoft.Win32;
 
 internal partial class Module1
 {
@@ -30,9 +32,43 @@ internal partial class Module1
 	private const int SafeKeyOffset = 8, SafeKeyMax = 790;
 	private static readonly byte[] SafeMagic = Encoding.ASCII.GetBytes("LSSAFE1");
 
+	private static List<string> safeKeySafes;
+	private static string safeCurrent;
+
 	/// <summary>The key-safe list: the safe files the engine knows; <see cref="SafeCurrent"/> is the current one (opened next).</summary>
-	internal static readonly List<string> SafeKeySafes = new List<string> { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Security", "Safe.lss") };
-	internal static string SafeCurrent = SafeKeySafes[0];
+	internal static List<string> SafeKeySafes
+	{
+		get { SafeReadKeySafes(); return safeKeySafes; }
+	}
+
+	internal static string SafeCurrent
+	{
+		get { SafeReadKeySafes(); return safeCurrent; }
+		set { SafeReadKeySafes(); safeCurrent = value; SafeWriteKeySafes(); }
+	}
+
+	/// <summary>Reads the key-safe list and the current safe from the suite's settings key, once.</summary>
+	private static void SafeReadKeySafes()
+	{
+		if (safeKeySafes != null)
+		{
+			return;
+		}
+		using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SettingsKey))
+		{
+			safeKeySafes = new List<string>(key.GetValue("KeySafes") as string[] ?? new[] { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Security", "Safe.lss") });
+			safeCurrent = key.GetValue("KeySafe") as string ?? safeKeySafes[0];
+		}
+	}
+
+	private static void SafeWriteKeySafes()
+	{
+		using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SettingsKey))
+		{
+			key.SetValue("KeySafes", safeKeySafes.ToArray(), RegistryValueKind.MultiString);
+			key.SetValue("KeySafe", safeCurrent);
+		}
+	}
 
 	/// <summary>The safe file the tree shown was read from: the one written.</summary>
 	private static string SafeOpened;
@@ -100,14 +136,14 @@ internal partial class Module1
 		}
 	}
 
-	/// <summary>Opens the current key safe with the credentials' key into the tree; a new file opens empty. False if the key does not open it.</summary>
+	/// <summary>Opens the current key safe with the credentials' key into the tree; a new file opens empty. False if the key does not open it:
+	/// the safe opened before stays open, and current.</summary>
 	internal static unsafe bool rmv(TGUIProp* pGUIProp, sbyte* pUsrNam, TAPMSafeCred* pAPMSafeCred, TreeView treeView)
 	{
 		if (pAPMSafeCred == null || treeView == null)
 		{
 			return false;
 		}
-		*(byte*)pAPMSafeCred = 0;
 		TreeView read = new TreeView();
 		try
 		{
@@ -118,7 +154,7 @@ internal partial class Module1
 				{
 					if (Encoding.ASCII.GetString(r.ReadBytes(SafeMagic.Length)) != Encoding.ASCII.GetString(SafeMagic))
 					{
-						return false;
+						throw new InvalidDataException();
 					}
 					SafeReadNodes(r, read.Nodes);
 				}
@@ -126,6 +162,7 @@ internal partial class Module1
 		}
 		catch (Exception)
 		{
+			SafeCurrent = SafeOpened ?? SafeCurrent;
 			return false;
 		}
 		treeView.BeginUpdate();
@@ -377,6 +414,7 @@ internal partial class Module1
 		if (!SafeKeySafes.Exists(f => string.Equals(f, SafeCurrent, StringComparison.OrdinalIgnoreCase)))
 		{
 			SafeKeySafes.Add(SafeCurrent);
+			SafeWriteKeySafes();
 		}
 		listView.BeginUpdate();
 		listView.Items.Clear();
@@ -411,6 +449,7 @@ internal partial class Module1
 		if (!SafeKeySafes.Exists(f => string.Equals(f, file, StringComparison.OrdinalIgnoreCase)))
 		{
 			SafeKeySafes.Add(file);
+			SafeWriteKeySafes();
 		}
 		return APMSafeListKeySafes(pGUIProp, listView);
 	}
@@ -423,17 +462,25 @@ internal partial class Module1
 			return false;
 		}
 		SafeKeySafes.Remove(listView.SelectedItems[0].Text);
+		SafeWriteKeySafes();
 		return APMSafeListKeySafes(pGUIProp, listView);
 	}
 
-	/// <summary>Copies the opened safe file to the backup file.</summary>
+	/// <summary>Copies the opened safe file to the backup file. False if it cannot be written there.</summary>
 	internal static unsafe bool APMSafeBackup(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, string file)
 	{
 		if (pAPMSafeCred == null || *(byte*)pAPMSafeCred == 0 || !File.Exists(SafeCurrent))
 		{
 			return false;
 		}
-		File.Copy(SafeCurrent, file, true);
+		try
+		{
+			File.Copy(SafeCurrent, file, true);
+		}
+		catch (Exception)
+		{
+			return false;
+		}
 		return true;
 	}
 

@@ -53,7 +53,7 @@ internal partial class Module1
 		return true;
 	}
 
-	/// <summary>Imports the settings from an XML file that <see cref="rox"/> wrote.</summary>
+	/// <summary>Imports the settings from an XML file that <see cref="rox"/> wrote; false for a file it cannot read.</summary>
 	internal static unsafe bool roz(TGUIProp* a, sbyte* pXMLCtrlPad, bool b1, bool b2, void* p1, bool b3, void* p2, void* p3)
 	{
 		if (pXMLCtrlPad == null || !File.Exists(new string(pXMLCtrlPad)))
@@ -61,7 +61,14 @@ internal partial class Module1
 			return false;
 		}
 		XmlDocument doc = new XmlDocument();
-		doc.Load(new string(pXMLCtrlPad));
+		try
+		{
+			doc.Load(new string(pXMLCtrlPad));
+		}
+		catch (System.Exception)
+		{
+			return false;
+		}
 		foreach (XmlElement keyElement in doc.SelectNodes("/Settings/Key"))
 		{
 			string path = keyElement.GetAttribute("Name");

@@ -1320,6 +1320,7 @@ namespace SELVONOR
          DoReadTabFromReg(tsTempDirs, true);
          DoReadTabFromReg(tsFreeBAT, true);
          DoReadTabFromReg(tsInternet, true);
+         DoReadTabFromReg(tsComplete, true);
          tvFunc.BeginUpdate();
          tvFunc.Nodes.Clear();
          DoAddFuncNode(tvFunc.Nodes, tsOverview, 0);

@@ -81,7 +81,7 @@ namespace SELVONOR
       {
         this.tbKeySafeModify.Enabled = false;
 
-        if (Module1.GUIPropItemModify(m_pGUIProp, this.lvKeySafe))
+        if (Module1.rml(m_pGUIProp, this.lvKeySafe))
         {
           this.DoReadTabKeySafe(this.tabKeySafe1, false);
         }
@@ -96,7 +96,7 @@ namespace SELVONOR
       {
         this.tbKeySafeRemove.Enabled = false;
 
-        if (Module1.GUIPropItemRemove(m_pGUIProp, this.lvKeySafe))
+        if (Module1.APMSafeRemoveKeySafe(m_pGUIProp, this.lvKeySafe))
         {
           this.DoReadTabKeySafe(this.tabKeySafe1, false);
         }
