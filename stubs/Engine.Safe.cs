@@ -162,7 +162,10 @@ internal partial class Module1
 		}
 		catch (Exception)
 		{
-			SafeCurrent = SafeOpened ?? SafeCurrent;
+			if (*(byte*)pAPMSafeCred != 0)
+			{
+				SafeCurrent = SafeOpened;
+			}
 			return false;
 		}
 		treeView.BeginUpdate();
