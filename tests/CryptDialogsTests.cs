@@ -87,6 +87,52 @@ public unsafe class CryptDialogsTests
 		File.Delete(file);
 	}
 
+	[Fact]
+	public void CryptPropImportOfAFileThatIsNotXMLLeavesTheDialogOpenAndTheSettingsAsTheyWere()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "not settings");
+		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
+		bool open = false;
+		Ui.Drive(() => Module1.DoInputCryptProp(null, null, null, 0, 2048, 0, false), form =>
+		{
+			Ui.Get<TrackBar>(form, "tbRmvLevel").Value = 2;
+			Ui.Click(form, "tbbtnUpdate");
+			Ui.ClickAndAnswer(form, "tbImportSettings", dlg => Ui.PickFile(dlg, file));
+			open = form.Visible;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.True(open);
+		Assert.Equal(2, Registry.GetValue(@"HKEY_CURRENT_USER\Software\Security\Settings\tabAllgemein1", "tbRmvLevel", null));
+		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
+		File.Delete(file);
+	}
+
+	[Fact]
+	public void CryptPropRemoveTakesASecondKeySafeOffTheListAndTheRegistry()
+	{
+		string first = Path.Combine(Path.GetTempPath(), "first.lss"), second = Path.Combine(Path.GetTempPath(), "second.lss");
+		Module1.SafeKeySafes.Add(second);
+		Module1.SafeCurrent = first;
+		string[] listed = null;
+		Ui.Drive(() => Module1.DoInputCryptProp(null, null, null, 0, 2048, 0, false), form =>
+		{
+			TreeView tree = Ui.Get<TreeView>(form, "tvProp");
+			tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Tag == Ui.Get<TabPage>(form, "tabKeySafe1"));
+			ListView list = Ui.Get<ListView>(form, "lvKeySafe");
+			list.SelectedItems.Clear();
+			list.FindItemWithText(second).Selected = true;
+			Ui.Click(form, "tbKeySafeRemove");
+			listed = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Contains(first, listed);
+		Assert.DoesNotContain(second, listed);
+		Assert.DoesNotContain(second, (string[])Registry.GetValue(@"HKEY_CURRENT_USER\Software\Security", "KeySafes", null));
+	}
+
 	private static bool Crypt(string file, string password, string button, out string status)
 	{
 		tag_TLSLngFil* files = stackalloc tag_TLSLngFil[1];
