@@ -143,6 +143,29 @@ public unsafe class ShredderTests : IDisposable
 	}
 
 	[Fact]
+	public void LevelClickedWhileTheListHasTheFocusSwitchesToTheLevelPageAndTheDialogStaysOpen()
+	{
+		tag_TLSLngFil* sel = stackalloc tag_TLSLngFil[1];
+		Module1.CopyToField(sel->szFileName, 2048, MakeFile("listed.txt", 1));
+		bool* abort = stackalloc bool[1];
+		string shown = null;
+		bool open = false;
+		Ui.Drive(() => Module1.DoShredder(null, null, null, sel, 1, 0, -1, null, abort), form =>
+		{
+			ListView lv = Ui.Get<ListView>(form, "lvWipeFiles");
+			lv.Items[0].Selected = true;
+			lv.Focus();
+			Ui.Click(form, "tbFileWipeLevel");
+			shown = Ui.Get<TabControl>(form, "tabWipe").SelectedTab.Name;
+			open = form.Visible;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal("tsFiles", shown);
+		Assert.True(open);
+	}
+
+	[Fact]
 	public void CompleteWipesATickedTempFolderWithoutItsPageOpenedFirst()
 	{
 		string one = MakeFile("one.bin", 1), two = MakeFile("two.txt", 2);

@@ -428,6 +428,7 @@ namespace SELVONOR
 
       private void tvFunc_AfterSelect(object sender, TreeViewEventArgs e)
       {
+         tvFunc.Focus();
          tabWipe.TabPages.Clear();
          if ((e != null) && (e.Node != null) && (e.Node.Tag != null))
          {
@@ -1421,6 +1422,7 @@ namespace SELVONOR
 
       private void btnAdminCall_Click(object sender, EventArgs e)
       {
+         tvFunc.Focus();
          tabWipe.TabPages.Clear();
          tabWipe.TabPages.Add(tsExecuteAsAdmin);
       }
