@@ -1043,8 +1043,8 @@ namespace SELVONOR
             // 
             resources.ApplyResources(this.tsComplete, "tsComplete");
             this.tsComplete.BackColor = System.Drawing.SystemColors.Window;
-            this.tsComplete.Controls.Add(this.toolStripWipeComplete);
             this.tsComplete.Controls.Add(this.pnlComplete);
+            this.tsComplete.Controls.Add(this.toolStripWipeComplete);
             this.tsComplete.Name = "tsComplete";
             this.tsComplete.UseVisualStyleBackColor = true;
             // 
@@ -1748,8 +1748,8 @@ namespace SELVONOR
             // 
             resources.ApplyResources(this.tsWipeFreeSpace, "tsWipeFreeSpace");
             this.tsWipeFreeSpace.BackColor = System.Drawing.SystemColors.Window;
-            this.tsWipeFreeSpace.Controls.Add(this.toolStripWipeFreeSpace);
             this.tsWipeFreeSpace.Controls.Add(this.pnlWipeFreeSpace);
+            this.tsWipeFreeSpace.Controls.Add(this.toolStripWipeFreeSpace);
             this.tsWipeFreeSpace.Name = "tsWipeFreeSpace";
             this.tsWipeFreeSpace.UseVisualStyleBackColor = true;
             // 
@@ -1868,8 +1868,8 @@ namespace SELVONOR
             // 
             resources.ApplyResources(this.tsDestroyDrive, "tsDestroyDrive");
             this.tsDestroyDrive.BackColor = System.Drawing.SystemColors.Window;
-            this.tsDestroyDrive.Controls.Add(this.toolStripDestroyDrives);
             this.tsDestroyDrive.Controls.Add(this.pnlDestroyDrive);
+            this.tsDestroyDrive.Controls.Add(this.toolStripDestroyDrives);
             this.tsDestroyDrive.Name = "tsDestroyDrive";
             this.tsDestroyDrive.UseVisualStyleBackColor = true;
             // 
@@ -2888,8 +2888,8 @@ namespace SELVONOR
             // tsWipeBackground
             // 
             resources.ApplyResources(this.tsWipeBackground, "tsWipeBackground");
-            this.tsWipeBackground.Controls.Add(this.toolStripWipeBackground);
             this.tsWipeBackground.Controls.Add(this.pnlWipeBackground);
+            this.tsWipeBackground.Controls.Add(this.toolStripWipeBackground);
             this.tsWipeBackground.Name = "tsWipeBackground";
             this.tsWipeBackground.UseVisualStyleBackColor = true;
             // 
