@@ -238,9 +238,10 @@ internal partial class Module1
 	}
 
 	// GUI helpers of the engine.
+	/// <summary>Shows the About window with the title, as rxz does.</summary>
 	internal static unsafe bool XCommon_SetTitle(TLSOwner* owner, HWND__* hWnd, sbyte* pTitle, bool bShow)
 	{
-		return pTitle != null;
+		return rxz(owner, null, pTitle, bShow);
 	}
 
 	internal static unsafe bool XCommon_CallHelp(TLSOwner* owner, HWND__* hWnd, uint dwHelpID, bool bWait)

@@ -935,6 +935,7 @@ namespace SELVONOR
       {
          Module1.XCommon_SetStandardTempDIRS(m_pLSOwner, true);
          Module1.XCommon_SetStandardTempFoldersFromTheOS(m_pLSOwner);
+         lvTempDirs.Items.Clear();
          btnUpdate_Click(sender, e);
       }
 

@@ -480,6 +480,7 @@ namespace SELVONOR
 
 			tbResetFreeBAT.Enabled = true;
 
+			lvFreeBAT.Items.Clear();
 			btnUpdate_Click(sender, e);
 		}
 
