@@ -166,20 +166,21 @@ public unsafe class ShredderTests : IDisposable
 	}
 
 	[Fact]
-	public void CompleteWipesATickedTempFolderWithoutItsPageOpenedFirst()
+	public void PlayCompleteOnTheOverviewWipesATickedTempFolderWithoutTheCompleteOrTempDirsPageOpened()
 	{
 		string one = MakeFile("one.bin", 1), two = MakeFile("two.txt", 2);
 		Module1.XCommon_SetSetting("TempDirs", new[] { "1" + dir });
+		Module1.XCommon_SetSetting("CompleteOptions", new[] { "Temp Dirs" });
 		bool* abort = stackalloc bool[1];
+		string shown = null;
 		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
 		{
-			Show(form, "tsComplete");
-			TabPage tempDirs = Ui.Get<TabPage>(form, "tsTempDirs");
-			Ui.Get<ListView>(form, "lvCompleteOption").Items.Cast<ListViewItem>().Single(i => i.Tag == tempDirs).Checked = true;
-			Ui.Click(form, "tbWipeComplete");
+			shown = Ui.Get<TabControl>(form, "tabWipe").SelectedTab.Name;
+			Ui.Click(form, "btnPlayComplete");
 			Ui.Click(form, "btnClose");
 			return true;
 		});
+		Assert.Equal("tsOverview", shown);
 		Assert.False(File.Exists(one));
 		Assert.False(File.Exists(two));
 	}
