@@ -143,20 +143,44 @@ public unsafe class ShredderTests : IDisposable
 	}
 
 	[Fact]
-	public void CompleteWipesATickedTempFolderWithoutItsPageOpenedFirst()
+	public void LevelClickedWhileTheListHasTheFocusSwitchesToTheLevelPageAndTheDialogStaysOpen()
 	{
-		string one = MakeFile("one.bin", 1), two = MakeFile("two.txt", 2);
-		Module1.XCommon_SetSetting("TempDirs", new[] { "1" + dir });
+		tag_TLSLngFil* sel = stackalloc tag_TLSLngFil[1];
+		Module1.CopyToField(sel->szFileName, 2048, MakeFile("listed.txt", 1));
 		bool* abort = stackalloc bool[1];
-		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
+		string shown = null;
+		bool open = false;
+		Ui.Drive(() => Module1.DoShredder(null, null, null, sel, 1, 0, -1, null, abort), form =>
 		{
-			Show(form, "tsComplete");
-			TabPage tempDirs = Ui.Get<TabPage>(form, "tsTempDirs");
-			Ui.Get<ListView>(form, "lvCompleteOption").Items.Cast<ListViewItem>().Single(i => i.Tag == tempDirs).Checked = true;
-			Ui.Click(form, "tbWipeComplete");
+			ListView lv = Ui.Get<ListView>(form, "lvWipeFiles");
+			lv.Items[0].Selected = true;
+			lv.Focus();
+			Ui.Click(form, "tbFileWipeLevel");
+			shown = Ui.Get<TabControl>(form, "tabWipe").SelectedTab.Name;
+			open = form.Visible;
 			Ui.Click(form, "btnClose");
 			return true;
 		});
+		Assert.Equal("tsFiles", shown);
+		Assert.True(open);
+	}
+
+	[Fact]
+	public void PlayCompleteOnTheOverviewWipesATickedTempFolderWithoutTheCompleteOrTempDirsPageOpened()
+	{
+		string one = MakeFile("one.bin", 1), two = MakeFile("two.txt", 2);
+		Module1.XCommon_SetSetting("TempDirs", new[] { "1" + dir });
+		Module1.XCommon_SetSetting("CompleteOptions", new[] { "Temp Dirs" });
+		bool* abort = stackalloc bool[1];
+		string shown = null;
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
+		{
+			shown = Ui.Get<TabControl>(form, "tabWipe").SelectedTab.Name;
+			Ui.Click(form, "btnPlayComplete");
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal("tsOverview", shown);
 		Assert.False(File.Exists(one));
 		Assert.False(File.Exists(two));
 	}

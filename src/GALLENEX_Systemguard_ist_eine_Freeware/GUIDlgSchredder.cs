@@ -428,6 +428,7 @@ namespace SELVONOR
 
       private void tvFunc_AfterSelect(object sender, TreeViewEventArgs e)
       {
+         tvFunc.Focus();
          tabWipe.TabPages.Clear();
          if ((e != null) && (e.Node != null) && (e.Node.Tag != null))
          {
@@ -934,6 +935,7 @@ namespace SELVONOR
       {
          Module1.XCommon_SetStandardTempDIRS(m_pLSOwner, true);
          Module1.XCommon_SetStandardTempFoldersFromTheOS(m_pLSOwner);
+         lvTempDirs.Items.Clear();
          btnUpdate_Click(sender, e);
       }
 
@@ -1421,6 +1423,7 @@ namespace SELVONOR
 
       private void btnAdminCall_Click(object sender, EventArgs e)
       {
+         tvFunc.Focus();
          tabWipe.TabPages.Clear();
          tabWipe.TabPages.Add(tsExecuteAsAdmin);
       }
