@@ -2303,6 +2303,7 @@ namespace SELVONOR
         public unsafe bool DoChangeKeySafeFile()
         {
             bool bRes = true;
+            TreeNode pOldNode = m_pLastNode;
 
             DoSaveToReg();
 
@@ -2324,6 +2325,10 @@ namespace SELVONOR
 
 
                 DoClearFields();
+            }
+            else
+            {
+                m_pLastNode = pOldNode;
             }
             if (bRes)
             {
