@@ -1398,6 +1398,7 @@ namespace SELVONOR
             staticChildrenMnuItms5[16] = this.tbExtendedSettings;
             this.toolStripSettings.Items.AddRange(staticChildrenMnuItms5);
             this.toolStripSettings.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            this.toolStripSettings.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStripSettings.Name = "toolStripSettings";
             this.toolStripSettings.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLSKeyDown);
             this.toolStripSettings.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLSMouseDown);
@@ -3368,6 +3369,7 @@ namespace SELVONOR
             if (toolStripComboBoxTimeOut.Items.Count == 0)
             {
                 toolStripComboBoxTimeOut.Items.AddRange(new object[] { "-", "5 min", "10 min", "15 min", "30 min", "60 min" });
+                toolStripComboBoxTimeOut.SelectedIndex = 0;
             }
             OnTabControlSelected();
 
