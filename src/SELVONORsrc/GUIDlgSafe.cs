@@ -1397,7 +1397,6 @@ namespace SELVONOR
             staticChildrenMnuItms5[15] = this.toolStripComboBoxTimeOut;
             staticChildrenMnuItms5[16] = this.tbExtendedSettings;
             this.toolStripSettings.Items.AddRange(staticChildrenMnuItms5);
-            this.toolStripSettings.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
             this.toolStripSettings.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStripSettings.Name = "toolStripSettings";
             this.toolStripSettings.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLSKeyDown);
