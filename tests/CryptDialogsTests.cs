@@ -112,7 +112,7 @@ public unsafe class CryptDialogsTests
 	[Fact]
 	public void CryptPropRemoveTakesASecondKeySafeOffTheListAndTheRegistry()
 	{
-		string first = Path.Combine(Path.GetTempPath(), "first.lss"), second = Path.Combine(Path.GetTempPath(), "second.lss");
+		string first = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".lss"), second = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".lss");
 		Module1.SafeKeySafes.Add(second);
 		Module1.SafeCurrent = first;
 		string[] listed = null;
