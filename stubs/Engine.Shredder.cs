@@ -152,7 +152,7 @@ internal partial class Module1
 	{
 		List<string> dirs = new List<string>(XCommon_GetSetting("TempDirs", new string[0]));
 		string temp = Environment.GetEnvironmentVariable("TEMP") ?? Environment.GetEnvironmentVariable("TMPDIR");
-		if (temp != null && !dirs.Exists(d => d.Substring(1) == temp))
+		if (temp != null && !dirs.Exists(d => d.Substring(1).TrimEnd(Path.DirectorySeparatorChar) == temp.TrimEnd(Path.DirectorySeparatorChar)))
 		{
 			dirs.Add("1" + temp);
 		}

@@ -92,6 +92,40 @@ public unsafe class SafeTests : IDisposable
 	}
 
 	[Fact]
+	public void MinimizeHidesTheSafeToTheTrayAndItRunsOnUntilItIsClosed()
+	{
+		bool* abort = stackalloc bool[1];
+		bool opened = false;
+		string steps = "";
+		Ui.Drive(() => opened = Module1.DoInputSafe(null, null, null, abort, Ui.Str("pw"), 2), form =>
+		{
+			if (!Ui.Get<System.Windows.Forms.Timer>(form, "tmrSaveCache").Enabled)
+			{
+				return false;
+			}
+			if (steps.Length > 0)
+			{
+				Ui.Click(form, "btnClose");
+				return true;
+			}
+			Ui.Click(form, "btnMinimize");
+			steps = form.Visible ? "shown," : "hidden,";
+			// The tray icon's click, a second later: it never comes if hiding the safe ended it.
+			var tray = new System.Windows.Forms.Timer { Interval = 1000 };
+			tray.Tick += (s, e) =>
+			{
+				tray.Dispose();
+				steps += ((SELVONOR.GUIDlgSafe)form).DoShowNormal() && form.Visible ? "shown again" : "";
+			};
+			tray.Start();
+			return false;
+		});
+		Assert.Equal("hidden,shown again", steps);
+		Assert.True(opened);
+		Assert.False(*abort);
+	}
+
+	[Fact]
 	public void SearchFindsAnEntryByName()
 	{
 		bool* abort = stackalloc bool[1];

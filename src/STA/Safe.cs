@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using SELVONOR;
 
 internal partial class Module1
@@ -20,7 +21,7 @@ internal partial class Module1
 				dlg.m_bGlobalAbort = true;
 				if (dlg.LSInitializeComponent())
 				{
-					dlg.ShowDialog();
+					Application.Run(dlg);
 					result = !dlg.m_bGlobalAbort;
 				}
 			}
