@@ -184,4 +184,22 @@ public unsafe class ShredderTests : IDisposable
 		Assert.False(File.Exists(one));
 		Assert.False(File.Exists(two));
 	}
+
+	[Fact]
+	public void AnOverviewRowsFastButtonCanBeUsedAgainOnceItsWipeHasReturned()
+	{
+		bool* abort = stackalloc bool[1];
+		string status = null;
+		bool again = false;
+		Ui.Drive(() => Module1.DoShredder(null, null, null, null, 0, 0, -1, null, abort), form =>
+		{
+			Ui.Click(form, "btnPlayWipeInternetFast");
+			status = Ui.Get<Label>(form, "lblStatusInfo").Text;
+			again = Ui.Get<Button>(form, "btnPlayWipeInternetFast").Enabled;
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Contains("internet", status);
+		Assert.True(again);
+	}
 }

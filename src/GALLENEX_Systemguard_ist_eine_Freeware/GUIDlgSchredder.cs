@@ -1605,6 +1605,14 @@ namespace SELVONOR
          btnSubDupeFilesFast.Enabled = bDupeFiles;
          btnPlayComplete.Enabled = true;
          btnPlayCompleteFast.Enabled = true;
+         foreach (Control pButton in new Control[] { btnPlayWipeTempFiles, btnPlayWipeTempFilesFast, btnSubWipeTempFiles, btnSubWipeTempFilesFast,
+            btnPlayWipeTempDirs, btnPlayWipeTempDirsFast, btnSubWipeTempDirs, btnSubWipeTempDirsFast, btnPlayWipeFreeBAT, btnPlayWipeFreeBATFast,
+            btnSubWipeFreeBAT, btnSubWipeFreeBATFast, btnPlayWipeInternet, btnPlayWipeInternetFast, btnSubWipeInternet, btnSubWipeInternetFast,
+            btnPlayWipeFreeSpace, btnPlayWipeFreeSpaceFast, btnSubWipeFreeSpace, btnSubWipeFreeSpaceFast, btnPlayDestroyDrive,
+            btnPlayDestroyDriveFast, btnSubDestroyDrive, btnSubDestroyDriveFast, btnPlayScanDrive, btnSubScanDrive })
+         {
+            pButton.Enabled = true;
+         }
          btnPlayWipeBackground.Enabled = !m_bWipeBackground;
          btnStopWipeBackground.Enabled = m_bWipeBackground;
          tmrWipeBackground.Enabled = (pTabPage == tsOverview);
@@ -2283,6 +2291,7 @@ namespace SELVONOR
             DoShowReport();
          }
          DoSetEnable(true, true);
+         DoReadTabOverview(tsOverview, false);
       }
 
       private void tbWipeFreeSpace_Click(object sender, EventArgs e)
@@ -2313,6 +2322,7 @@ namespace SELVONOR
          bool bAbort = false;
          Module1.XWipe_InternetTracks(m_pLSOwner, tbInternetRmvLevel.Value, m_psbInfoWipeFile, &bAbort);
          DoShowReport();
+         DoReadTabOverview(tsOverview, false);
       }
 
       private void tvWipeInternet_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

@@ -4050,6 +4050,7 @@ namespace SELVONOR
                 Module1.delete(m_pLSSkin, 200);
             }
             m_pLSSkin = null;
+            tvBezeichnung.StateImageList = null;
             if (components != null)
             {
                 components.Dispose();
