@@ -1613,8 +1613,7 @@ namespace SELVONOR
          {
             pButton.Enabled = true;
          }
-         btnPlayWipeBackground.Enabled = !m_bWipeBackground;
-         btnStopWipeBackground.Enabled = m_bWipeBackground;
+         tmrWipeBackground_Tick(null, null);
          tmrWipeBackground.Enabled = (pTabPage == tsOverview);
          tmrInsertUSB.Enabled = m_bUSBVersion && (pTabPage == tsOverview);
          return true;
