@@ -729,9 +729,20 @@ namespace SELVONOR
             {
                 dlg.Filter = "X.509 (*.cer)|*.cer|*.*|*.*";
                 dlg.FileName = System.IO.Path.GetFileName(file);
-                if (dlg.ShowDialog(this) == DialogResult.OK)
+                if (dlg.ShowDialog(this) == DialogResult.OK && System.IO.Path.GetFullPath(dlg.FileName) != System.IO.Path.GetFullPath(file))
                 {
-                    System.IO.File.Copy(file, dlg.FileName, true);
+                    try
+                    {
+                        System.IO.File.Copy(file, dlg.FileName, true);
+                    }
+                    catch (System.IO.IOException ex)
+                    {
+                        MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
