@@ -2270,9 +2270,16 @@ namespace SELVONOR
          {
             return;
          }
+         m_bGlobalAbort = false;
          DoSetEnable(false, true);
          foreach (ListViewItem pItem in pLV.CheckedItems)
          {
+            Application.DoEvents();
+            if (m_bGlobalAbort)
+            {
+               break;
+            }
+            bAbort = m_bGlobalAbort;
             sbyte* pszDrive = Module1.NewString(pItem.Text);
             if (iJob == 0)
             {
