@@ -200,7 +200,7 @@ internal unsafe static bool OnClearIEChache(void *pvParam, sbyte *pFileName, uin
 internal unsafe static PShellItem *rir(TGUIProp *a, TLSList *pList, int Index)
 {
  PShellItem *t_pShellItem;
- if (pList == null || rve(pList) < (uint)Index)
+ if (pList == null || rve(pList) <= (uint)Index)
  {
   t_pShellItem = null;
  }
