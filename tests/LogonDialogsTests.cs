@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 // The dialogs' forms are found in Application.OpenForms, which all threads share: one dialog at a time.
@@ -6,6 +7,8 @@ using System.Windows.Forms;
 public unsafe class LogonDialogsTests
 {
 	private static void Type(Form form, string box, string text) => Ui.Get<TextBox>(form, box).Text = text;
+
+	private static void Raise(Control control, string method, EventArgs e) => typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 
 	[Fact]
 	public void PasswordHandsBackWhatWasTypedWithinItsSize()
@@ -25,6 +28,35 @@ public unsafe class LogonDialogsTests
 		Assert.False(*abort);
 		Assert.Equal("Open the safe", info);
 		Assert.Equal("secret-", Ui.Read(password));
+		Module1.free(password);
+	}
+
+	[Fact]
+	public void PasswordWithTheKeyScramblerClosesWhenTheFieldIsLeft()
+	{
+		sbyte* password = (sbyte*)Module1.malloc(32);
+		bool* abort = stackalloc bool[1];
+		bool got = false;
+		int ticks = 0;
+		Ui.Drive(() => got = Module1.DoInputPassword(null, null, null, password, 32, abort, null, null, null, false), form =>
+		{
+			TextBox edit = Ui.Get<TextBox>(form, "edtPassword");
+			if (ticks++ == 0)
+			{
+				Raise(Ui.Get<CheckBox>(form, "chkUseScrambler"), "OnClick", EventArgs.Empty);
+				Type(form, "edtPassword", "secret");
+				Raise(edit, "OnKeyDown", new KeyEventArgs(Keys.T));
+			}
+			if (ticks < 10)
+			{
+				return false;
+			}
+			Ui.Get<Button>(form, "btnOk").Focus();
+			Ui.Click(form, "btnOk");
+			return true;
+		});
+		Assert.True(got);
+		Assert.Equal("secret", Ui.Read(password));
 		Module1.free(password);
 	}
 

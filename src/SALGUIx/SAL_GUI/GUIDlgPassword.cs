@@ -556,12 +556,11 @@ namespace SELVONOR
                         m_bScrambler &&
                         Module1.strlen(pszAutoScramble) < ((uint)edtPassword.MaxLength >> 2))
                     {
-                        m_bMemScbler = true;
                         iGUIDlgPw = this.Handle;
                         if (Module1.GetActiveWindow() == iGUIDlgPw.ToPointer())
                         {
                             iP = edtPassword.Handle;
-                            Module1.sbb((HWND__*)iP.ToPointer(), (ushort)m_dwScrambleCode, (bool)true);
+                            m_bMemScbler = Module1.sbb((HWND__*)iP.ToPointer(), (ushort)m_dwScrambleCode, (bool)true);
                         }
 
                     }
@@ -618,7 +617,7 @@ namespace SELVONOR
 
 
 
-            while (m_bMemScbler) { Module1.rww(100); }
+            while (m_bMemScbler) { Application.DoEvents(); Module1.rww(100); }
             return;
         }
 
