@@ -167,6 +167,32 @@ public unsafe class CryptDialogsTests
 	}
 
 	[Fact]
+	public void CryptIxletraCryptsEachFileOnceWhenPressedAgainAfterARefusal()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "the plain text of a file");
+		tag_TLSLngFil* files = stackalloc tag_TLSLngFil[2];
+		Module1.CopyToField(files[0].szFileName, 2048, file + ".missing");
+		Module1.CopyToField(files[1].szFileName, 2048, file);
+		bool* abort = stackalloc bool[1];
+		string[] states = null;
+		Ui.Drive(() => Module1.DoInputCryptFiles(null, null, null, files, 2, 0, abort), form =>
+		{
+			ListView list = Ui.Get<ListView>(form, "lvFiles");
+			Ui.Get<TextBox>(form, "edtPassword").Text = "s3cret";
+			Ui.Click(form, "btnEncrypt");
+			states = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+			Ui.Click(form, "btnEncrypt");
+			Ui.Click(form, "btnDecrypt");
+			Ui.Click(form, "btnClose");
+			return true;
+		});
+		Assert.Equal(new[] { "Refused", "Encrypted" }, states);
+		Assert.Equal("the plain text of a file", File.ReadAllText(file));
+		File.Delete(file);
+	}
+
+	[Fact]
 	public void CryptIxletraRefusesAWrongPassword()
 	{
 		string file = Path.GetTempFileName();

@@ -236,7 +236,7 @@ namespace SELVONOR
 
 		private void DoAddFile(string sFileName)
 		{
-			if (!string.IsNullOrEmpty(sFileName) && this.lvFiles.FindItemWithText(sFileName) == null)
+			if (!string.IsNullOrEmpty(sFileName) && (this.lvFiles.Items.Count == 0 || this.lvFiles.FindItemWithText(sFileName, true, 0, false) == null))
 			{
 				ListViewItem item = this.lvFiles.Items.Add(sFileName);
 				item.SubItems.Add(string.Empty);
@@ -259,6 +259,10 @@ namespace SELVONOR
 			bool bAllDone = this.lvFiles.Items.Count > 0;
 			foreach (ListViewItem item in this.lvFiles.Items)
 			{
+				if (item.SubItems[1].Text == (bEncrypt ? "Encrypted" : "Decrypted"))
+				{
+					continue;
+				}
 				sbyte* pFileName = Module1.NewString(item.Text);
 				bool bDone = Module1.LSCryptFile(this.m_pLSOwner, pFileName, pPassword, bEncrypt);
 				Module1.rvn(pFileName);
