@@ -1356,6 +1356,7 @@ namespace SELVONOR
             }
 
             DoSetEnabled(true);
+            tbSSOCardRmvUser.Enabled = true;
         }
 
         private unsafe void tbSSOCardAddApp_Click(System.Object sender, System.EventArgs e)
@@ -1423,6 +1424,7 @@ namespace SELVONOR
             }
 
             DoSetEnabled(true);
+            tbSSOCardRmvApp.Enabled = true;
         }
 
         // rbSSOCardActive_CheckedChanged
@@ -1511,6 +1513,7 @@ namespace SELVONOR
             }
 
             DoSetEnabled(true);
+            btnSSOCardDefineAdmCard.Enabled = true;
         }
 
         private unsafe void btntabCryptMailExtended_Click(System.Object sender, System.EventArgs e)
