@@ -411,7 +411,7 @@ namespace SELVONOR
                 System.Drawing.Size cs3 = btnCreate.Size;
                 System.Drawing.Size cSize;
                 cSize = btnCreate.Size;
-                Module1.BitBlt(hDstDC, 0, 0, cSize.Width, cs3.Height, hSrcDC, x + p3.X, y + p1.Y + p2.Y, 13369376u);
+                Module1.BitBlt(hDstDC, 0, 0, cSize.Width, cs3.Height, hSrcDC, x + p3.X, y + p1.Y, 13369376u);
 
                 intArgb = Module1.GetPixel(hDstDC, 10, 10);               // COLORREF GetPixel([in] HDC hdc, [in] int x, [in] int y);
                 uint intArgb1 = Module1.sha(intArgb, 186);
