@@ -123,6 +123,39 @@ public unsafe class CertificateDialogsTests
 	}
 
 	[Fact]
+	public void CheckCertKeepsARemovedCertificateOutWhenOthersAreAdded()
+	{
+		TLSCryptCert* certs = stackalloc TLSCryptCert[3];
+		string file = MakeCert(certs, "CN=Max Muster");
+		string added = MakeCert(certs + 2, "CN=Eva Muster");
+		Module1.CopyToField(certs[1].szFile, 1024, Path.Combine(Path.GetTempPath(), "no-such-cert.cer"));
+		bool* abort = stackalloc bool[1];
+		bool goOn = false;
+		string[] states = null;
+		Ui.Drive(() => goOn = Module1.rfd(null, null, null, Ui.Str("CheckCertTest"), certs, 2, abort), form =>
+		{
+			var lv = Ui.Get<ListView>(form, "lvCert");
+			lv.Items.Cast<ListViewItem>().First(i => i.SubItems[4].Text == "Not found").Selected = true;
+			Ui.Click(form, "btnRemove");
+			Ui.ClickAndAnswer(form, "btnCertMgr", dlg => Ui.PickFile(dlg, added));
+			states = lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).ToArray();
+			Ui.Click(form, "btnWeiter");
+			if (form.Visible) Ui.Click(form, "btnCancel");
+			return true;
+		});
+		try
+		{
+			Assert.Equal(new[] { "Valid", "Valid" }, states);
+			Assert.True(goOn);
+		}
+		finally
+		{
+			Forget(file);
+			Forget(added);
+		}
+	}
+
+	[Fact]
 	public void CheckCertCancelledAborts()
 	{
 		TLSCryptCert* certs = stackalloc TLSCryptCert[1];

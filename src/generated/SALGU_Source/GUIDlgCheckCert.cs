@@ -614,20 +614,22 @@ namespace SELVONOR
                 files = dlg.FileNames;
             }
             TLSCryptCert* pAll = (TLSCryptCert*)Module1.malloc((ulong)(sizeof(TLSCryptCert) * (this.m_dwCryptCert + files.Length)));
-            for (uint i = 0u; i < this.m_dwCryptCert; i++)
+            uint kept = 0u;
+            foreach (ListViewItem item in this.lvCert.Items)
             {
-                pAll[i] = this.m_pLSCryptCert[i];
+                pAll[kept] = this.m_pLSCryptCert[((TAPMLSCheckCertItem)item.Tag).pLSCheckCertItem->dwIndex];
+                kept += 1u;
             }
             for (int i = 0; i < files.Length; i++)
             {
-                Module1.CopyToField(pAll[this.m_dwCryptCert + i].szFile, 1024, files[i]);
+                Module1.CopyToField(pAll[kept + i].szFile, 1024, files[i]);
             }
             if (this.m_pLSCryptCert != null)
             {
                 Module1.rvn(this.m_pLSCryptCert);
             }
             this.m_pLSCryptCert = pAll;
-            this.m_dwCryptCert += (uint)files.Length;
+            this.m_dwCryptCert = kept + (uint)files.Length;
             this.DoStartUp();
         }
 
