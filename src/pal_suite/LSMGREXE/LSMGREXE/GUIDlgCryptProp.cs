@@ -2890,7 +2890,6 @@ namespace SELVONOR
             resources.ApplyResources(this.lblTitle, "lblTitle");
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.DoubleClick += new System.EventHandler(this.lblTitle_DoubleClick);
-            this.lblTitle.DoubleClick += new System.EventHandler(this.lblTitle_DoubleClick);
             this.lblTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.toolStrip_MouseDown);
             this.lblTitle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.toolStrip_MouseMove);
             // tbSepFunc2
