@@ -1763,6 +1763,7 @@ namespace SELVONOR
 			tmrScrambler.Enabled = false;
 			while (m_bMemScbler)
 			{
+				Application.DoEvents();
 				Module1.rww(100u);
 			}
 		}
@@ -2189,6 +2190,7 @@ namespace SELVONOR
 			tmrScrambler1.Enabled = false;
 			while (m_bMemScbler1)
 			{
+				Application.DoEvents();
 				Module1.rww(100u);
 			}
 		}
@@ -2228,6 +2230,7 @@ namespace SELVONOR
 			tmrScrambler2.Enabled = false;
 			while (m_bMemScbler2)
 			{
+				Application.DoEvents();
 				Module1.rww(100u);
 			}
 		}
@@ -2283,12 +2286,11 @@ namespace SELVONOR
 						sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(textBox.Text);
 						if (m_bScrambler && ptr != null && Module1.strlen(ptr) < unchecked((uint)textBox.MaxLength) / 4u)
 						{
-							m_bMemScbler2 = true;
 							IntPtr intPtr = Handle;
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = textBox.Handle;
-								Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								m_bMemScbler2 = Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer2)
@@ -2336,12 +2338,11 @@ namespace SELVONOR
 						sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(textBox.Text);
 						if (m_bScrambler && ptr != null && Module1.strlen(ptr) < unchecked((uint)textBox.MaxLength) / 4u)
 						{
-							m_bMemScbler1 = true;
 							IntPtr intPtr = Handle;
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = textBox.Handle;
-								Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								m_bMemScbler1 = Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer1)
@@ -2379,12 +2380,11 @@ namespace SELVONOR
 						sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi(edtSymmPassword.Text);
 						if (ptr != null && m_bScrambler && Module1.strlen(ptr) < unchecked((uint)edtSymmPassword.MaxLength) / 4u)
 						{
-							m_bMemScbler = true;
 							IntPtr intPtr = Handle;
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = edtSymmPassword.Handle;
-								Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								m_bMemScbler = Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer)

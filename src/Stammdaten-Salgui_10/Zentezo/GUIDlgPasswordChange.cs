@@ -775,6 +775,7 @@ namespace SELVONOR
 
       while (m_bMemScbler1 == true)
       {
+        Application.DoEvents();
         Module1.rww(100);
       }
     }
@@ -788,6 +789,7 @@ namespace SELVONOR
 
       while (m_bMemScbler2 == true)
       {
+        Application.DoEvents();
         Module1.rww(100);
       }
     }
@@ -1898,11 +1900,9 @@ namespace SELVONOR
 
               if (m_bScrambler == true && pPassword != null && Module1.strlen(pPassword) < (uint)edt.MaxLength / 4)
               {
-                m_bMemScbler1 = true;
-
                 if (Module1.GetActiveWindow() == (HWND__*)(this.Handle).ToPointer())
                 {
-                  Module1.sbb((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
+                  m_bMemScbler1 = Module1.sbb((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
                 }
               }
               else
@@ -1976,11 +1976,9 @@ namespace SELVONOR
 
               if (m_bScrambler == true && pPassword != null && Module1.strlen(pPassword) < (uint)edt.MaxLength / 4)
               {
-                m_bMemScbler2 = true;
-
                 if (Module1.GetActiveWindow() == (HWND__*)(this.Handle).ToPointer())
                 {
-                  Module1.sbb((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
+                  m_bMemScbler2 = Module1.sbb((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
                 }
               }
               else
