@@ -422,7 +422,7 @@ namespace SELVONOR
 			HBITMAP__* buttonBitmap = Module1.CreateCompatibleBitmap(screenDC, buttonSize.Width, buttonSize.Height);
 			Module1.SelectObject(memoryDC, (void*)buttonBitmap);
 			Point buttonLocation = this.btnPasswortSichtbar.Location;
-			Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + buttonLocation.Y + buttonLocation.Y, 13369376u);
+			Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + buttonLocation.Y, 13369376u);
 			uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
 			uint forePixel = Module1.sha(buttonPixel, 186);
 			Color colorBack = ColorTranslator.FromWin32((int)buttonPixel);

@@ -153,7 +153,7 @@ namespace SELVONOR
                                        
                     hBmpBtn                     = Module1.CreateCompatibleBitmap(hdc, nWidthD, nHeightD);
                     Module1.SelectObject(hdc2, hBmpBtn);
-                    Module1.BitBlt(hdc2, 0, 0, nWidthD, nHeightD, hdc, xD + btnChangeSymmSystem.Location.X, yD + btnChangeSymmSystem.Location.Y + btnChangeSymmSystem.Location.Y, 0x00CC0020);
+                    Module1.BitBlt(hdc2, 0, 0, nWidthD, nHeightD, hdc, xD + btnChangeSymmSystem.Location.X, yD + btnChangeSymmSystem.Location.Y, 0x00CC0020);
 
                     ulPixel                     = Module1.GetPixel(hdc2, 10, 10);
                     ulShade                     = Module1.sha(ulPixel, 186);

@@ -554,7 +554,7 @@ namespace SELVONOR
             Point ptChgSymQMLeft = btnChangeSymmSystem.Location;
             Point ptChgSymPMTop = btnChangeSymmSystem.Location;
             Point ptChgSymLocat = btnChangeSymmSystem.Location;
-            Module1.BitBlt(hScrDC, 0, 0, btnChangeSymmSystem.Size.Width, btnChangeSymmSystem.Size.Height, hdc, nLeft + ptChgSymLocat.X, nTop + ptChgSymQMLeft.Y + ptChgSymPMTop.Y, 13369376);
+            Module1.BitBlt(hScrDC, 0, 0, btnChangeSymmSystem.Size.Width, btnChangeSymmSystem.Size.Height, hdc, nLeft + ptChgSymLocat.X, nTop + ptChgSymQMLeft.Y, 13369376);
 
             uint nColorChgSym = Module1.GetPixel(hScrDC, 10, 10);
 

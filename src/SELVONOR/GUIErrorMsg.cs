@@ -289,7 +289,7 @@ using global::System.Windows.Forms;
             HBITMAP__* buttonBitmap = Module1.CreateCompatibleBitmap(hdc, buttonSize.Width, buttonSize.Height);
             Module1.SelectObject(memoryDC, buttonBitmap);
             Point buttonLocation = this.btnJa.Location;
-            Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, hdc, x + buttonLocation.X, y + buttonLocation.Y + buttonLocation.Y, 0xcc0020);
+            Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, hdc, x + buttonLocation.X, y + buttonLocation.Y, 0xcc0020);
             uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
             uint underCol = Module1.sha(buttonPixel, 0xba);
             Color buttonBackColor = ColorTranslator.FromWin32((int) buttonPixel);
