@@ -399,19 +399,12 @@ namespace SELVONOR
                 System.Drawing.Color dwColor1 = System.Drawing.Color.Transparent;
                 btnCreate.FlatAppearance.CheckedBackColor = dwColor1;
                 btnCreate.FlatAppearance.BorderSize = 1;
-                System.Drawing.Size cs1 = btnCreate.Size;
-                System.Drawing.Size cs2 = btnCreate.Size;
-                hCaptureBitmap1 = Module1.CreateCompatibleBitmap(hSrcDC, cs2.Width, cs1.Height);
+                System.Drawing.Size cSize = btnCreate.Size;
+                hCaptureBitmap1 = Module1.CreateCompatibleBitmap(hSrcDC, cSize.Width, cSize.Height);
                 Module1.SelectObject(hDstDC, (void*)hCaptureBitmap1);
 
                 System.Drawing.Point p1 = btnCreate.Location;
-                System.Drawing.Point p2 = btnCreate.Location;
-                System.Drawing.Point p3;
-                p3 = btnCreate.Location;
-                System.Drawing.Size cs3 = btnCreate.Size;
-                System.Drawing.Size cSize;
-                cSize = btnCreate.Size;
-                Module1.BitBlt(hDstDC, 0, 0, cSize.Width, cs3.Height, hSrcDC, x + p3.X, y + p1.Y, 13369376u);
+                Module1.BitBlt(hDstDC, 0, 0, cSize.Width, cSize.Height, hSrcDC, x + p1.X, y + p1.Y, 13369376u);
 
                 intArgb = Module1.GetPixel(hDstDC, 10, 10);               // COLORREF GetPixel([in] HDC hdc, [in] int x, [in] int y);
                 uint intArgb1 = Module1.sha(intArgb, 186);

@@ -543,18 +543,14 @@ namespace SELVONOR
             btnChangeSymmSystem.FlatAppearance.CheckedBackColor = Color.Transparent;
             btnChangeSymmSystem.FlatAppearance.BorderSize = 1;
 
-            Size szBtnOKOld = btnChangeSymmSystem.Size;
+            Size szBtnOK = btnChangeSymmSystem.Size;
 
-            Size szBtnOKNew = btnChangeSymmSystem.Size;
-
-            HBITMAP__* hScrBitmapNew = Module1.CreateCompatibleBitmap(hdc, szBtnOKNew.Width, szBtnOKOld.Height);
+            HBITMAP__* hScrBitmapNew = Module1.CreateCompatibleBitmap(hdc, szBtnOK.Width, szBtnOK.Height);
 
             Module1.SelectObject(hScrDC, hScrBitmapNew);
 
-            Point ptChgSymQMLeft = btnChangeSymmSystem.Location;
-            Point ptChgSymPMTop = btnChangeSymmSystem.Location;
             Point ptChgSymLocat = btnChangeSymmSystem.Location;
-            Module1.BitBlt(hScrDC, 0, 0, btnChangeSymmSystem.Size.Width, btnChangeSymmSystem.Size.Height, hdc, nLeft + ptChgSymLocat.X, nTop + ptChgSymQMLeft.Y, 13369376);
+            Module1.BitBlt(hScrDC, 0, 0, szBtnOK.Width, szBtnOK.Height, hdc, nLeft + ptChgSymLocat.X, nTop + ptChgSymLocat.Y, 13369376);
 
             uint nColorChgSym = Module1.GetPixel(hScrDC, 10, 10);
 
