@@ -467,7 +467,7 @@ namespace SELVONOR
             tAPMLSCheckCertItem = null;
             num = 0u;
 
-            while ((ulong)num < (ulong)((long)this.lvCert.Items.Count))
+            while (num < this.lvCert.Items.Count)
             {
                 if (this.lvCert.Items[(int)num].Tag != null)
                 {

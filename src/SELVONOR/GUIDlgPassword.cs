@@ -560,7 +560,7 @@ namespace SELVONOR
                         if (Module1.GetActiveWindow() == iGUIDlgPw.ToPointer())
                         {
                             iP = edtPassword.Handle;
-                            m_bMemScbler = Module1.sbb((HWND__*)iP.ToPointer(), (ushort)m_dwScrambleCode, (bool)true);
+                            m_bMemScbler = Module1.sbb((HWND__*)iP.ToPointer(), (ushort)m_dwScrambleCode, true);
                         }
 
                     }
