@@ -628,7 +628,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    tfr();
+                    ReleaseResources();
                 }
                 finally
                 {
@@ -767,7 +767,7 @@ namespace SELVONOR
             return pszReaderName;
         }
 
-        private unsafe void tfr()
+        private unsafe void ReleaseResources()
         {
             m_bNotifyCloseThread = true;
             if (m_plblInfo != null)

@@ -870,7 +870,7 @@ namespace SELVONOR
       }
     }
 
-    private unsafe void tgf()
+    private unsafe void ReleaseResources()
     {
       if (this.m_pProductID != null) Module1.rvn(this.m_pProductID);
       this.m_pProductID = null;
@@ -897,7 +897,7 @@ namespace SELVONOR
       {
         try
         {
-          this.tgf();
+          this.ReleaseResources();
         }
         finally
         {

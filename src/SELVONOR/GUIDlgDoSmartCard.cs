@@ -322,7 +322,7 @@ namespace SELVONOR
             return result;
         }
 
-        private unsafe void tfs()
+        private unsafe void ReleaseResources()
         {
             if (this.m_plblInfo != null) Module1.rvn(this.m_plblInfo);
             this.m_plblInfo = null;
@@ -507,7 +507,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    this.tfs();
+                    this.ReleaseResources();
                 }
                 finally
                 {

@@ -73,7 +73,7 @@ namespace SELVONOR
 
         public FormBorderStyle m_FormBorderStyle;
 
-        private void tgn()
+        private void ReleaseResources()
         {
             if (null != m_TempName)
             {
@@ -551,7 +551,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    tgn();
+                    ReleaseResources();
                 }
                 finally
                 {

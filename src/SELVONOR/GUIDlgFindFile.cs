@@ -718,7 +718,7 @@ namespace SELVONOR {
             btnMaximize_Click(sender, e);
         }
 
-        private void tgd() {
+        private void ReleaseResources() {
             DoClearFiles();
             if (m_FIDList != null) {
                 Module1.XLS_ListFree(m_FIDList);
@@ -1012,7 +1012,7 @@ namespace SELVONOR {
         protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
             if (A_0) {
                 try {
-                    tgd();
+                    ReleaseResources();
                 }
                 finally {
                     base.Dispose(true);

@@ -79,7 +79,7 @@ namespace SELVONOR
         private ToolStripLabel lblTitle;
         private System.ComponentModel.IContainer components;
 
-        private unsafe void tfv()
+        private unsafe void ReleaseResources()
         {
             if ((IntPtr)m_pProductID != IntPtr.Zero)
             {
@@ -1032,7 +1032,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    tfv();
+                    ReleaseResources();
                 }
                 finally
                 {

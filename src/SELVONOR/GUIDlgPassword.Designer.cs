@@ -18,7 +18,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    tfw();
+                    ReleaseResources();
                 }
                 finally
                 {

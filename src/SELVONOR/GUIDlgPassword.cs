@@ -272,7 +272,7 @@ namespace SELVONOR
             Close();
         }
 
-        unsafe void tfw()
+        unsafe void ReleaseResources()
         {
             if (null != m_pszScramblePass)
             {

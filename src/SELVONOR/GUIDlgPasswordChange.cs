@@ -1603,7 +1603,7 @@ namespace SELVONOR
       }
     }
 
-    private void tfx()
+    private void ReleaseResources()
     {
       if (m_pszScramblePass1 != null)
         Module1.rvn(m_pszScramblePass1);
@@ -2095,7 +2095,7 @@ namespace SELVONOR
       {
         try
         {
-          tfx();
+          ReleaseResources();
         }
         finally
         {

@@ -3995,7 +3995,7 @@ namespace SELVONOR
         }
 
 
-        private unsafe void tgg()
+        private unsafe void ReleaseResources()
         {
             OnClosedApp();
             if (m_pCachePass != null)
@@ -4065,7 +4065,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    tgg();
+                    ReleaseResources();
                 }
                 finally
                 {

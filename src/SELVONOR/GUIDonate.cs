@@ -95,7 +95,7 @@ namespace SELVONOR
 			return result;
 		}
 
-		private unsafe void tfn()
+		private unsafe void ReleaseResources()
 		{
 			if (this.m_pProductID != null)
 			{
@@ -140,7 +140,7 @@ namespace SELVONOR
 			{
 				try
 				{
-					this.tfn();
+					this.ReleaseResources();
 				}
 				finally
 				{

@@ -46,7 +46,7 @@ using global::System.Windows.Forms;
 
         public System.Windows.Forms.FormBorderStyle m_FormBorderStyle;
 
-        unsafe private void tga()
+        unsafe private void ReleaseResources()
         {
             if (this.m_pProductID != null)
             {
@@ -480,7 +480,7 @@ using global::System.Windows.Forms;
             {
                 try
                 {
-                    this.tga();
+                    this.ReleaseResources();
                 }
                 finally
                 {

@@ -205,7 +205,7 @@ namespace SELVONOR
 			tmrCheckCloseEvent.Stop();
 		}
 
-		private unsafe void tgr()
+		private unsafe void ReleaseResources()
 		{
 			if (m_pLSOwner != null)
 			{
@@ -265,7 +265,7 @@ namespace SELVONOR
 			{
 				try
 				{
-					tgr();
+					ReleaseResources();
 				}
 				finally
 				{

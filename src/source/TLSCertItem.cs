@@ -16,11 +16,11 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, System.IDisposable
 	{
 		if (disposing)
 		{
-			tle();
+			ReleaseResources();
 		}
 	}
 
-	private unsafe void tle()
+	private unsafe void ReleaseResources()
 	{
 		if (pLSCertItem != null)
 		{

@@ -16,11 +16,11 @@ public partial class TAPMLSCertNode : tag_TAPMLSCertNode, System.IDisposable
 	{
 		if (disposing)
 		{
-			tlf();
+			ReleaseResources();
 		}
 	}
 
-	private unsafe void tlf()
+	private unsafe void ReleaseResources()
 	{
 		if (pLSCertNode != null)
 		{
