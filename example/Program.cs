@@ -93,7 +93,7 @@ internal static unsafe class Program
 			return 2;
 		}
 		Console.WriteLine(args[0] + ": " + jobs[args[0]]() + " abort=" + *abort);
-		Module1.ruv(owner);
+		Module1.ReleaseOwner(owner);
 		return 0;
 	}
 }

@@ -25,7 +25,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Adds the items of the node and its children that are checked to the list.</summary>
-	internal static unsafe void rjj(TGUIProp* a, TreeNode node, TLSList* pLSList, uint dwType, bool bOwnAlloc)
+	internal static unsafe void CollectCheckedItemsInSubtree(TGUIProp* a, TreeNode node, TLSList* pLSList, uint dwType, bool bOwnAlloc)
 	{
 		void* item = TagItem(node.Tag);
 		if (node.Checked && item != null)
@@ -34,12 +34,12 @@ internal partial class Module1
 		}
 		foreach (TreeNode child in node.Nodes)
 		{
-			rjj(a, child, pLSList, dwType, bOwnAlloc);
+			CollectCheckedItemsInSubtree(a, child, pLSList, dwType, bOwnAlloc);
 		}
 	}
 
 	/// <summary>Looks for a checked node below this one: found, it sets *pbChecked and stops the search.</summary>
-	internal static unsafe void rjm(TGUIProp* a, TreeNode node, bool* pbResult, bool* pbChecked)
+	internal static unsafe void FindCheckedNodeInSubtree(TGUIProp* a, TreeNode node, bool* pbResult, bool* pbChecked)
 	{
 		if (node.Checked)
 		{
@@ -52,12 +52,12 @@ internal partial class Module1
 			{
 				break;
 			}
-			rjm(a, child, pbResult, pbChecked);
+			FindCheckedNodeInSubtree(a, child, pbResult, pbChecked);
 		}
 	}
 
 	/// <summary>The node, this one or below it, whose tag holds the item.</summary>
-	internal static unsafe TreeNode rjp(TGUIProp* a, TreeNode node, void* pItem, uint dwType)
+	internal static unsafe TreeNode FindNodeByItemInSubtree(TGUIProp* a, TreeNode node, void* pItem, uint dwType)
 	{
 		if (TagItem(node.Tag) == pItem)
 		{
@@ -65,7 +65,7 @@ internal partial class Module1
 		}
 		foreach (TreeNode child in node.Nodes)
 		{
-			TreeNode found = rjp(a, child, pItem, dwType);
+			TreeNode found = FindNodeByItemInSubtree(a, child, pItem, dwType);
 			if (found != null)
 			{
 				return found;
@@ -75,13 +75,13 @@ internal partial class Module1
 	}
 
 	/// <summary>The next item of a shell item list.</summary>
-	internal static unsafe _ITEMIDLIST* riw(TGUIProp* a, _ITEMIDLIST* IDList)
+	internal static unsafe _ITEMIDLIST* GetNextItemID(TGUIProp* a, _ITEMIDLIST* IDList)
 	{
 		return (_ITEMIDLIST*)((byte*)IDList + IDList->mkid.cb);
 	}
 
 	/// <summary>Memory for a shell item list of the given size.</summary>
-	internal static unsafe _ITEMIDLIST* riz(TGUIProp* a, int size)
+	internal static unsafe _ITEMIDLIST* AllocateIDList(TGUIProp* a, int size)
 	{
 		return (_ITEMIDLIST*)malloc((ulong)size);
 	}

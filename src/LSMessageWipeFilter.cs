@@ -18,7 +18,7 @@ public partial class LSMessageWipeFilter : IMessageFilter, IDisposable
 		m_pLSOwner = pLSOwner;
 		if (m_pLSOwner != null)
 		{
-			Module1.ruu(m_pLSOwner);
+			Module1.AddRefOwner(m_pLSOwner);
 		}
 		FOwner = aOwner;
 	}
@@ -47,14 +47,14 @@ public partial class LSMessageWipeFilter : IMessageFilter, IDisposable
 	{
 		if (m_pDropStringList != null)
 		{
-			Module1.rup(m_pDropStringList);
+			Module1.FreeStringList(m_pDropStringList);
 		}
 
 		m_pDropStringList = null;
 
 		if (m_pLSOwner != null)
 		{
-			Module1.ruv(m_pLSOwner);
+			Module1.ReleaseOwner(m_pLSOwner);
 		}
 
 		m_pLSOwner = null;

@@ -112,7 +112,7 @@ internal partial class Module1
     }
     internal static unsafe void* DeleteDlgProgress(TfrmDlgProgress* self, uint flags)
     {
-        rvl(self);
+        DestroyDlgProgress(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 776uL);
@@ -560,7 +560,7 @@ internal partial class Module1
     }
     internal static unsafe void* DeleteDlgWrapper(TfrmDlgWrapper* self, uint flags)
     {
-        rxs(self);
+        DestroyDlgWrapper(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 768uL);
@@ -569,7 +569,7 @@ internal partial class Module1
     }
     internal static unsafe TAPMLogonSSO* ConstructLogonSso(TAPMLogonSSO* self)
     {
-        rdd((tag_TAPMLogonSSO*)self);
+        InitLogonSso((tag_TAPMLogonSSO*)self);
         return self;
     }
     internal static unsafe void SetNativePath(Gdiplus.GraphicsPath* self, Gdiplus.GpPath* nativePath)

@@ -73,22 +73,22 @@ internal unsafe static bool rfj(TfrmDlgWrapperInt *a, TLSOwner *pLSOwner, HWND__
 
 internal unsafe static tag_TLSCertForCopyAndMove* rfu(tag_TLSCertForCopyAndMove* a)
 {
- rfn((TLSCryptCert*)a);
+ InitCryptCert((TLSCryptCert*)a);
  return a;
 }
 
-internal unsafe static void rge(TLSCheckCertItem *a)
+internal unsafe static void DestroyCheckCertItem(TLSCheckCertItem *a)
 {
  if (*(long*)(a) != 0)
  {
-  rvn((void*)*(long*)(a));
+  FreeString((void*)*(long*)(a));
  }
  *(long*)(a) = 0;
 }
 
-internal unsafe static void *rgf(TLSCheckCertItem *a, uint A_0)
+internal unsafe static void *DeleteCheckCertItem(TLSCheckCertItem *a, uint A_0)
 {
- rge(a);
+ DestroyCheckCertItem(a);
  if ((A_0 & 1) != 0)
  {
   delete(a, 16);
@@ -200,13 +200,13 @@ internal unsafe static bool OnClearIEChache(void *pvParam, sbyte *pFileName, uin
 internal unsafe static PShellItem *rir(TGUIProp *a, TLSList *pList, int Index)
 {
  PShellItem *t_pShellItem;
- if (pList == null || rve(pList) <= (uint)Index)
+ if (pList == null || List_GetCount(pList) <= (uint)Index)
  {
   t_pShellItem = null;
  }
  else
  {
-  t_pShellItem = (PShellItem*)rvd(pList, (uint)Index);
+  t_pShellItem = (PShellItem*)List_GetItem(pList, (uint)Index);
  }
  return t_pShellItem;
 }
@@ -214,9 +214,9 @@ internal unsafe static PShellItem *rir(TGUIProp *a, TLSList *pList, int Index)
 internal unsafe static PShellItem *riu(TGUIProp *a, TLSList *pTVFIDList, int Index)
 {
  PShellItem *t_pShellItem;
- if (pTVFIDList != null && (uint)Index < rve(pTVFIDList))
+ if (pTVFIDList != null && (uint)Index < List_GetCount(pTVFIDList))
  {
-  t_pShellItem = (PShellItem*)rvd(pTVFIDList, (uint)Index);
+  t_pShellItem = (PShellItem*)List_GetItem(pTVFIDList, (uint)Index);
  }
  else
  {
@@ -225,7 +225,7 @@ internal unsafe static PShellItem *riu(TGUIProp *a, TLSList *pTVFIDList, int Ind
  return t_pShellItem;
 }
 
-internal unsafe static int rix(TGUIProp *a, _ITEMIDLIST *IDList)
+internal unsafe static int GetIDListSize(TGUIProp *a, _ITEMIDLIST *IDList)
 {
  int size = 0;
  if (IDList != null)
@@ -234,7 +234,7 @@ internal unsafe static int rix(TGUIProp *a, _ITEMIDLIST *IDList)
   while (IDList->mkid.cb != 0)
   {
    size += IDList->mkid.cb;
-   IDList = riw(a, IDList);
+   IDList = GetNextItemID(a, IDList);
   }
  }
  int t_iSize = size;
@@ -250,7 +250,7 @@ internal unsafe static _ITEMIDLIST *riy(TGUIProp *a, _ITEMIDLIST *IDList)
   while (IDList->mkid.cb != 0)
   {
    pRet = IDList;
-   IDList = riw(a, IDList);
+   IDList = GetNextItemID(a, IDList);
   }
   pRet->mkid.cb = 0;
  }
@@ -263,8 +263,8 @@ internal unsafe static _ITEMIDLIST *rja(TGUIProp *a, _ITEMIDLIST *IDList)
  _ITEMIDLIST *pShellItemIDList;
  int iSize = 0;
  pShellItemIDList = null;
- iSize = rix(a, IDList);
- pShellItemIDList = riz(a, iSize);
+ iSize = GetIDListSize(a, IDList);
+ pShellItemIDList = AllocateIDList(a, iSize);
  if (pShellItemIDList != null)
  {
   memcpy(pShellItemIDList, IDList, (ulong)iSize);
@@ -287,13 +287,13 @@ internal unsafe static bool rji(TGUIProp *a, System.Windows.Forms.TreeView ptv, 
  }
  if (b0Result)
  {
-  rjk(a, ptv, pLSList, dwType, bOwnAlloc);
+  CollectCheckedItemsInTree(a, ptv, pLSList, dwType, bOwnAlloc);
  }
  bool t_b0Result = b0Result;
  return t_b0Result;
 }
 
-internal unsafe static void rjk(TGUIProp *a, System.Windows.Forms.TreeView treeView, TLSList *pLSList, uint dwType, [MarshalAs(UnmanagedType.U1)] bool bOwnAlloc)
+internal unsafe static void CollectCheckedItemsInTree(TGUIProp *a, System.Windows.Forms.TreeView treeView, TLSList *pLSList, uint dwType, [MarshalAs(UnmanagedType.U1)] bool bOwnAlloc)
 {
  System.Collections.IEnumerator IEtor = null;
  System.Windows.Forms.TreeNode pNode = null;
@@ -307,7 +307,7 @@ internal unsafe static void rjk(TGUIProp *a, System.Windows.Forms.TreeView treeV
   while (IEtor != null && IEtor.MoveNext())
   {
    pNode = (System.Windows.Forms.TreeNode)IEtor.Current;
-   rjj(a, pNode, pLSList, dwType, bOwnAlloc);
+   CollectCheckedItemsInSubtree(a, pNode, pLSList, dwType, bOwnAlloc);
   }
  }
  finally
@@ -331,7 +331,7 @@ internal unsafe static void rjn(TGUIProp *a, System.Windows.Forms.TreeView treeV
    while (*pbResult && myEnumerator != null && myEnumerator.MoveNext())
    {
     pNode = (System.Windows.Forms.TreeNode)myEnumerator.Current;
-    rjm(a, pNode, pbResult, pbChecked);
+    FindCheckedNodeInSubtree(a, pNode, pbResult, pbChecked);
    }
   }
   finally
@@ -346,13 +346,13 @@ internal unsafe static System.Windows.Forms.TreeNode rjo(TGUIProp *a, System.Win
  pNode_result = null;
  if (ptv != null && pItem != null && dwType != 0)
  {
-  pNode_result = rjq(a, ptv, pItem, dwType);
+  pNode_result = FindNodeByItemInTree(a, ptv, pItem, dwType);
  }
  System.Windows.Forms.TreeNode t_pNode_result = pNode_result;
  return t_pNode_result;
 }
 
-internal unsafe static System.Windows.Forms.TreeNode rjq(TGUIProp *a, System.Windows.Forms.TreeView ptv, void *pItem, uint dwType)
+internal unsafe static System.Windows.Forms.TreeNode FindNodeByItemInTree(TGUIProp *a, System.Windows.Forms.TreeView ptv, void *pItem, uint dwType)
 {
  System.Windows.Forms.TreeNode ceresult = null;
  System.Collections.IEnumerator myEnumerator = null;
@@ -366,7 +366,7 @@ internal unsafe static System.Windows.Forms.TreeNode rjq(TGUIProp *a, System.Win
   while (myEnumerator.MoveNext())
   {
    pNode = (System.Windows.Forms.TreeNode)myEnumerator.Current;
-   pNode_result = rjp(a, pNode, pItem, dwType);
+   pNode_result = FindNodeByItemInSubtree(a, pNode, pItem, dwType);
    if (pNode_result != null)
    {
     ceresult = pNode_result;
@@ -394,14 +394,14 @@ internal unsafe static bool rjr(TGUIProp *a, System.Windows.Forms.TreeView ptv)
  }
  if (b0Result)
  {
-  rjt(a, ptv);
+  DisposeOleItemsInTree(a, ptv);
   ptv.Nodes.Clear();
  }
  bool t_b0Result = b0Result;
  return t_b0Result;
 }
 
-internal unsafe static System.Windows.Forms.TreeNode rjs(TGUIProp *a, System.Windows.Forms.TreeNode treeNode)
+internal unsafe static System.Windows.Forms.TreeNode DisposeOleItemsInSubtree(TGUIProp *a, System.Windows.Forms.TreeNode treeNode)
 {
  TABYOLEItem pIXLETRAItem;
  System.Collections.IEnumerator IEtor = null;
@@ -431,7 +431,7 @@ internal unsafe static System.Windows.Forms.TreeNode rjs(TGUIProp *a, System.Win
    while (IEtor != null && IEtor.MoveNext())
    {
     pTarNod = (System.Windows.Forms.TreeNode)IEtor.Current;
-    pNode = rjs(a, pTarNod);
+    pNode = DisposeOleItemsInSubtree(a, pTarNod);
     if (pNode != null)
     {
      pIXLETRAItem = (TABYOLEItem)pNode.Tag;
@@ -456,7 +456,7 @@ internal unsafe static System.Windows.Forms.TreeNode rjs(TGUIProp *a, System.Win
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool rjt(TGUIProp *a, System.Windows.Forms.TreeView treeView)
+internal unsafe static bool DisposeOleItemsInTree(TGUIProp *a, System.Windows.Forms.TreeView treeView)
 {
  TABYOLEItem pIXLETRAItem;
  System.Collections.IEnumerator myEnumerator = null;
@@ -475,7 +475,7 @@ internal unsafe static bool rjt(TGUIProp *a, System.Windows.Forms.TreeView treeV
   while (myEnumerator != null && myEnumerator.MoveNext())
   {
    treeNode = (System.Windows.Forms.TreeNode)myEnumerator.Current;
-   pNode = rjs(a, treeNode);
+   pNode = DisposeOleItemsInSubtree(a, treeNode);
    if (pNode != null)
    {
     pIXLETRAItem = (TABYOLEItem)pNode.Tag;
@@ -512,14 +512,14 @@ internal unsafe static bool rju(TGUIProp *a, System.Windows.Forms.TreeView ptv)
  }
  if (b0Result)
  {
-  rjw(a, ptv);
+  DisposeWipeInternetItemsInTree(a, ptv);
   ptv.Nodes.Clear();
  }
  bool t_b0Result = b0Result;
  return t_b0Result;
 }
 
-internal unsafe static System.Windows.Forms.TreeNode rjv(TGUIProp *a, System.Windows.Forms.TreeNode treeNode)
+internal unsafe static System.Windows.Forms.TreeNode DisposeWipeInternetItemsInSubtree(TGUIProp *a, System.Windows.Forms.TreeNode treeNode)
 {
  TABYWipeInternetItem pIXLETRAItem;
  System.Collections.IEnumerator IEtor = null;
@@ -549,7 +549,7 @@ internal unsafe static System.Windows.Forms.TreeNode rjv(TGUIProp *a, System.Win
    while (IEtor != null && IEtor.MoveNext())
    {
     pTarNod = (System.Windows.Forms.TreeNode)IEtor.Current;
-    pNode = rjv(a, pTarNod);
+    pNode = DisposeWipeInternetItemsInSubtree(a, pTarNod);
     if (pNode != null)
     {
      pIXLETRAItem = (TABYWipeInternetItem)pNode.Tag;
@@ -574,7 +574,7 @@ internal unsafe static System.Windows.Forms.TreeNode rjv(TGUIProp *a, System.Win
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool rjw(TGUIProp *a, System.Windows.Forms.TreeView treeView)
+internal unsafe static bool DisposeWipeInternetItemsInTree(TGUIProp *a, System.Windows.Forms.TreeView treeView)
 {
  TABYWipeInternetItem pIXLETRAItem;
  System.Collections.IEnumerator myEnumerator = null;
@@ -593,7 +593,7 @@ internal unsafe static bool rjw(TGUIProp *a, System.Windows.Forms.TreeView treeV
   while (myEnumerator != null && myEnumerator.MoveNext())
   {
    pResultNode = (System.Windows.Forms.TreeNode)myEnumerator.Current;
-   pNode = rjv(a, pResultNode);
+   pNode = DisposeWipeInternetItemsInSubtree(a, pResultNode);
    if (pNode != null && pNode.Tag != null)
    {
     pIXLETRAItem = (TABYWipeInternetItem)pNode.Tag;
@@ -654,7 +654,7 @@ internal unsafe static bool DoExportSettingsXMLInt(sbyte *pXMLCtrlPad, sbyte *pU
  }
  if (bResult)
  {
-  bResult = rox(pGUIProp, pXMLCtrlPad, pUserName, bShowGauge, bDummy);
+  bResult = ExportSettingsXML(pGUIProp, pXMLCtrlPad, pUserName, bShowGauge, bDummy);
  }
  bool t_bResult = bResult;
  return t_bResult;
@@ -675,7 +675,7 @@ internal unsafe static bool DoImportSettingsXMLInt(sbyte *pXMLCtrlPad, void *pvP
  }
  if (bResult)
  {
-  bResult = roz(pGUIProp, pXMLCtrlPad, false, true, null, false, null, null);
+  bResult = ImportSettingsXML(pGUIProp, pXMLCtrlPad, false, true, null, false, null, null);
  }
  bool t_bResult = bResult;
  return t_bResult;
@@ -697,9 +697,9 @@ internal unsafe static bool rpf(TGUIProp *a, TLSStringList *pStringList, sbyte *
  if (bMatched)
  {
   bMatched = false;
-  for (iLoop = 0; iLoop < rve((TLSList*)pStringList) && !bMatched; iLoop++)
+  for (iLoop = 0; iLoop < List_GetCount((TLSList*)pStringList) && !bMatched; iLoop++)
   {
-   if (__stricmp((sbyte*)ryg(pStringList, iLoop), pFileName) == 0)
+   if (__stricmp((sbyte*)StringList_GetItem(pStringList, iLoop), pFileName) == 0)
    {
     bMatched = true;
    }
@@ -759,7 +759,7 @@ internal unsafe static void rqy(void *in_pVoid)
 
 internal unsafe static Gdiplus.Color *rrb(Gdiplus.Color *e, byte a, byte r, byte g, byte b)
 {
- *(int*)(e) = (int)rrd(a, r, g, b);
+ *(int*)(e) = (int)MakeArgb(a, r, g, b);
  return e;
 }
 
@@ -769,7 +769,7 @@ internal unsafe static uint rrc(Gdiplus.Color *a)
  return t_Value;
 }
 
-internal static uint rrd(byte a, byte r, byte g, byte b)
+internal static uint MakeArgb(byte a, byte r, byte g, byte b)
 {
  uint t__b_ = b | ((uint)g << 8) | ((uint)r << 16) | ((uint)a << 24);
  return t__b_;
@@ -777,12 +777,12 @@ internal static uint rrd(byte a, byte r, byte g, byte b)
 
 internal unsafe static void rrm(Gdiplus.SolidBrush *a)
 {
- rre((Gdiplus.Brush*)(a));
+ DestroyBrush((Gdiplus.Brush*)(a));
 }
 
 internal unsafe static void rrp(Gdiplus.LinearGradientBrush *a)
 {
- rre((Gdiplus.Brush*)(a));
+ DestroyBrush((Gdiplus.Brush*)(a));
 }
 
 internal unsafe static void rrr(Gdiplus.Pen *a)
@@ -792,7 +792,7 @@ internal unsafe static void rrr(Gdiplus.Pen *a)
 
 internal unsafe static Gdiplus.Status rrs(Gdiplus.Pen *a, Gdiplus.LineJoin lineJoin)
 {
- Gdiplus.Status t_Result = rrt(a, GdipSetPenLineJoin(*(Gdiplus.GpPen**)(a), lineJoin));
+ Gdiplus.Status t_Result = SetPenStatus(a, GdipSetPenLineJoin(*(Gdiplus.GpPen**)(a), lineJoin));
  return t_Result;
 }
 
@@ -813,30 +813,30 @@ internal unsafe static void rry(Gdiplus.Graphics *a)
 
 internal unsafe static void rrz(Gdiplus.Graphics *a, HDC__ *hdc)
 {
- rsi(a, GdipReleaseDC(*(Gdiplus.GpGraphics**)(a), hdc));
+ SetGraphicsStatus(a, GdipReleaseDC(*(Gdiplus.GpGraphics**)(a), hdc));
 }
 
-internal unsafe static Gdiplus.Status rsa(Gdiplus.Graphics *a, Gdiplus.InterpolationMode interpolationMode)
+internal unsafe static Gdiplus.Status SetInterpolationMode(Gdiplus.Graphics *a, Gdiplus.InterpolationMode interpolationMode)
 {
- Gdiplus.Status t_Result = rsi(a, GdipSetInterpolationMode(*(Gdiplus.GpGraphics**)(a), interpolationMode));
+ Gdiplus.Status t_Result = SetGraphicsStatus(a, GdipSetInterpolationMode(*(Gdiplus.GpGraphics**)(a), interpolationMode));
  return t_Result;
 }
 
 internal unsafe static Gdiplus.Status rsb(Gdiplus.Graphics *a, Gdiplus.SmoothingMode smoothingMode)
 {
- Gdiplus.Status t_Result = rsi(a, GdipSetSmoothingMode(*(Gdiplus.GpGraphics**)(a), smoothingMode));
+ Gdiplus.Status t_Result = SetGraphicsStatus(a, GdipSetSmoothingMode(*(Gdiplus.GpGraphics**)(a), smoothingMode));
  return t_Result;
 }
 
 internal unsafe static Gdiplus.Status rsc(Gdiplus.Graphics *a, Gdiplus.Pen *pen, int x, int y, int width, int height, float startAngle, float sweepAngle)
 {
- Gdiplus.Status t_Result = rsi(a, GdipDrawArcI(*(Gdiplus.GpGraphics**)(a), *(Gdiplus.GpPen**)(pen), x, y, width, height, startAngle, sweepAngle));
+ Gdiplus.Status t_Result = SetGraphicsStatus(a, GdipDrawArcI(*(Gdiplus.GpGraphics**)(a), *(Gdiplus.GpPen**)(pen), x, y, width, height, startAngle, sweepAngle));
  return t_Result;
 }
 
 internal unsafe static Gdiplus.Status rsd(Gdiplus.Graphics *a, Gdiplus.Pen *pen, int x, int y, int width, int height)
 {
- Gdiplus.Status t_Result = rsi(a, GdipDrawRectangleI(*(Gdiplus.GpGraphics**)(a), *(Gdiplus.GpPen**)(pen), x, y, width, height));
+ Gdiplus.Status t_Result = SetGraphicsStatus(a, GdipDrawRectangleI(*(Gdiplus.GpGraphics**)(a), *(Gdiplus.GpPen**)(pen), x, y, width, height));
  return t_Result;
 }
 
@@ -860,7 +860,7 @@ internal unsafe static Gdiplus.Status rse(Gdiplus.Graphics *a, Gdiplus.Pen *pen,
  {
   tp0 = null;
  }
- Gdiplus.Status t_Result = rsi(a, GdipDrawPath(*(Gdiplus.GpGraphics**)(a), tp0, tp1));
+ Gdiplus.Status t_Result = SetGraphicsStatus(a, GdipDrawPath(*(Gdiplus.GpGraphics**)(a), tp0, tp1));
  return t_Result;
 }
 
@@ -874,7 +874,7 @@ internal unsafe static void rsk(Gdiplus.FontFamily *a)
  GdipDeleteFontFamily(*(Gdiplus.GpFontFamily**)(a));
 }
 
-internal static void rsl(Exception innerException, Exception nestedException)
+internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 {
  throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 }
@@ -889,7 +889,7 @@ internal static void rsm(string errorMessage, Exception innerException)
  throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 }
 
-internal static void rsn(EventHandler handler)
+internal static void RegisterModuleUninitializer(EventHandler handler)
 {
  CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 }
@@ -921,7 +921,7 @@ internal unsafe static int rsr(void *cookie)
 internal static bool rsu()
 {
  int t_qmw__1;
- if (rss() && !qnb || rst() && !qnh && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
+ if (DefaultDomainHasPerProcess() && !qnb || DefaultDomainHasNative() && !qnh && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
  {
   t_qmw__1 = 1;
  }
@@ -976,20 +976,20 @@ internal static void rtd()
 [SecuritySafeCritical]
 internal unsafe static void rtf(LanguageSupport *a)
 {
- rtu(&a->_NativeDll, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
- rsw();
+ SetModuleLoadError(&a->_NativeDll, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+ InitializeDefaultDomain();
 }
 
 [SecurityCritical]
 [DebuggerStepThrough()]
 internal unsafe static void rtj(LanguageSupport *a)
 {
- rtu(&a->_NativeDll, "The C++ module failed to load during registration for the unload events.\n");
- rsn(new EventHandler(rto));
+ SetModuleLoadError(&a->_NativeDll, "The C++ module failed to load during registration for the unload events.\n");
+ RegisterModuleUninitializer(new EventHandler(OnDomainUnload));
 }
 
 [SecurityCritical]
-internal static void rtl()
+internal static void UninitializeAppDomain()
 {
  _app_exit_callback();
 }
@@ -1012,15 +1012,15 @@ internal unsafe static int rtm(void *cookie)
 [ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
 [SecurityCritical]
 [PrePrepareMethod()]
-internal static void rto(object A_0, EventArgs A_1)
+internal static void OnDomainUnload(object A_0, EventArgs A_1)
 {
  if (qnd != 0 && Interlocked.Exchange(ref qmu, 1) == 0)
  {
   bool wasLast = Interlocked.Decrement(ref qnc) == 0;
-  rtl();
+  UninitializeAppDomain();
   if (wasLast)
   {
-   rtn();
+   UninitializeDefaultDomain();
   }
  }
 }
@@ -1033,28 +1033,28 @@ internal unsafe static void rtp(LanguageSupport *a, Exception innerException)
  try
  {
   bool wasLast = Interlocked.Decrement(ref qnc) == 0;
-  rtl();
+  UninitializeAppDomain();
   if (wasLast)
   {
-   rtn();
+   UninitializeDefaultDomain();
   }
  }
  catch (Exception e)
  {
-  rsl(innerException, e);
+  ThrowNestedModuleLoadException(innerException, e);
  }
 }
 
 [SecurityCritical]
 internal unsafe static LanguageSupport *rtq(LanguageSupport *a)
 {
- rtw(&a->_NativeDll);
+ InitModuleLoadError(&a->_NativeDll);
  return a;
 }
 
 [SecurityCritical]
 internal unsafe static void rtr(LanguageSupport *a)
 {
- rtv(&a->_NativeDll);
+ ClearModuleLoadError(&a->_NativeDll);
 }
 }

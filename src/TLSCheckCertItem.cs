@@ -10,7 +10,7 @@ namespace ZaldeTia
 	{
 		long original46;
 
-		/// <summary>Its place in the list of certificates checked (the first 8 bytes hold the certificate's file, a string that Module1.rge frees).</summary>
+		/// <summary>Its place in the list of certificates checked (the first 8 bytes hold the certificate's file, a string that Module1.DestroyCheckCertItem frees).</summary>
 		public uint dwIndex;
 	}
 }

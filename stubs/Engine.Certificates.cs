@@ -268,19 +268,19 @@ internal partial class Module1
 	}
 
 	/// <summary>Asks the user a yes/no question; the stand-in answers yes, which lets the dialog go on.</summary>
-	internal static unsafe bool rzb(TLSOwner* owner, HWND__* hWnd, sbyte* pMsg, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, sbyte* p6)
+	internal static unsafe bool MsgBoxYesNo(TLSOwner* owner, HWND__* hWnd, sbyte* pMsg, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, sbyte* p5, sbyte* p6)
 	{
 		return true;
 	}
 
 	/// <summary>Tells the user an action's outcome (an error unless it succeeded or was aborted); hands back the outcome.</summary>
-	internal static unsafe bool rvr(TLSOwner* owner, HWND__* hWnd, bool bOk, bool bAbort, sbyte* pMsg)
+	internal static unsafe bool ShowActionResult(TLSOwner* owner, HWND__* hWnd, bool bOk, bool bAbort, sbyte* pMsg)
 	{
 		return bOk;
 	}
 
 	/// <summary>Opens the help page of a topic; the stand-in has no help and opens nothing.</summary>
-	internal static unsafe bool rzh(TLSOwner* owner, HWND__* hWnd, uint dwTopic, bool bWait)
+	internal static unsafe bool ShowHelp(TLSOwner* owner, HWND__* hWnd, uint dwTopic, bool bWait)
 	{
 		return false;
 	}

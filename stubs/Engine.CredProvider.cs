@@ -21,7 +21,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Whether a valid card or token is in the reader. No reader here: none is.</summary>
-	internal static unsafe bool sfq(TLSSCard* pLSScard, sbyte* pReaderName, int nSlot, bool bWait, bool bQuiet)
+	internal static unsafe bool SCardIsValidCard(TLSSCard* pLSScard, sbyte* pReaderName, int nSlot, bool bWait, bool bQuiet)
 	{
 		return false;
 	}

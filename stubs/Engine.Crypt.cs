@@ -26,32 +26,32 @@ internal partial class Module1
 	private static uint symmSystem = 1;
 
 	/// <summary>Sets how the symmetric key is given (1 password, 2 smart card, 4 both).</summary>
-	internal static unsafe bool rzt(TLSOwner* owner, uint u32Symm) { symmSystem = u32Symm; return true; }
+	internal static unsafe bool SetSymmKeyMode(TLSOwner* owner, uint u32Symm) { symmSystem = u32Symm; return true; }
 
 	// Plug-ins, service, USB install, CT32 library, help and about: none here; the actions change nothing.
-	internal static unsafe bool rzl(TLSOwner* owner) { return false; }
-	internal static unsafe bool rkg(TGUIProp* gp, bool bConnect, bool bAsk, bool bShow) { return false; }
-	internal static unsafe bool sac(TLSOwner* owner) { return false; }
-	internal static unsafe bool sad(TLSOwner* owner) { return false; }
-	internal static unsafe bool saa(TLSOwner* owner, sbyte* pDrive) { return false; }
-	internal static unsafe bool sap(TLSOwner* owner) { return false; }
-	internal static unsafe bool rod(TGUIProp* gp, bool bAsk) { return false; }
-	internal static unsafe bool roi(TGUIProp* gp, bool bAsk) { return true; }
-	internal static unsafe bool rol(TGUIProp* gp, Label lblDll, bool bAsk) { return false; }
-	internal static unsafe bool roj(TGUIProp* gp, Label lblDll) { lblDll.Text = string.Empty; return true; }
-	internal static unsafe bool rok(TGUIProp* gp, Label lblDll) { return false; }
-	internal static unsafe void rdl(TGUIProp* gp) { }
-	internal static unsafe void rwv(HWND__* hWnd, uint dwPos, uint dwMax) { }
-	internal static unsafe void* rut(ulong size) { return malloc(size); }
+	internal static unsafe bool IsManagerConnected(TLSOwner* owner) { return false; }
+	internal static unsafe bool ConnectManager(TGUIProp* gp, bool bConnect, bool bAsk, bool bShow) { return false; }
+	internal static unsafe bool StopService(TLSOwner* owner) { return false; }
+	internal static unsafe bool StartService(TLSOwner* owner) { return false; }
+	internal static unsafe bool IsUSBInstallAvailable(TLSOwner* owner, sbyte* pDrive) { return false; }
+	internal static unsafe bool CanRunAsAdmin(TLSOwner* owner) { return false; }
+	internal static unsafe bool InstallOnUSB(TGUIProp* gp, bool bAsk) { return false; }
+	internal static unsafe bool ResetMessages(TGUIProp* gp, bool bAsk) { return true; }
+	internal static unsafe bool SearchCT32Dll(TGUIProp* gp, Label lblDll, bool bAsk) { return false; }
+	internal static unsafe bool ResetCT32Dll(TGUIProp* gp, Label lblDll) { lblDll.Text = string.Empty; return true; }
+	internal static unsafe bool SelectCT32Dll(TGUIProp* gp, Label lblDll) { return false; }
+	internal static unsafe void GUIPropUpdate(TGUIProp* gp) { }
+	internal static unsafe void ProcessMessages(HWND__* hWnd, uint dwPos, uint dwMax) { }
+	internal static unsafe void* AllocString(ulong size) { return malloc(size); }
 
 	// Keys: backup, SecureID, CSP test, certificate manager, key safes: nothing to do without the engine.
-	internal static unsafe bool rnq(TGUIProp* gp) { return false; }
-	internal static unsafe bool rnr(TGUIProp* gp) { return false; }
-	internal static unsafe bool rns(TGUIProp* gp) { return false; }
-	internal static unsafe bool ryx(TLSOwner* owner, uint dwMode) { return false; }
+	internal static unsafe bool KeyMgmt_Backup(TGUIProp* gp) { return false; }
+	internal static unsafe bool KeyMgmt_SecureID(TGUIProp* gp) { return false; }
+	internal static unsafe bool KeyMgmt_CSPTest(TGUIProp* gp) { return false; }
+	internal static unsafe bool StartCertMgr(TLSOwner* owner, uint dwMode) { return false; }
 
 	/// <summary>Takes the PKI stores selected in the list of all into the list of those used.</summary>
-	internal static unsafe bool rny(TGUIProp* gp, ToolStripTextBox tbInfo, ListView lvAll, ListView lvSel)
+	internal static unsafe bool AddPKIStore(TGUIProp* gp, ToolStripTextBox tbInfo, ListView lvAll, ListView lvSel)
 	{
 		foreach (ListViewItem item in lvAll.SelectedItems)
 		{
@@ -64,7 +64,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Removes the PKI stores selected from the list of those used.</summary>
-	internal static unsafe bool rnz(TGUIProp* gp, ToolStripTextBox tbInfo, ListView lvAll, ListView lvSel)
+	internal static unsafe bool RemovePKIStore(TGUIProp* gp, ToolStripTextBox tbInfo, ListView lvAll, ListView lvSel)
 	{
 		bool bRemoved = lvSel.SelectedItems.Count > 0;
 		foreach (ListViewItem item in lvSel.SelectedItems)
@@ -77,42 +77,42 @@ internal partial class Module1
 	// Drives, accounts, SSO applications and cards: the stand-in lists none, so nothing is opened, changed or removed.
 	internal static unsafe bool GUIPropItemModify(TGUIProp* gp, Control list) { return false; }
 	internal static unsafe bool GUIPropItemRemove(TGUIProp* gp, Control list) { return false; }
-	internal static unsafe bool rkz(TGUIProp* gp, ListView lvDrives, bool bShow) { return false; }
-	internal static unsafe bool rky(TGUIProp* gp, ListView lvDrives, bool bAll, bool bDesktop, sbyte* pPath) { return false; }
-	internal static unsafe bool rks(TGUIProp* gp, ListView lvDrives, sbyte* pDrive, bool bOpen) { return false; }
-	internal static unsafe void rym(TLSOwner* owner, bool bAsk) { }
-	internal static unsafe void rln(TGUIProp* gp) { }
-	internal static unsafe void rmg(TGUIProp* gp) { }
-	internal static unsafe bool rlr(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bAsk) { return false; }
-	internal static unsafe bool rls(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bAsk) { return false; }
-	internal static unsafe bool rlu(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bNew, bool bAsk) { return false; }
-	internal static unsafe bool rlv(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bAsk) { return false; }
-	internal static unsafe bool rlz(TGUIProp* gp) { return false; }
-	internal static unsafe bool rma(TGUIProp* gp, TreeView tvCards, bool bAsk) { return false; }
-	internal static unsafe bool rmb(TGUIProp* gp, TreeView tvCards, bool bAsk) { return false; }
-	internal static unsafe bool sif(TLSOwner* owner, void* pCard, uint dwReader, bool bAsk, bool bShow, bool bQuiet) { return false; }
-	internal static unsafe bool sie(TLSOwner* owner, void* pCard, sbyte* pPath) { return false; }
-	internal static unsafe bool sid(TLSOwner* owner) { return false; }
-	internal static unsafe bool sic(TLSOwner* owner, void* pCard, bool bQuiet) { return false; }
+	internal static unsafe bool CryptDrive_Check(TGUIProp* gp, ListView lvDrives, bool bShow) { return false; }
+	internal static unsafe bool CryptDrive_CreateShortcut(TGUIProp* gp, ListView lvDrives, bool bAll, bool bDesktop, sbyte* pPath) { return false; }
+	internal static unsafe bool CryptDrive_OpenClose(TGUIProp* gp, ListView lvDrives, sbyte* pDrive, bool bOpen) { return false; }
+	internal static unsafe void SSO_Reset(TLSOwner* owner, bool bAsk) { }
+	internal static unsafe void SSO_UpdateView(TGUIProp* gp) { }
+	internal static unsafe void RegisterMailPlugIn(TGUIProp* gp) { }
+	internal static unsafe bool SSO_AddApplication(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bAsk) { return false; }
+	internal static unsafe bool SSO_RemoveApplication(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bAsk) { return false; }
+	internal static unsafe bool SSO_AddUser(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bNew, bool bAsk) { return false; }
+	internal static unsafe bool SSO_RemoveUser(TGUIProp* gp, ListView lvApps, TreeView tvCards, bool bAsk) { return false; }
+	internal static unsafe bool SSO_DefineAdminCard(TGUIProp* gp) { return false; }
+	internal static unsafe bool SSO_ChangeCard(TGUIProp* gp, TreeView tvCards, bool bAsk) { return false; }
+	internal static unsafe bool SSO_RemoveCard(TGUIProp* gp, TreeView tvCards, bool bAsk) { return false; }
+	internal static unsafe bool SSO_IsAdminCard(TLSOwner* owner, void* pCard, uint dwReader, bool bAsk, bool bShow, bool bQuiet) { return false; }
+	internal static unsafe bool SSO_IsEnvWriteProtected(TLSOwner* owner, void* pCard, sbyte* pPath) { return false; }
+	internal static unsafe bool SSO_IsEnvValid(TLSOwner* owner) { return false; }
+	internal static unsafe bool SSO_IsConfigFileValid(TLSOwner* owner, void* pCard, bool bQuiet) { return false; }
 
-	// String lists: the engine's lists of strings (see rve, rvd, ryg and StringList_Add).
+	// String lists: the engine's lists of strings (see List_GetCount, List_GetItem, StringList_GetItem and StringList_Add).
 	internal static unsafe TLSStringList* StringList_Create()
 	{
 		return (TLSStringList*)XLS_ListCreate();
 	}
 
-	internal static unsafe uint StringList_GetCount(TLSStringList* list) { return rve((TLSList*)list); }
+	internal static unsafe uint StringList_GetCount(TLSStringList* list) { return List_GetCount((TLSList*)list); }
 
-	internal static unsafe string StringList_GetString(TLSStringList* list, uint index) { return new string(ryg(list, index)); }
+	internal static unsafe string StringList_GetString(TLSStringList* list, uint index) { return new string(StringList_GetItem(list, index)); }
 
 	/// <summary>Frees a string list and its strings (FreeStringList).</summary>
-	internal static unsafe void rup(TLSStringList* list)
+	internal static unsafe void FreeStringList(TLSStringList* list)
 	{
 		if (list != null)
 		{
-			for (uint i = 0; i < rve((TLSList*)list); i++)
+			for (uint i = 0; i < List_GetCount((TLSList*)list); i++)
 			{
-				rvn(ryg(list, i));
+				FreeString(StringList_GetItem(list, i));
 			}
 			XLS_ListFree((TLSList*)list);
 		}

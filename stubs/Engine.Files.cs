@@ -73,7 +73,7 @@ internal partial class Module1
 					TAPMFindItem* item = (TAPMFindItem*)malloc((ulong)sizeof(TAPMFindItem));
 					sbyte* name = NewString(file);
 					strcpy(item->szFileName, name);
-					rvn(name);
+					FreeString(name);
 					item->ui64FileSize = (ulong)info.Length;
 					item->i64LastWriteTime = info.LastWriteTime.ToFileTime();
 					item->dwAttributes = (uint)info.Attributes;

@@ -35,25 +35,25 @@ internal partial class Module1
 	}
 
 	/// <summary>Shows the About window (XLS_AboutEx).</summary>
-	internal static unsafe bool rxz(TLSOwner* owner, sbyte* pProductID, sbyte* pCaption, bool bWait)
+	internal static unsafe bool XLS_AboutEx(TLSOwner* owner, sbyte* pProductID, sbyte* pCaption, bool bWait)
 	{
 		return STA_DoInputAbout(owner, null, pCaption);
 	}
 
 	/// <summary>Shows the Donate window.</summary>
-	internal static unsafe bool rya(TLSOwner* owner, sbyte* pProductID, sbyte* pCaption, bool bWait, bool bShowSure)
+	internal static unsafe bool ShowDonate(TLSOwner* owner, sbyte* pProductID, sbyte* pCaption, bool bWait, bool bShowSure)
 	{
 		return STA_DoInputDonate(owner, null, pCaption, bShowSure);
 	}
 
 	/// <summary>Shows the registration window (XLS_APIRegister); true when the product is registered afterwards.</summary>
-	internal static unsafe bool ryk(TLSOwner* owner, sbyte* pProductID, bool bShow)
+	internal static unsafe bool XLS_APIRegister(TLSOwner* owner, sbyte* pProductID, bool bShow)
 	{
 		return STA_DoInputDlgRegistry(owner, null, bShow);
 	}
 
 	/// <summary>Updates the owner's status display; the stand-in has none.</summary>
-	internal static unsafe bool rye(TLSOwner* owner, sbyte* pProductID, uint dwWhat)
+	internal static unsafe bool UpdateOwnerStatus(TLSOwner* owner, sbyte* pProductID, uint dwWhat)
 	{
 		return false;
 	}

@@ -13,13 +13,13 @@ internal partial class Module1
 	}
 
 	/// <summary>The key scrambler: types a fake key into the edit window to mislead key loggers. No scrambler here.</summary>
-	internal static unsafe bool sbb(HWND__* hWnd, ushort wKey, bool bRemove)
+	internal static unsafe bool ScrambleKey(HWND__* hWnd, ushort wKey, bool bRemove)
 	{
 		return false;
 	}
 
 	/// <summary>Brings the dialog's window to the front (SetForegroundWindow).</summary>
-	internal static unsafe bool rxm(TLSOwner* owner, HWND__* hWnd, bool bForce)
+	internal static unsafe bool SetForegroundWindow(TLSOwner* owner, HWND__* hWnd, bool bForce)
 	{
 		Control control = hWnd == null ? null : Control.FromHandle((IntPtr)hWnd);
 		if (control == null)
@@ -31,7 +31,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Gives the focus to a window of a dialog (SetFocusToWindow).</summary>
-	internal static unsafe bool rxl(HWND__* hWnd, HWND__* hWndParent)
+	internal static unsafe bool SetFocusToWindow(HWND__* hWnd, HWND__* hWndParent)
 	{
 		Control control = hWnd == null ? null : Control.FromHandle((IntPtr)hWnd);
 		return control != null && control.Focus();

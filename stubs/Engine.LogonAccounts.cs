@@ -10,7 +10,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Whether the sync server (null: the one configured) is reached. No network here: it is not.</summary>
-	internal static unsafe bool ryq(TLSOwner* owner, sbyte* pServer)
+	internal static unsafe bool IsSyncServerReachable(TLSOwner* owner, sbyte* pServer)
 	{
 		return false;
 	}
@@ -36,19 +36,19 @@ internal partial class Module1
 	internal static uint g_dwProgressStatus;
 
 	/// <summary>Whether the logon runs on the secure desktop of Winlogon: it does not.</summary>
-	internal static unsafe bool saq(TLSOwner* owner)
+	internal static unsafe bool IsSecureDesktop(TLSOwner* owner)
 	{
 		return false;
 	}
 
 	/// <summary>Whether the screen saver runs: it does not.</summary>
-	internal static unsafe bool saz(TLSOwner* owner)
+	internal static unsafe bool IsScreenSaverRunning(TLSOwner* owner)
 	{
 		return false;
 	}
 
 	/// <summary>Keeps the screen on (resets the idle time of the screen saver): nothing to reset here.</summary>
-	internal static unsafe bool sba(TLSOwner* owner, bool bActive, uint dwFlags)
+	internal static unsafe bool KeepScreenOn(TLSOwner* owner, bool bActive, uint dwFlags)
 	{
 		return true;
 	}

@@ -138,7 +138,7 @@ internal partial class Module1
 
 	/// <summary>Opens the current key safe with the credentials' key into the tree; a new file opens empty. False if the key does not open it:
 	/// the safe opened before stays open, and current.</summary>
-	internal static unsafe bool rmv(TGUIProp* pGUIProp, sbyte* pUsrNam, TAPMSafeCred* pAPMSafeCred, TreeView treeView)
+	internal static unsafe bool APMSafeOpen(TGUIProp* pGUIProp, sbyte* pUsrNam, TAPMSafeCred* pAPMSafeCred, TreeView treeView)
 	{
 		if (pAPMSafeCred == null || treeView == null)
 		{
@@ -231,7 +231,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Adds a new group (dwType 1) or entry (dwType 2) under the group selected (or beside the entry selected), selects it and lets its name be edited.</summary>
-	internal static unsafe TreeNode rmz(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, sbyte* pUsrNam, TreeView treeView, TreeNode pParent, int dwType, int iImage, bool bQuiet, bool bEdit)
+	internal static unsafe TreeNode APMSafeAddItem(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, sbyte* pUsrNam, TreeView treeView, TreeNode pParent, int dwType, int iImage, bool bQuiet, bool bEdit)
 	{
 		TreeNode parent = pParent ?? treeView.SelectedNode;
 		if (parent != null && !(parent.Tag is SafeItem item && item.bGroup))
@@ -249,7 +249,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Deletes a node of the safe and, if asked, writes the safe. The engine's confirmation is not asked here.</summary>
-	internal static unsafe bool rnb(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, sbyte* pUsrNam, TreeView treeView, TreeNode node, bool bAsk, bool bSave)
+	internal static unsafe bool APMSafeDeleteItem(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, sbyte* pUsrNam, TreeView treeView, TreeNode node, bool bAsk, bool bSave)
 	{
 		if (node == null)
 		{
@@ -302,7 +302,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Shows a node's entry (the selected one when none is given) in the fields and writes it as text into reTemp (for print and export); with bStore it stores the fields into the node instead.</summary>
-	internal static unsafe bool rnc(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, TreeView treeView, sbyte* pUsrNam, TreeNode node, TextBox edtUser, Label lblUser, TextBox edtPass, Label lblPass, TextBox edtExec, Label lblExec, RichTextBox richText, RichTextBox reTemp, ListView lvCred, bool bStore, int iOption)
+	internal static unsafe bool APMSafeShowEntry(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, TreeView treeView, sbyte* pUsrNam, TreeNode node, TextBox edtUser, Label lblUser, TextBox edtPass, Label lblPass, TextBox edtExec, Label lblExec, RichTextBox richText, RichTextBox reTemp, ListView lvCred, bool bStore, int iOption)
 	{
 		node = node ?? treeView.SelectedNode;
 		if (node == null || node.TreeView != treeView)
@@ -356,7 +356,7 @@ internal partial class Module1
 	}
 
 	/// <summary>The key generator: a new random password into the field, if it may be edited.</summary>
-	internal static unsafe bool rnh(TGUIProp* pGUIProp, TextBox edtPassword, bool bEnabled)
+	internal static unsafe bool APMSafeGeneratePassword(TGUIProp* pGUIProp, TextBox edtPassword, bool bEnabled)
 	{
 		if (!bEnabled)
 		{
@@ -373,20 +373,20 @@ internal partial class Module1
 	}
 
 	/// <summary>Starts what the entry names to execute (a link or program) through the engine's open.</summary>
-	internal static unsafe bool rni(TGUIProp* pGUIProp, TreeView treeView, TextBox edtExecute)
+	internal static unsafe bool APMSafeExecute(TGUIProp* pGUIProp, TreeView treeView, TextBox edtExecute)
 	{
 		if (string.IsNullOrEmpty(edtExecute.Text))
 		{
 			return false;
 		}
 		sbyte* p = NewString(edtExecute.Text);
-		bool bRes = rzi(null, p, false);
-		rvn(p);
+		bool bRes = XLS_Open(null, p, false);
+		FreeString(p);
 		return bRes;
 	}
 
 	/// <summary>Shows the single-sign-on information of a node in the fields, or with bSave stores the fields into it.</summary>
-	internal static unsafe bool rnm(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, TreeView treeView, TreeNode node, bool bSave, CheckBox chkSendUser, CheckBox chkSendPass, CheckBox chkSendOK, CheckBox chkPassword, RadioButton rbExact, RadioButton rbNonExact, RadioButton rbDisable, ComboBox cmbAlgorithm, TextBox edtTab, TextBox edtApplication, TextBox edtCaption)
+	internal static unsafe bool APMSafeShowSSOInfo(TGUIProp* pGUIProp, TAPMSafeCred* pAPMSafeCred, TreeView treeView, TreeNode node, bool bSave, CheckBox chkSendUser, CheckBox chkSendPass, CheckBox chkSendOK, CheckBox chkPassword, RadioButton rbExact, RadioButton rbNonExact, RadioButton rbDisable, ComboBox cmbAlgorithm, TextBox edtTab, TextBox edtApplication, TextBox edtCaption)
 	{
 		if (!(node?.Tag is SafeItem item))
 		{
@@ -432,7 +432,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Makes the key safe selected in the list the current one (to be opened).</summary>
-	internal static unsafe bool rml(TGUIProp* pGUIProp, ListView listView)
+	internal static unsafe bool APMSafeSetCurrentKeySafe(TGUIProp* pGUIProp, ListView listView)
 	{
 		if (listView.SelectedItems.Count == 0)
 		{
@@ -541,18 +541,18 @@ internal partial class Module1
 	}
 
 	/// <summary>The engine's extended settings dialog: nothing changed.</summary>
-	internal static unsafe bool ryb(TLSOwner* pLSOwner, HWND__* hWnd, uint dwPage, uint dwOptions, uint dwExtra, bool bModal, bool bSave)
+	internal static unsafe bool ShowExtendedSettings(TLSOwner* pLSOwner, HWND__* hWnd, uint dwPage, uint dwOptions, uint dwExtra, bool bModal, bool bSave)
 	{
 		return false;
 	}
 
 	/// <summary>A status message to the owner's tray (clipboard countdown): the stand-in shows none.</summary>
-	internal static unsafe void sbh(TLSOwner* pLSOwner, uint dwState, uint dwMsg, uint dwPara)
+	internal static unsafe void SendTrayStatus(TLSOwner* pLSOwner, uint dwState, uint dwMsg, uint dwPara)
 	{
 	}
 
 	/// <summary>Lets the engine's pending messages through: nothing is pending in the stand-in.</summary>
-	internal static void rwv(uint a, uint b, uint c)
+	internal static void ProcessMessages(uint a, uint b, uint c)
 	{
 	}
 
@@ -561,12 +561,12 @@ internal partial class Module1
 	}
 
 	/// <summary>Before an update: nothing to prepare here.</summary>
-	internal static unsafe void rmx(TGUIProp* pGUIProp)
+	internal static unsafe void PrepareUpdate(TGUIProp* pGUIProp)
 	{
 	}
 
 	/// <summary>Checks for a newer version: no network here, nothing found.</summary>
-	internal static unsafe bool rob(TGUIProp* pGUIProp, bool bAsk, bool bQuiet)
+	internal static unsafe bool GUIPropCheckForUpdate(TGUIProp* pGUIProp, bool bAsk, bool bQuiet)
 	{
 		return false;
 	}

@@ -33,7 +33,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Exports the settings to an XML file.</summary>
-	internal static unsafe bool rox(TGUIProp* a, sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy)
+	internal static unsafe bool ExportSettingsXML(TGUIProp* a, sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy)
 	{
 		if (pXMLCtrlPad == null)
 		{
@@ -53,8 +53,8 @@ internal partial class Module1
 		return true;
 	}
 
-	/// <summary>Imports the settings from an XML file that <see cref="rox"/> wrote; false for a file it cannot read.</summary>
-	internal static unsafe bool roz(TGUIProp* a, sbyte* pXMLCtrlPad, bool b1, bool b2, void* p1, bool b3, void* p2, void* p3)
+	/// <summary>Imports the settings from an XML file that <see cref="ExportSettingsXML"/> wrote; false for a file it cannot read.</summary>
+	internal static unsafe bool ImportSettingsXML(TGUIProp* a, sbyte* pXMLCtrlPad, bool b1, bool b2, void* p1, bool b3, void* p2, void* p3)
 	{
 		if (pXMLCtrlPad == null || !File.Exists(new string(pXMLCtrlPad)))
 		{

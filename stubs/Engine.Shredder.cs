@@ -18,7 +18,7 @@ namespace BELRIRIA
 
 internal partial class Module1
 {
-	// String lists beyond the engine's own list functions (see rve, ryg, StringList_Add).
+	// String lists beyond the engine's own list functions (see List_GetCount, StringList_GetItem, StringList_Add).
 	/// <summary>Adds a copy of the string to the string list.</summary>
 	internal static unsafe bool List_Add(TLSStringList* pList, sbyte* pString)
 	{
@@ -41,9 +41,9 @@ internal partial class Module1
 		if (pList != null && pString != null)
 		{
 			string s = new string(pString);
-			for (uint i = 0; i < rve((TLSList*)pList); i++)
+			for (uint i = 0; i < List_GetCount((TLSList*)pList); i++)
 			{
-				if (string.Equals(new string(ryg(pList, i)), s, StringComparison.OrdinalIgnoreCase))
+				if (string.Equals(new string(StringList_GetItem(pList, i)), s, StringComparison.OrdinalIgnoreCase))
 				{
 					return (int)i;
 				}
@@ -60,9 +60,9 @@ internal partial class Module1
 		{
 			return false;
 		}
-		sbyte* item = ryg(pList, (uint)i);
+		sbyte* item = StringList_GetItem(pList, (uint)i);
 		XLS_ListRemove((TLSList*)pList, item);
-		rvn(item);
+		FreeString(item);
 		return true;
 	}
 
@@ -70,9 +70,9 @@ internal partial class Module1
 	{
 		if (pList != null)
 		{
-			for (uint i = 0; i < rve((TLSList*)pList); i++)
+			for (uint i = 0; i < List_GetCount((TLSList*)pList); i++)
 			{
-				rvn(ryg(pList, i));
+				FreeString(StringList_GetItem(pList, i));
 			}
 			XLS_ListClear((TLSList*)pList);
 		}
@@ -238,15 +238,15 @@ internal partial class Module1
 	}
 
 	// GUI helpers of the engine.
-	/// <summary>Shows the About window with the title, as rxz does.</summary>
+	/// <summary>Shows the About window with the title, as XLS_AboutEx does.</summary>
 	internal static unsafe bool XCommon_SetTitle(TLSOwner* owner, HWND__* hWnd, sbyte* pTitle, bool bShow)
 	{
-		return rxz(owner, null, pTitle, bShow);
+		return XLS_AboutEx(owner, null, pTitle, bShow);
 	}
 
 	internal static unsafe bool XCommon_CallHelp(TLSOwner* owner, HWND__* hWnd, uint dwHelpID, bool bWait)
 	{
-		return rzi(owner, Text("https://www.example.com/help"), bWait);
+		return XLS_Open(owner, Text("https://www.example.com/help"), bWait);
 	}
 
 	/// <summary>Asks yes / no with "no" the default; the stand-in answers yes so that the dialog goes on.</summary>
@@ -420,9 +420,9 @@ internal partial class Module1
 			return 0;
 		}
 		List<string> masks = new List<string>();
-		for (uint i = 0; i < rve((TLSList*)pExtensions); i++)
+		for (uint i = 0; i < List_GetCount((TLSList*)pExtensions); i++)
 		{
-			masks.Add("*" + new string(ryg(pExtensions, i)));
+			masks.Add("*" + new string(StringList_GetItem(pExtensions, i)));
 		}
 		if (pExtensions == null)
 		{
@@ -440,7 +440,7 @@ internal partial class Module1
 						List_Add(pResult, p);
 						found++;
 					}
-					rvn(p);
+					FreeString(p);
 				}
 			}
 			catch (Exception)

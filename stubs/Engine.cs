@@ -68,7 +68,7 @@ internal partial class Module1
 		return dest;
 	}
 
-	/// <summary>A string of the engine's: an ANSI copy that <see cref="rvn(void*)"/> frees.</summary>
+	/// <summary>A string of the engine's: an ANSI copy that <see cref="FreeString(void*)"/> frees.</summary>
 	internal static unsafe sbyte* NewString(string s)
 	{
 		if (s == null)
@@ -92,7 +92,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Frees a string of the engine's (TSFinishStrAsBELRIRIA8).</summary>
-	internal static unsafe void rvn(void* s)
+	internal static unsafe void FreeString(void* s)
 	{
 		free(s);
 	}
@@ -106,7 +106,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Adds a reference to the owner.</summary>
-	internal static unsafe TLSOwner* ruu(TLSOwner* owner)
+	internal static unsafe TLSOwner* AddRefOwner(TLSOwner* owner)
 	{
 		if (owner != null)
 		{
@@ -116,7 +116,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Releases a reference to the owner (TSFreeBELRIRIAOwner); the last frees it.</summary>
-	internal static unsafe void ruv(TLSOwner* owner)
+	internal static unsafe void ReleaseOwner(TLSOwner* owner)
 	{
 		if (owner != null && Interlocked.Decrement(ref *(long*)owner) == 0)
 		{
@@ -125,13 +125,13 @@ internal partial class Module1
 	}
 
 	/// <summary>Frees a file of the engine's (TSFreeBELRIRIAFile).</summary>
-	internal static unsafe void rvs(TLSFile* file)
+	internal static unsafe void FreeFile(TLSFile* file)
 	{
 		free(file);
 	}
 
 	/// <summary>Sleeps (XLS_Sleep).</summary>
-	internal static void rww(uint milliseconds)
+	internal static void XLS_Sleep(uint milliseconds)
 	{
 		Thread.Sleep((int)milliseconds);
 	}
@@ -203,7 +203,7 @@ internal partial class Module1
 	}
 
 	/// <summary>Opens a link or file with the shell (XLS_Open); the stand-in opens nothing and lets the dialog go on.</summary>
-	internal static unsafe bool rzi(TLSOwner* owner, sbyte* pLink, bool bWait)
+	internal static unsafe bool XLS_Open(TLSOwner* owner, sbyte* pLink, bool bWait)
 	{
 		return pLink != null;
 	}
@@ -215,13 +215,13 @@ internal partial class Module1
 	}
 
 	/// <summary>Whether the owner's new window design is on; the stand-in keeps the classic one.</summary>
-	internal static unsafe bool sbl(TLSOwner* owner)
+	internal static unsafe bool IsNewWindowDesign(TLSOwner* owner)
 	{
 		return false;
 	}
 
 	/// <summary>Mixes a colour towards white by the given amount out of 255.</summary>
-	internal static uint sha(uint color, uint amount)
+	internal static uint LightenColor(uint color, uint amount)
 	{
 		uint r = color & 0xFF, g = (color >> 8) & 0xFF, b = (color >> 16) & 0xFF;
 		r += (255 - r) * amount / 255;
@@ -231,7 +231,7 @@ internal partial class Module1
 	}
 
 	/// <summary>The window's scale factor against 96 dpi.</summary>
-	internal static unsafe double shb(HWND__* hWnd)
+	internal static unsafe double GetWindowScale(HWND__* hWnd)
 	{
 		return 1.0;
 	}
@@ -312,7 +312,7 @@ internal partial class Module1
 		return list == null || *(IntPtr*)list == IntPtr.Zero ? null : (System.Collections.Generic.List<IntPtr>)GCHandle.FromIntPtr(*(IntPtr*)list).Target;
 	}
 
-	internal static unsafe uint rve(TLSList* list)
+	internal static unsafe uint List_GetCount(TLSList* list)
 	{
 		System.Collections.Generic.List<IntPtr> items = Items(list);
 		if (items == null)
@@ -325,7 +325,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* rvd(TLSList* list, uint index)
+	internal static unsafe void* List_GetItem(TLSList* list, uint index)
 	{
 		System.Collections.Generic.List<IntPtr> items = Items(list);
 		if (items == null)
@@ -386,9 +386,9 @@ internal partial class Module1
 		free(list);
 	}
 
-	internal static unsafe sbyte* ryg(TLSStringList* list, uint index)
+	internal static unsafe sbyte* StringList_GetItem(TLSStringList* list, uint index)
 	{
-		return (sbyte*)rvd((TLSList*)list, index);
+		return (sbyte*)List_GetItem((TLSList*)list, index);
 	}
 
 	internal static unsafe void StringList_Add(TLSStringList* list, string s)

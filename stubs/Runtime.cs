@@ -113,19 +113,19 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void rvl(TfrmDlgProgress* p)
+	internal static unsafe void DestroyDlgProgress(TfrmDlgProgress* p)
 	{
 	}
 
-	internal static unsafe void rxs(TfrmDlgWrapper* p)
+	internal static unsafe void DestroyDlgWrapper(TfrmDlgWrapper* p)
 	{
 	}
 
-	internal static unsafe void rfn(TLSCryptCert* p)
+	internal static unsafe void InitCryptCert(TLSCryptCert* p)
 	{
 	}
 
-	internal static unsafe void rdd(tag_TAPMLogonSSO* p)
+	internal static unsafe void InitLogonSso(tag_TAPMLogonSSO* p)
 	{
 		memset(p, 0, (ulong)sizeof(tag_TAPMLogonSSO));
 	}
@@ -248,26 +248,26 @@ internal partial class Module1
 	internal static unsafe Gdiplus.Status GdipDrawPath(Gdiplus.GpGraphics* graphics, Gdiplus.GpPen* pen, Gdiplus.GpPath* path) => Gdiplus.Status.Ok;
 
 	/// <summary>Deletes a GDI+ brush (Brush's destructor).</summary>
-	internal static unsafe void rre(Gdiplus.Brush* brush)
+	internal static unsafe void DestroyBrush(Gdiplus.Brush* brush)
 	{
 	}
 
 	/// <summary>Keeps a pen's last status (Pen::SetStatus).</summary>
-	internal static unsafe Gdiplus.Status rrt(Gdiplus.Pen* pen, Gdiplus.Status status) => status;
+	internal static unsafe Gdiplus.Status SetPenStatus(Gdiplus.Pen* pen, Gdiplus.Status status) => status;
 
 	/// <summary>Keeps a graphics' last status (Graphics::SetStatus).</summary>
-	internal static unsafe Gdiplus.Status rsi(Gdiplus.Graphics* graphics, Gdiplus.Status status) => status;
+	internal static unsafe Gdiplus.Status SetGraphicsStatus(Gdiplus.Graphics* graphics, Gdiplus.Status status) => status;
 
 	// The C runtime's module start-up: this module is managed only, so no native start-up runs.
-	internal static bool rss() => false;
+	internal static bool DefaultDomainHasPerProcess() => false;
 
-	internal static bool rst() => false;
+	internal static bool DefaultDomainHasNative() => false;
 
-	internal static void rsw()
+	internal static void InitializeDefaultDomain()
 	{
 	}
 
-	internal static void rtn()
+	internal static void UninitializeDefaultDomain()
 	{
 	}
 
@@ -283,17 +283,17 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void rtu(long* nativeDll, string errorMessage)
+	internal static unsafe void SetModuleLoadError(long* nativeDll, string errorMessage)
 	{
 		moduleLoadError = errorMessage;
 	}
 
-	internal static unsafe void rtv(long* nativeDll)
+	internal static unsafe void ClearModuleLoadError(long* nativeDll)
 	{
 		moduleLoadError = null;
 	}
 
-	internal static unsafe void rtw(long* nativeDll)
+	internal static unsafe void InitModuleLoadError(long* nativeDll)
 	{
 		moduleLoadError = null;
 	}

@@ -22,7 +22,7 @@ public unsafe class BasicDialogsTests
 		Assert.Equal("Delete", title);
 		Assert.Equal("Delete all?", message);
 		Assert.Equal(1L, *(long*)owner);
-		Module1.ruv(owner);
+		Module1.ReleaseOwner(owner);
 	}
 
 	[Fact]

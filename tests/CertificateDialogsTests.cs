@@ -51,7 +51,7 @@ public unsafe class CertificateDialogsTests
 		{
 			File.Delete(file);
 			File.Delete(Path.ChangeExtension(file, ".key"));
-			Module1.ruv(owner);
+			Module1.ReleaseOwner(owner);
 		}
 	}
 

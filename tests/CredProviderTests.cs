@@ -31,7 +31,7 @@ public unsafe class CredProviderTests
 		Assert.Equal("Geheim-42!", Ui.Read(password));
 		Assert.Equal("Key of the safe", title);
 		Assert.Equal(1L, *(long*)owner);
-		Module1.ruv(owner);
+		Module1.ReleaseOwner(owner);
 	}
 
 	[Fact]

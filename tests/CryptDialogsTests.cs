@@ -35,7 +35,7 @@ public unsafe class CryptDialogsTests
 		Assert.Equal(4, level);
 		Assert.StartsWith("Level 4", info);
 		Assert.Equal(1L, *(long*)owner);
-		Module1.ruv(owner);
+		Module1.ReleaseOwner(owner);
 		Registry.CurrentUser.DeleteSubKeyTree(@"Software\Security\Settings", false);
 	}
 

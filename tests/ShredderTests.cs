@@ -70,7 +70,7 @@ public unsafe class ShredderTests : IDisposable
 		Assert.NotEqual(5000, left.Count(b => b == (byte)'A'));
 		Assert.Equal(Enumerable.Repeat((byte)'B', 5000), File.ReadAllBytes(other));
 		Assert.Equal(1L, *(long*)owner);
-		Module1.ruv(owner);
+		Module1.ReleaseOwner(owner);
 	}
 
 	[Fact]
@@ -88,7 +88,7 @@ public unsafe class ShredderTests : IDisposable
 			TLSStringList* drop = Module1.StringList_Create();
 			Module1.List_Add(drop, Ui.Str(dir));
 			((GUIDlgSchredder)form).OnDropFiles(drop);
-			Module1.rup(drop);
+			Module1.FreeStringList(drop);
 			Ui.Click(form, "tbChkDupeFiles");
 			ListView lv = Ui.Get<ListView>(form, "lvDupeFiles");
 			listed = lv.Items.Count;

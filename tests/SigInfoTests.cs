@@ -56,7 +56,7 @@ public unsafe class SigInfoTests
 		{
 			File.Delete(file);
 			File.Delete(Path.ChangeExtension(file, ".key"));
-			Module1.ruv(owner);
+			Module1.ReleaseOwner(owner);
 		}
 	}
 

@@ -20,7 +20,7 @@ namespace CircularSaw
             m_pLSOwner = pLSOwner;
             if (m_pLSOwner != null)
             {
-                Module1.ruu(m_pLSOwner);
+                Module1.AddRefOwner(m_pLSOwner);
             }
             FOwner = aOwner;
         }
@@ -35,7 +35,7 @@ namespace CircularSaw
                 // Die Liste der Dateien dieses Ablegens
                 if (m_pDropStringList != null)
                 {
-                    Module1.rup(m_pDropStringList);
+                    Module1.FreeStringList(m_pDropStringList);
                 }
                 m_pDropStringList = Module1.StringList_Create();
                 uint dwFiles = Module1.DragQueryFileW(m.WParam, 0xFFFFFFFF, null, 0);
@@ -55,12 +55,12 @@ namespace CircularSaw
         {
             if (m_pDropStringList != null)
             {
-                Module1.rup(m_pDropStringList);
+                Module1.FreeStringList(m_pDropStringList);
             }
             m_pDropStringList = null;
             if (m_pLSOwner != null)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
             m_pLSOwner = null;
         }

@@ -56,22 +56,22 @@ namespace SELVONOR
         {
             if (this.m_pProductID != null)
             {
-                Module1.rvn(this.m_pProductID);
+                Module1.FreeString(this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                Module1.rvn(this.m_pUsrNam);
+                Module1.FreeString(this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Module1.ruv(this.m_pLSOwner);
+                Module1.ReleaseOwner(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Module1.rvs(this.m_pLSFile);
+                Module1.FreeFile(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
@@ -295,12 +295,12 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
         }
 
         private unsafe void btnTwitter_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
         }
 
         private void pictureBoxEMail_MouseLeave(object sender, EventArgs e)
@@ -310,7 +310,7 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(object sender, EventArgs e)
         {
-            if (Module1.ryk(this.m_pLSOwner, null, true) && Module1.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true))
+            if (Module1.XLS_APIRegister(this.m_pLSOwner, null, true) && Module1.XLS_IsRegOK(this.m_pLSOwner, this.m_pProductID, true))
             {
                 this.DoLSUpdate();
             }
@@ -318,12 +318,12 @@ namespace SELVONOR
 
         private unsafe void btnSupport_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
         }
 
         private unsafe void btnShop_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
         }
 
         private void btnWeiter_Click(object sender, EventArgs e)
@@ -336,7 +336,7 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 base.TopMost = false;
             }
         }
@@ -373,7 +373,7 @@ namespace SELVONOR
         private unsafe void btnDonate_Click(object sender, EventArgs e)
         {
             this.btnDonate.Enabled = false;
-            Module1.rya(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
+            Module1.ShowDonate(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
             this.btnDonate.Enabled = true;
         }
 
@@ -400,12 +400,12 @@ namespace SELVONOR
 
         private unsafe void linkHomepage_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
         }
 
         private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
         }
 
         [HandleProcessCorruptedStateExceptions]

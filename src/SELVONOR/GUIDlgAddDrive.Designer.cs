@@ -99,12 +99,12 @@ namespace SELVONOR
             m_pHeadTextStr = null;
             if (m_pProductID != null)
             {
-                Module1.rvn((void*)m_pProductID);
+                Module1.FreeString((void*)m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                Module1.rvn((void*)m_pUsrNam);
+                Module1.FreeString((void*)m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pLSOwner != null)
@@ -112,7 +112,7 @@ namespace SELVONOR
                 TLSOwner* num4;
 
                 num4 = m_pLSOwner;
-                Module1.ruv(num4);
+                Module1.ReleaseOwner(num4);
             }
             m_pLSOwner = null;
             if (m_pLSFile != null)
@@ -120,7 +120,7 @@ namespace SELVONOR
                 TLSFile* num5;
 
                 num5 = m_pLSFile;
-                Module1.rvs(num5);
+                Module1.FreeFile(num5);
             }
             m_pLSFile = null;
             if (m_pLSUserConfig != null)
@@ -355,7 +355,7 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                Module1.rww(50u);
+                Module1.XLS_Sleep(50u);
                 base.TopMost = false;
             }
             this.StartDialog();
@@ -374,17 +374,17 @@ namespace SELVONOR
                 case 1u:
                 case 2u:
                 case 3u:
-                    Module1.rzh(this.m_pLSOwner, null, 31u, false);
+                    Module1.ShowHelp(this.m_pLSOwner, null, 31u, false);
                     break;
                 case 4u:
                 case 5u:
                 case 6u:
-                    Module1.rzh(this.m_pLSOwner, null, 56u, false);
+                    Module1.ShowHelp(this.m_pLSOwner, null, 56u, false);
                     break;
                 case 7u:
                 case 8u:
                 case 9u:
-                    Module1.rzh(this.m_pLSOwner, null, 57u, false);
+                    Module1.ShowHelp(this.m_pLSOwner, null, 57u, false);
                     break;
             }
         }
@@ -392,7 +392,7 @@ namespace SELVONOR
         private void btnAddImage_Click(object sender, EventArgs e)
         {
             this.btnAddImage.Enabled = false;
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
             switch (this.m_dwOption)
             {
                 case 1u:
@@ -417,7 +417,7 @@ namespace SELVONOR
         private unsafe void btnCancel_Click(object sender, EventArgs e)
         {
             this.btnCancel.Enabled = false;
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
             this.m_bGlobalAbort = true;
             if (this.m_pbAbort != null)
             {
@@ -515,7 +515,7 @@ namespace SELVONOR
 
         private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
         }
 
         private void DoBrowse(bool bImageFile)
@@ -593,8 +593,8 @@ namespace SELVONOR
             sbyte* path = Module1.NewString(file);
             Module1.strcpy(image->szDisplayName, name);
             Module1.strcpy(image->szImageFile, path);
-            Module1.rvn(name);
-            Module1.rvn(path);
+            Module1.FreeString(name);
+            Module1.FreeString(path);
             image->cDriveLetter = (bDrive && this.cmbLetters.SelectedItem != null) ? (sbyte)this.cmbLetters.SelectedItem.ToString()[0] : (sbyte)0;
             image->dwSizeMB = bDrive ? uint.Parse(this.edtPartionSize.Text) : 0u;
             image->dwFileSystem = bDrive ? (uint)this.cmbPartials.SelectedIndex : 0u;

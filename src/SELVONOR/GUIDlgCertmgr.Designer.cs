@@ -182,12 +182,12 @@ namespace SELVONOR
                     m_pUsrNam = (sbyte *)0 ;
                     if( m_pLSOwner != null )
                     {
-                        Module1.ruv (m_pLSOwner );
+                        Module1.ReleaseOwner (m_pLSOwner );
                     }
                     m_pLSOwner = (TLSOwner *)0 ;
                     if( m_pLSFile != null )
                     {
-                        Module1.rvs (m_pLSFile );
+                        Module1.FreeFile (m_pLSFile );
                     }
                     m_pLSFile = (TLSFile *)0 ;
                     if( m_pLSUserConfig != null )
@@ -1274,7 +1274,7 @@ namespace SELVONOR
         }
         private unsafe void btnAbout_Click(object  sender , EventArgs  e  )
         {
-            Module1.rxz (m_pLSOwner , null , Module1.XLS_PROGRAM_NAME (m_pLSOwner , null , false ) , false );
+            Module1.XLS_AboutEx (m_pLSOwner , null , Module1.XLS_PROGRAM_NAME (m_pLSOwner , null , false ) , false );
         }
 
         private void btnUpdate_Click(object  sender , EventArgs  e )
@@ -1286,12 +1286,12 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object  sender , EventArgs  e  )
         {
-            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_FACEBOOKLINK (m_pLSOwner ) , false );
+            Module1.XLS_Open (m_pLSOwner , Module1.XLS_TXT_FACEBOOKLINK (m_pLSOwner ) , false );
         }
 
         private unsafe void btnTwitter_Click(object  sender , EventArgs  e  )
         {
-            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_TWITTERLINK (m_pLSOwner ) , false );
+            Module1.XLS_Open (m_pLSOwner , Module1.XLS_TXT_TWITTERLINK (m_pLSOwner ) , false );
         }
 
         private void chkboxSperrliste_CheckedChanged(object  sender , EventArgs  e  )
@@ -1319,7 +1319,7 @@ namespace SELVONOR
         private unsafe void contextMenuCertLV_ItemClicked(object  sender , ToolStripItemClickedEventArgs  e )
         {
             contextMenuCertLV.Close ();
-            Module1.rww (100u );
+            Module1.XLS_Sleep (100u );
             if( (e != null) && (e.ClickedItem != null) && (e.ClickedItem.Text == tsDelete.Text) )
             {
                 btnDelete_Click (sender , e );
@@ -1376,7 +1376,7 @@ namespace SELVONOR
         }
         private unsafe void tbbtnSupport_Click(object  sender , EventArgs  e  )
         {
-            Module1.rzi (m_pLSOwner , Module1.XLS_MAIL_Support (m_pLSOwner , null ) , false );
+            Module1.XLS_Open (m_pLSOwner , Module1.XLS_MAIL_Support (m_pLSOwner , null ) , false );
         }
 
         private void lvCert_ColumnClick(object  sender , ColumnClickEventArgs  e )
@@ -1397,8 +1397,8 @@ namespace SELVONOR
 
         private unsafe void btnNews_Click(object  sender , EventArgs  e )
         {
-            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_NEWSLETTERLINK (m_pLSOwner ) , false );
-            Module1.rww (100u );
+            Module1.XLS_Open (m_pLSOwner , Module1.XLS_TXT_NEWSLETTERLINK (m_pLSOwner ) , false );
+            Module1.XLS_Sleep (100u );
         }
         private void btnMinimize_Click(object  sender , EventArgs  e  )
         {
@@ -1633,9 +1633,9 @@ namespace SELVONOR
             {
                 sbyte* pFile = Module1.NewString (file );
                 bOk  = Module1.XLS_ImportCertificate (m_pLSOwner , GetNodeStore (tvCert.SelectedNode ), pFile ) && bOk ;
-                Module1.rvn (pFile );
+                Module1.FreeString (pFile );
             }
-            Module1.rvr (m_pLSOwner , null , bOk , false , Module1.Text ("A file could not be imported: it holds no certificate."));
+            Module1.ShowActionResult (m_pLSOwner , null , bOk , false , Module1.Text ("A file could not be imported: it holds no certificate."));
             DoListCert ();
         }
 
@@ -1657,8 +1657,8 @@ namespace SELVONOR
                     return;
                 }
                 sbyte* pFile = Module1.NewString (dlg.FileName );
-                Module1.rvr (m_pLSOwner , null , Module1.XLS_ExportCertificate (m_pLSOwner , pCert , pFile ), false , Module1.Text ("The certificate could not be exported."));
-                Module1.rvn (pFile );
+                Module1.ShowActionResult (m_pLSOwner , null , Module1.XLS_ExportCertificate (m_pLSOwner , pCert , pFile ), false , Module1.Text ("The certificate could not be exported."));
+                Module1.FreeString (pFile );
             }
         }
 
@@ -1706,7 +1706,7 @@ namespace SELVONOR
                 m_pLSCertForCopy  = null ;
                 m_dwLSCertForCopy  = 0 ;
             }
-            Module1.rvr (m_pLSOwner , null , bOk , false , Module1.Text ("A certificate could not be pasted: it is missing or already in this store."));
+            Module1.ShowActionResult (m_pLSOwner , null , bOk , false , Module1.Text ("A certificate could not be pasted: it is missing or already in this store."));
             DoListCert ();
         }
 
@@ -1718,7 +1718,7 @@ namespace SELVONOR
             {
                 return;
             }
-            if( !Module1.rzb (m_pLSOwner , null , Module1.Text ("Remove the selected certificates?"), null , null , null , null , null , null ) )
+            if( !Module1.MsgBoxYesNo (m_pLSOwner , null , Module1.Text ("Remove the selected certificates?"), null , null , null , null , null , null ) )
             {
                 return;
             }
@@ -1727,7 +1727,7 @@ namespace SELVONOR
                 TLSCryptCert* pCert = GetItemCert (pListItem );
                 bOk  = (pCert != null) && Module1.XLS_RemoveCertificate (m_pLSOwner , pCert ) && bOk ;
             }
-            Module1.rvr (m_pLSOwner , null , bOk , false , Module1.Text ("A certificate could not be removed."));
+            Module1.ShowActionResult (m_pLSOwner , null , bOk , false , Module1.Text ("A certificate could not be removed."));
             DoListCert ();
             DoSetButtonsStatus (null );
         }
@@ -1848,7 +1848,7 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(object  sender , EventArgs  e )
         {
-            Module1.ryk (m_pLSOwner , m_pProductID , true );
+            Module1.XLS_APIRegister (m_pLSOwner , m_pProductID , true );
             tbbtnReg.Visible  = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK (m_pLSOwner , m_pProductID , false );
         }
 
@@ -1862,7 +1862,7 @@ namespace SELVONOR
 
         private unsafe void tbbtnDSGVO_Click(object  sender , EventArgs  e )
         {
-            Module1.rzi (m_pLSOwner , Module1.XLS_TXT_DSGVOLINK (m_pLSOwner ), false );
+            Module1.XLS_Open (m_pLSOwner , Module1.XLS_TXT_DSGVOLINK (m_pLSOwner ), false );
         }
         private void GUIDlgCertmgr_Deactivate(object  sender , EventArgs  e   )
         {

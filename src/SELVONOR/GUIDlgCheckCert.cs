@@ -105,29 +105,29 @@ namespace SELVONOR
             this.ClearCheckCertList();
             if (this.m_pLSCryptCert != null)
             {
-                Module1.rvn((void*)this.m_pLSCryptCert);
+                Module1.FreeString((void*)this.m_pLSCryptCert);
             }
             this.m_pLSCryptCert = null;
             Module1.FreeWCHandle(this.m_CryptHandle);
             this.m_CryptHandle = null;
             if (this.m_pProductID != null)
             {
-                Module1.rvn((void*)this.m_pProductID);
+                Module1.FreeString((void*)this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                Module1.rvn((void*)this.m_pUsrNam);
+                Module1.FreeString((void*)this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Module1.ruv(this.m_pLSOwner);
+                Module1.ReleaseOwner(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Module1.rvs(this.m_pLSFile);
+                Module1.FreeFile(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
@@ -626,7 +626,7 @@ namespace SELVONOR
             }
             if (this.m_pLSCryptCert != null)
             {
-                Module1.rvn(this.m_pLSCryptCert);
+                Module1.FreeString(this.m_pLSCryptCert);
             }
             this.m_pLSCryptCert = pAll;
             this.m_dwCryptCert = kept + (uint)files.Length;
@@ -664,13 +664,13 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(object sender, EventArgs e)
         {
-            Module1.ryk(this.m_pLSOwner, null, true);
+            Module1.XLS_APIRegister(this.m_pLSOwner, null, true);
             this.btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(this.m_pLSOwner, this.m_pProductID, false);
         }
 
         private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
         }
 
         private void GUIDlgCheckCert_Shown(object sender, EventArgs e)
@@ -678,7 +678,7 @@ namespace SELVONOR
             if (this.Visible)
             {
                 this.TopMost = true;
-                Module1.rww(50u);
+                Module1.XLS_Sleep(50u);
                 this.TopMost = false;
                 this.toolStripTools.Visible = true;
                 this.btnMinimize.Text = "0";
@@ -701,7 +701,7 @@ namespace SELVONOR
         {
             this.m_bGoOn = this.DoUpdateCheckFile();
 
-            Module1.rvr(this.m_pLSOwner, null, this.m_bGoOn, this.m_bGlobalAbort, Module1.XLS_INFO_UPDATE_CERT_FAILED(this.m_pLSOwner));
+            Module1.ShowActionResult(this.m_pLSOwner, null, this.m_bGoOn, this.m_bGlobalAbort, Module1.XLS_INFO_UPDATE_CERT_FAILED(this.m_pLSOwner));
             this.m_bGlobalAbort = false;
 
             if (this.m_pAbort != null)

@@ -398,7 +398,7 @@ namespace SELVONOR
             if (!m_bNewLogonDesign)
                 return;
 
-            if (Module1.sbl(m_pLSOwner))
+            if (Module1.IsNewWindowDesign(m_pLSOwner))
             {
                 iFontPlus = 4;
                 if (m_bWin10SetStyleFnt == true)
@@ -421,9 +421,9 @@ namespace SELVONOR
 
                 hDTopWnd = Module1.GetShellWindow();
 
-                dDPIScale = Module1.shb(hwnd);
+                dDPIScale = Module1.GetWindowScale(hwnd);
                 if (dDPIScale < 1.0f)
-                    dDPIScale = Module1.shb(null);
+                    dDPIScale = Module1.GetWindowScale(null);
 
                 iWidth = (Int32)(iWidth * dDPIScale);
                 iHeight = (Int32)(iHeight * dDPIScale);
@@ -491,7 +491,7 @@ namespace SELVONOR
                         Module1.BitBlt(hSrcDC, 0, 0, iSBtnWidth, iSBtnHeight, hDTopDC, iWndX + iBtnLocX, iWndY + iPnlLocY + iBtnLocY,
                             SRCCOPY);
                         UInt32 dwRGBPixel = Module1.GetPixel(hSrcDC, 10, 10);
-                        UInt32 dwRGBPixel2 = Module1.sha(dwRGBPixel, 186);
+                        UInt32 dwRGBPixel2 = Module1.LightenColor(dwRGBPixel, 186);
                         System.Drawing.Color fButtonColor = System.Drawing.ColorTranslator.FromWin32((Int32)dwRGBPixel);
                         fTextColor = System.Drawing.ColorTranslator.FromWin32((Int32)dwRGBPixel2);
                         System.Drawing.Color t2 = System.Drawing.Color.Transparent;
@@ -559,7 +559,7 @@ namespace SELVONOR
                     Module1.BitBlt(hSrcDC, 0, 0, iSBtnWidth, iSBtnHeight, hDTopDC, iWndX + iBtnLocX, iWndY + iPnlLocY + iBtnLocY,
                         SRCCOPY);
                     UInt32 dwRGBPixel2 = Module1.GetPixel(hSrcDC, 10, 10);
-                    UInt32 dwRGBPixel3 = Module1.sha(dwRGBPixel2, 186);
+                    UInt32 dwRGBPixel3 = Module1.LightenColor(dwRGBPixel2, 186);
                     System.Drawing.Color fButtonColor = System.Drawing.ColorTranslator.FromWin32((Int32)dwRGBPixel2);
                     fTextColor = System.Drawing.ColorTranslator.FromWin32((Int32)dwRGBPixel3);
                     btnCancel.BackColor = fButtonColor;
@@ -674,7 +674,7 @@ namespace SELVONOR
 
             if ((bRet == true) && (pGUIDlgCredLogon.m_pLSScard != null))
             {
-                if ((Module1.sfq(pGUIDlgCredLogon.m_pLSScard, pGUIDlgCredLogon.GetCurrentReaderName(), -1, false, true) != false) || (pGUIDlgCredLogon.m_bSecureID != false))
+                if ((Module1.SCardIsValidCard(pGUIDlgCredLogon.m_pLSScard, pGUIDlgCredLogon.GetCurrentReaderName(), -1, false, true) != false) || (pGUIDlgCredLogon.m_bSecureID != false))
                     bRet = true;
                 else
                     bRet = false;
@@ -772,17 +772,17 @@ namespace SELVONOR
             m_bNotifyCloseThread = true;
             if (m_plblInfo != null)
             {
-                Module1.rvn(m_plblInfo);
+                Module1.FreeString(m_plblInfo);
                 m_plblInfo = null;
             }
             if (m_plblStart != null)
             {
-                Module1.rvn(m_plblStart);
+                Module1.FreeString(m_plblStart);
                 m_plblStart = null;
             }
             if (m_pLSOwner != null)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
                 m_pLSOwner = null;
             }
             if (components != null)
@@ -857,7 +857,7 @@ namespace SELVONOR
             while ((m_bUpdateThreadRun) && (m_bNotifyCloseThread == false))
             {
                 backgroundWorker.ReportProgress(0);
-                Module1.rww(100);
+                Module1.XLS_Sleep(100);
             }
 
             m_bUpdateThreadRun = false;
@@ -883,10 +883,10 @@ namespace SELVONOR
                 System.IntPtr iptr;
                 HWND__* hwnd;
                 TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 iptr = this.Handle;
                 hwnd = (HWND__*)(iptr.ToPointer());
-                Module1.rxm(m_pLSOwner, hwnd, true);
+                Module1.SetForegroundWindow(m_pLSOwner, hwnd, true);
             }
 
             tmrStartUp.Enabled = true;
@@ -903,7 +903,7 @@ namespace SELVONOR
                 backgroundWorker.CancelAsync();
                 while ((m_bUpdateThreadRun) && (i > 0))
                 {
-                    Module1.rww(50);
+                    Module1.XLS_Sleep(50);
                     if (i > 0)
                         i--;
                 }
@@ -917,7 +917,7 @@ namespace SELVONOR
             btnShutdown.Enabled = false;
             m_bShutdown = true;
             m_bGlobalAbort = true;
-            Module1.rww(50);
+            Module1.XLS_Sleep(50);
         }
 
         private unsafe void tmrScrSaver_Tick(object sender, EventArgs e)
@@ -926,9 +926,9 @@ namespace SELVONOR
             HWND__* hwnd;
             bool bTopScrnSavValue = TopMost;
             tmrScrSaver.Enabled = false;
-            if (Module1.saq(m_pLSOwner) == false)
+            if (Module1.IsSecureDesktop(m_pLSOwner) == false)
             {
-                if (Module1.saz(m_pLSOwner) != false)
+                if (Module1.IsScreenSaverRunning(m_pLSOwner) != false)
                 {
                     if (m_bTopMostAfterSceenS == false)
                         m_bTopMostAfterSceenS = true;
@@ -940,10 +940,10 @@ namespace SELVONOR
                     {
                         bTopScrnSavValue = TopMost;
                         TopMost = true;
-                        Module1.rww(50);
+                        Module1.XLS_Sleep(50);
                         iptr = this.Handle;
                         hwnd = (HWND__*)(iptr.ToPointer());
-                        Module1.rxm(m_pLSOwner, hwnd, true);
+                        Module1.SetForegroundWindow(m_pLSOwner, hwnd, true);
                         m_bTopMostAfterSceenS = false;
                         TopMost = bTopScrnSavValue;
                     }
@@ -954,7 +954,7 @@ namespace SELVONOR
                 if (m_dwScreenTO <= 1)
                 {
                     m_dwScreenTO = 50;
-                    Module1.sba(m_pLSOwner, true, 0);
+                    Module1.KeepScreenOn(m_pLSOwner, true, 0);
                 }
             }
 

@@ -1621,7 +1621,7 @@ namespace SELVONOR
 				{
 					backgroundWorker.CancelAsync();
 				}
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 				if (num > 0)
 				{
 					num--;
@@ -1658,7 +1658,7 @@ namespace SELVONOR
 			}
 			else
 			{
-				Module1.rww(50u);
+				Module1.XLS_Sleep(50u);
 			}
 		}
 
@@ -1764,7 +1764,7 @@ namespace SELVONOR
 			while (m_bMemScbler)
 			{
 				Application.DoEvents();
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 			}
 		}
 
@@ -1897,7 +1897,7 @@ namespace SELVONOR
 		private unsafe void btnSymmPasswordExtKeybd_Click(object sender, EventArgs e)
 		{
 			sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi("osk.exe");
-			Module1.rzi(m_pLSOwner, ptr, false);
+			Module1.XLS_Open(m_pLSOwner, ptr, false);
 			Marshal.FreeHGlobal((IntPtr)ptr);
 			ptr = null;
 			if (RuntimeHelpers.GetObjectValue(sender) == btnSymmPasswordExtKeybd)
@@ -1991,17 +1991,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 72L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 106L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 33L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 32L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 57L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 42L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox2)
 				{
@@ -2009,17 +2009,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 98L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 73L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 64L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 114L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 41L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 43L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox3)
 				{
@@ -2027,17 +2027,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 104L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 110L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 100L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 40L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 45L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 36L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox4)
 				{
@@ -2045,17 +2045,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 87L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 100L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 61L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 51L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 60L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 52L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox5)
 				{
@@ -2063,17 +2063,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 120L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 103L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 33L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 97L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 124L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 121L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox6)
 				{
@@ -2081,17 +2081,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 58L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 107L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 59L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 97L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 49L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 118L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox7)
 				{
@@ -2099,17 +2099,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 73L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 90L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 63L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 97L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 96L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 110L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				else if (RuntimeHelpers.GetObjectValue(sender) == pictureBox8)
 				{
@@ -2117,17 +2117,17 @@ namespace SELVONOR
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 67L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 114L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, -89L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 32L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 256u, 40L, 0L);
 					intPtr = textBox.Handle;
 					Module1.PostMessageW((HWND__*)(void*)intPtr, 257u, 80L, 0L);
-					Module1.rww(100u);
+					Module1.XLS_Sleep(100u);
 				}
 				m_bScrambler = flag;
 				if (m_bScrambler && textBox.Focused && m_bStartScrambler && !tmrScrambler.Enabled)
@@ -2136,7 +2136,7 @@ namespace SELVONOR
 					m_bStartScrambler = false;
 					tmrScrambler.Enabled = m_bScrambler;
 				}
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 				pictureBox.Enabled = true;
 				pictureBox2.Enabled = true;
 				pictureBox3.Enabled = true;
@@ -2191,7 +2191,7 @@ namespace SELVONOR
 			while (m_bMemScbler1)
 			{
 				Application.DoEvents();
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 			}
 		}
 
@@ -2206,7 +2206,7 @@ namespace SELVONOR
 					{
 						IntPtr intPtr2 = Handle;
 						IntPtr intPtr = edtSymmPasswordChange2.Handle;
-						Module1.rxl((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
+						Module1.SetFocusToWindow((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
 					}
 					else if (RuntimeHelpers.GetObjectValue(sender) == edtSymmPasswordChange2)
 					{
@@ -2231,7 +2231,7 @@ namespace SELVONOR
 			while (m_bMemScbler2)
 			{
 				Application.DoEvents();
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 			}
 		}
 
@@ -2246,7 +2246,7 @@ namespace SELVONOR
 					{
 						IntPtr intPtr2 = Handle;
 						IntPtr intPtr = edtSymmPasswordChange2.Handle;
-						Module1.rxl((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
+						Module1.SetFocusToWindow((HWND__*)(void*)intPtr, (HWND__*)(void*)intPtr2);
 					}
 					else if (RuntimeHelpers.GetObjectValue(sender) == edtSymmPasswordChange2)
 					{
@@ -2290,7 +2290,7 @@ namespace SELVONOR
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = textBox.Handle;
-								m_bMemScbler2 = Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								m_bMemScbler2 = Module1.ScrambleKey((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer2)
@@ -2342,7 +2342,7 @@ namespace SELVONOR
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = textBox.Handle;
-								m_bMemScbler1 = Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								m_bMemScbler1 = Module1.ScrambleKey((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer1)
@@ -2384,7 +2384,7 @@ namespace SELVONOR
 							if ((HWND__*)(void*)Module1.GetActiveWindow() == (HWND__*)(void*)intPtr)
 							{
 								intPtr = edtSymmPassword.Handle;
-								m_bMemScbler = Module1.sbb((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
+								m_bMemScbler = Module1.ScrambleKey((HWND__*)(void*)intPtr, unchecked((ushort)m_dwScrambleCode), true);
 							}
 						}
 						else if (m_bRestartTimer)
@@ -2415,7 +2415,7 @@ namespace SELVONOR
 			while (m_bUpdateThreadRun && !m_bNotifyCloseThread)
 			{
 				backgroundWorker.ReportProgress(0);
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 			}
 			m_bUpdateThreadRun = false;
 		}
@@ -2440,7 +2440,7 @@ namespace SELVONOR
 				m_bPoolSymmToken = false;
 				return;
 			}
-			if (Module1.sfq(m_pLSScard, m_pDefReaderName, -1, false, true))
+			if (Module1.SCardIsValidCard(m_pLSScard, m_pDefReaderName, -1, false, true))
 			{
 				Module1.g_dwSymmTokenProgressCardStatus = 4u;
 				m_bSmartCardInit = true;
@@ -2480,7 +2480,7 @@ namespace SELVONOR
 				{
 					backgroundWorker.CancelAsync();
 				}
-				Module1.rww(100u);
+				Module1.XLS_Sleep(100u);
 				if (num > 0)
 				{
 					num--;
@@ -2491,7 +2491,7 @@ namespace SELVONOR
 				backgroundWorker.CancelAsync();
 				while (m_bUpdateThreadRun)
 				{
-					Module1.rww(50u);
+					Module1.XLS_Sleep(50u);
 				}
 			}
 			m_bUpdateThreadRun = false;
@@ -2675,57 +2675,57 @@ namespace SELVONOR
 		{
 			if (m_pszScramblePass != null)
 			{
-				Module1.rvn(m_pszScramblePass);
+				Module1.FreeString(m_pszScramblePass);
 			}
 			m_pszScramblePass = null;
 			if (m_pszScramblePass1 != null)
 			{
-				Module1.rvn(m_pszScramblePass1);
+				Module1.FreeString(m_pszScramblePass1);
 			}
 			m_pszScramblePass1 = null;
 			if (m_pszScramblePass2 != null)
 			{
-				Module1.rvn(m_pszScramblePass2);
+				Module1.FreeString(m_pszScramblePass2);
 			}
 			m_pszScramblePass2 = null;
 			if (m_plblInfo != null)
 			{
-				Module1.rvn(m_plblInfo);
+				Module1.FreeString(m_plblInfo);
 			}
 			m_plblInfo = null;
 			if (m_plblStart != null)
 			{
-				Module1.rvn(m_plblStart);
+				Module1.FreeString(m_plblStart);
 			}
 			m_plblStart = null;
 			if (m_pImageName != null)
 			{
-				Module1.rvn(m_pImageName);
+				Module1.FreeString(m_pImageName);
 			}
 			m_pImageName = null;
 			if (m_pAltInfo != null)
 			{
-				Module1.rvn(m_pAltInfo);
+				Module1.FreeString(m_pAltInfo);
 			}
 			m_pAltInfo = null;
 			if (m_pCaption != null)
 			{
-				Module1.rvn(m_pCaption);
+				Module1.FreeString(m_pCaption);
 			}
 			m_pCaption = null;
 			if (m_pEncAlgRegKey != null)
 			{
-				Module1.rvn(m_pEncAlgRegKey);
+				Module1.FreeString(m_pEncAlgRegKey);
 			}
 			m_pEncAlgRegKey = null;
 			if (m_pEncAlgRegNam != null)
 			{
-				Module1.rvn(m_pEncAlgRegNam);
+				Module1.FreeString(m_pEncAlgRegNam);
 			}
 			m_pEncAlgRegNam = null;
 			if (m_pSecureID != null)
 			{
-				Module1.rvn(m_pSecureID);
+				Module1.FreeString(m_pSecureID);
 			}
 			m_pSecureID = null;
 			if (m_pLSCryptCert != null)
@@ -2736,7 +2736,7 @@ namespace SELVONOR
 			m_dwCryptCert = 0u;
 			if (m_pLSOwner != null)
 			{
-				Module1.ruv(m_pLSOwner);
+				Module1.ReleaseOwner(m_pLSOwner);
 			}
 			m_pLSOwner = null;
 			if (components != null)

@@ -60,12 +60,12 @@ namespace SELVONOR
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Module1.ruv(this.m_pLSOwner);
+                Module1.ReleaseOwner(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Module1.rvs(this.m_pLSFile);
+                Module1.FreeFile(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
@@ -348,7 +348,7 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 base.TopMost = false;
                 this.DoListCRLInfo();
             }
@@ -404,7 +404,7 @@ namespace SELVONOR
         {
             sbyte* pCaption = Module1.NewString(text);
             this.DoAddEntry(pCaption, dwIconIndex);
-            Module1.rvn(pCaption);
+            Module1.FreeString(pCaption);
         }
 
         private void GUIDlgCrlInfo_Activated(object sender, EventArgs e)

@@ -73,7 +73,7 @@ namespace SELVONOR
 			this.m_LSMessageFilter = null;
 			if (this.m_pLSOwner != null)
 			{
-				Module1.ruv(this.m_pLSOwner);
+				Module1.ReleaseOwner(this.m_pLSOwner);
 			}
 			this.m_pLSOwner = null;
 			if (this.components != null)
@@ -265,11 +265,11 @@ namespace SELVONOR
 				}
 				sbyte* pFileName = Module1.NewString(item.Text);
 				bool bDone = Module1.LSCryptFile(this.m_pLSOwner, pFileName, pPassword, bEncrypt);
-				Module1.rvn(pFileName);
+				Module1.FreeString(pFileName);
 				item.SubItems[1].Text = bDone ? (bEncrypt ? "Encrypted" : "Decrypted") : "Refused";
 				bAllDone &= bDone;
 			}
-			Module1.rvn(pPassword);
+			Module1.FreeString(pPassword);
 			this.m_bResult = bAllDone;
 			// Alles erledigt: fertig; sonst bleibt die Liste mit den abgelehnten Dateien stehen
 			if (bAllDone)

@@ -66,7 +66,7 @@ namespace SELVONOR
       {
         this.tbKeySafeOpen.Enabled = false;
 
-        if (Module1.rml(m_pGUIProp, this.lvKeySafe))
+        if (Module1.APMSafeSetCurrentKeySafe(m_pGUIProp, this.lvKeySafe))
         {
           this.DoReadTabKeySafe(this.tabKeySafe1, false);
         }
@@ -81,7 +81,7 @@ namespace SELVONOR
       {
         this.tbKeySafeModify.Enabled = false;
 
-        if (Module1.rml(m_pGUIProp, this.lvKeySafe))
+        if (Module1.APMSafeSetCurrentKeySafe(m_pGUIProp, this.lvKeySafe))
         {
           this.DoReadTabKeySafe(this.tabKeySafe1, false);
         }
@@ -111,7 +111,7 @@ namespace SELVONOR
       {
         this.tbKeySafeDefault.Enabled = false;
 
-        if (Module1.rml(m_pGUIProp, this.lvKeySafe))
+        if (Module1.APMSafeSetCurrentKeySafe(m_pGUIProp, this.lvKeySafe))
         {
           this.DoReadTabKeySafe(this.tabKeySafe1, false);
         }
@@ -146,7 +146,7 @@ namespace SELVONOR
       {
         this.reKeyMgmtBackup.Enabled = false;
 
-        Module1.rnq(m_pGUIProp);
+        Module1.KeyMgmt_Backup(m_pGUIProp);
 
         this.reKeyMgmtBackup.Enabled = true;
       }
@@ -159,7 +159,7 @@ namespace SELVONOR
         this.btnUpdate_Click(sender, e);
         tbKeyMgmtSecureID.Enabled = false;
 
-        Module1.rnr(m_pGUIProp);
+        Module1.KeyMgmt_SecureID(m_pGUIProp);
 
         this.tbKeyMgmtSecureID.Enabled = true;
       }
@@ -186,7 +186,7 @@ namespace SELVONOR
         }
         if (bDo == true)
         {
-          bDo = Module1.rzt(m_pLSOwner, u32Symm);
+          bDo = Module1.SetSymmKeyMode(m_pLSOwner, u32Symm);
         }
       }
     }
@@ -213,7 +213,7 @@ namespace SELVONOR
       {
         tbKeyMgmt2CertMgrAsSystem.Enabled = false;
 
-        Module1.ryx(m_pLSOwner, 1u);
+        Module1.StartCertMgr(m_pLSOwner, 1u);
 
         tbKeyMgmt2CertMgrAsSystem.Enabled = true;
       }
@@ -230,7 +230,7 @@ namespace SELVONOR
           this.DoSaveTabToReg((TabPage)this.tvProp.SelectedNode.Tag);
         }
 
-        Module1.rns(m_pGUIProp);
+        Module1.KeyMgmt_CSPTest(m_pGUIProp);
 
         this.tbKeyMgmt2CSPTest.Enabled = true;
       }
@@ -278,7 +278,7 @@ namespace SELVONOR
       {
         this.btnAddPKIStore.Enabled = false;
 
-        if (Module1.rny(m_pGUIProp, this.tbTextBoxSmallPKI, this.lvAllPKIStores, this.lvSelPKIStores))
+        if (Module1.AddPKIStore(m_pGUIProp, this.tbTextBoxSmallPKI, this.lvAllPKIStores, this.lvSelPKIStores))
         {
           this.DoReadTabKeyMgmt(this.tabKeyMgmt2, false);
         }
@@ -291,7 +291,7 @@ namespace SELVONOR
       {
         this.btnRmvPKIStore.Enabled = false;
 
-        if (Module1.rnz(m_pGUIProp, this.tbTextBoxSmallPKI, this.lvAllPKIStores, this.lvSelPKIStores))
+        if (Module1.RemovePKIStore(m_pGUIProp, this.tbTextBoxSmallPKI, this.lvAllPKIStores, this.lvSelPKIStores))
         {
           this.DoReadTabKeyMgmt(this.tabKeyMgmt2, false);
         };
@@ -352,9 +352,9 @@ namespace SELVONOR
         tbStartService.Enabled = false;
         tbRestartService.Enabled = false;
 
-        if (Module1.sad(m_pLSOwner))
+        if (Module1.StartService(m_pLSOwner))
         {
-          Module1.rww(1500u);
+          Module1.XLS_Sleep(1500u);
 
           this.DoReadTabAdmin(this.tabAdmin1, false);
         }
@@ -369,9 +369,9 @@ namespace SELVONOR
         tbStartService.Enabled = false;
         tbRestartService.Enabled = false;
 
-        if (Module1.sac(m_pLSOwner))
+        if (Module1.StopService(m_pLSOwner))
         {
-          Module1.rww(1500u);
+          Module1.XLS_Sleep(1500u);
 
           this.DoReadTabAdmin(this.tabAdmin1, false);
         }
@@ -386,13 +386,13 @@ namespace SELVONOR
         tbStartService.Enabled = false;
         tbRestartService.Enabled = false;
 
-        if (Module1.sac(m_pLSOwner))
+        if (Module1.StopService(m_pLSOwner))
         {
-          Module1.rww(1500u);
+          Module1.XLS_Sleep(1500u);
 
-          Module1.sad(m_pLSOwner);
+          Module1.StartService(m_pLSOwner);
 
-          Module1.rww(1500u);
+          Module1.XLS_Sleep(1500u);
 
           this.DoReadTabAdmin(this.tabAdmin1, false);
         }
@@ -405,7 +405,7 @@ namespace SELVONOR
       {
         tbUSBInstall.Enabled = false;
 
-        if (Module1.rod(m_pGUIProp, true))
+        if (Module1.InstallOnUSB(m_pGUIProp, true))
         {
           this.DoReadTabAdmin(this.tabAdmin1, false);
         }
@@ -416,7 +416,7 @@ namespace SELVONOR
     {
       unsafe
       {
-        if (Module1.saa(m_pLSOwner, null)) this.tbUSBInstall_Click(sender, e);
+        if (Module1.IsUSBInstallAvailable(m_pLSOwner, null)) this.tbUSBInstall_Click(sender, e);
       }
     }
 
@@ -496,7 +496,7 @@ namespace SELVONOR
       unsafe
       {
         bool bAbort = false;
-        sbyte* pFile = (sbyte*)Module1.rut(260);
+        sbyte* pFile = (sbyte*)Module1.AllocString(260);
 
         this.tbExportSettings.Enabled = false;
 
@@ -505,7 +505,7 @@ namespace SELVONOR
         {
           Module1.DoExportSettingsXMLInt(pFile, m_pUsrNam, false, false, m_pGUIProp);
         }
-        Module1.rvn(pFile);
+        Module1.FreeString(pFile);
 
         this.tbExportSettings.Enabled = true;
       }
@@ -520,14 +520,14 @@ namespace SELVONOR
 
         this.tbImportSettings.Enabled = false;
 
-        if (Module1.LSAskSelectFiles(m_pLSOwner, null, pFiles, false, &bAbort, null) && Module1.DoImportSettingsXMLInt(Module1.ryg(pFiles, 0), m_pGUIProp))
+        if (Module1.LSAskSelectFiles(m_pLSOwner, null, pFiles, false, &bAbort, null) && Module1.DoImportSettingsXMLInt(Module1.StringList_GetItem(pFiles, 0), m_pGUIProp))
         {
           if (this.tvProp != null && this.tvProp.SelectedNode != null)
           {
             this.DoReadTabFromReg((TabPage)this.tvProp.SelectedNode.Tag);
           }
         }
-        Module1.rup(pFiles);
+        Module1.FreeStringList(pFiles);
 
         this.tbImportSettings.Enabled = true;
       }
@@ -539,9 +539,9 @@ namespace SELVONOR
       {
         this.tbResetMessages.Enabled = false;
 
-        if (Module1.roi(m_pGUIProp, true))
+        if (Module1.ResetMessages(m_pGUIProp, true))
         {
-          Module1.rww(500u);
+          Module1.XLS_Sleep(500u);
         }
 
         this.tbResetMessages.Enabled = true;
@@ -554,7 +554,7 @@ namespace SELVONOR
       {
         this.tbSearchCT32.Enabled = false;
 
-        Module1.rol(m_pGUIProp, this.lblCT32DLL, true);
+        Module1.SearchCT32Dll(m_pGUIProp, this.lblCT32DLL, true);
 
         this.tbSearchCT32.Enabled = true;
       }
@@ -566,7 +566,7 @@ namespace SELVONOR
       {
         this.tbResetCT32.Enabled = false;
 
-        Module1.roj(m_pGUIProp, this.lblCT32DLL);
+        Module1.ResetCT32Dll(m_pGUIProp, this.lblCT32DLL);
 
         this.tbResetCT32.Enabled = true;
       }
@@ -578,7 +578,7 @@ namespace SELVONOR
       {
         this.btnSelectCT32DLL.Enabled = false;
 
-        Module1.rok(m_pGUIProp, this.lblCT32DLL);
+        Module1.SelectCT32Dll(m_pGUIProp, this.lblCT32DLL);
 
         this.btnSelectCT32DLL.Enabled = true;
       }
@@ -590,7 +590,7 @@ namespace SELVONOR
       {
         this.tbbtnHelp.Enabled = false;
 
-        Module1.rzh(m_pLSOwner, null, 153u, false);
+        Module1.ShowHelp(m_pLSOwner, null, 153u, false);
 
         this.tbbtnHelp.Enabled = true;
       }
@@ -600,7 +600,7 @@ namespace SELVONOR
     {
       unsafe
       {
-        Module1.rxz(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
+        Module1.XLS_AboutEx(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
       }
     }
 
@@ -774,9 +774,9 @@ namespace SELVONOR
     {
       unsafe
       {
-        Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+        Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
 
-        Module1.rww(100u);
+        Module1.XLS_Sleep(100u);
       }
     }
 
@@ -864,7 +864,7 @@ namespace SELVONOR
       {
         tbbtnDonate.Enabled = false;
 
-        Module1.rya(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), true, false);
+        Module1.ShowDonate(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), true, false);
 
         tbbtnDonate.Enabled = true;
       }
@@ -872,13 +872,13 @@ namespace SELVONOR
 
     private unsafe void ReleaseResources()
     {
-      if (this.m_pProductID != null) Module1.rvn(this.m_pProductID);
+      if (this.m_pProductID != null) Module1.FreeString(this.m_pProductID);
       this.m_pProductID = null;
-      if (this.m_pUsrNam != null) Module1.rvn(this.m_pUsrNam);
+      if (this.m_pUsrNam != null) Module1.FreeString(this.m_pUsrNam);
       this.m_pUsrNam = null;
-      if (this.m_pLSOwner != null) Module1.ruv(this.m_pLSOwner);
+      if (this.m_pLSOwner != null) Module1.ReleaseOwner(this.m_pLSOwner);
       this.m_pLSOwner = null;
-      if (this.m_pLSFile != null) Module1.rvs(this.m_pLSFile);
+      if (this.m_pLSFile != null) Module1.FreeFile(this.m_pLSFile);
       this.m_pLSFile = null;
       if (this.m_pLSUserConfig != null) Module1.delete(this.m_pLSUserConfig, 732uL);
       this.m_pLSUserConfig = null;

@@ -197,7 +197,7 @@ namespace SELVONOR
             string sVal = null;
 
             bParamsAreValid = true;
-            pMemMgr = (IntPtr)Module1.rut(4098);
+            pMemMgr = (IntPtr)Module1.AllocString(4098);
             sVal = null;
 
             // Parameter überprüfen
@@ -213,7 +213,7 @@ namespace SELVONOR
             // Freigabe des Speichers
             if (pMemMgr != IntPtr.Zero)
             {
-                Module1.rvn((void*)pMemMgr);
+                Module1.FreeString((void*)pMemMgr);
             }
             pMemMgr = IntPtr.Zero;
 
@@ -234,22 +234,22 @@ namespace SELVONOR
 
             tvProp.BackColor = SystemColors.ButtonFace;
 
-            Module1.rwv(null, 0, 0);
+            Module1.ProcessMessages(null, 0, 0);
             Application.DoEvents();
 
             // Besonderheit ... bei CG6CE ist es besser alles von der Initialisierung erledigen zu lassen,
             // ohne dass der User mit einer Kartenauswahl von sich aus genervt wird.
 
-            m_bIsSSOAdminCard = Module1.sif(m_pLSOwner, null, 0, true, false, true);
+            m_bIsSSOAdminCard = Module1.SSO_IsAdminCard(m_pLSOwner, null, 0, true, false, true);
 
             // Verzeichnis mit den Steuerdateien
-            m_bIsSSOEnvWriteProtected = Module1.sie(m_pLSOwner, null, null);
+            m_bIsSSOEnvWriteProtected = Module1.SSO_IsEnvWriteProtected(m_pLSOwner, null, null);
 
             // Zustand des Polices Verzeichnisses
-            m_bIsSSOEnvValid = Module1.sid(m_pLSOwner);
+            m_bIsSSOEnvValid = Module1.SSO_IsEnvValid(m_pLSOwner);
 
             // Revision der Steuerdatei
-            m_bIsSSOConfigFileValid = Module1.sic(m_pLSOwner, null, true);
+            m_bIsSSOConfigFileValid = Module1.SSO_IsConfigFileValid(m_pLSOwner, null, true);
 
             if (bSetEnabled)
             {
@@ -264,22 +264,22 @@ namespace SELVONOR
 
         private void btnFacebook_Click(object sender, System.EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private void btnTwitter_Click(object sender, System.EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnSupport_Click(System.Object sender, System.EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private void btnShop_Click(object sender, System.EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
         }
 
         private void btnClose_Click(object sender, System.EventArgs e)
@@ -295,7 +295,7 @@ namespace SELVONOR
             if (Visible)
             {
                 this.TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 this.TopMost = false;
                 toolStrip.Visible = true;
 
@@ -317,7 +317,7 @@ namespace SELVONOR
                 toolStripKeyMgmt2.Visible = true;
                 toolStripAdmin1.Visible = true;
                 toolStripAllgemein1.Visible = true;
-                tbbtnRunAsAdmin.Visible = (!m_bRegAccessAdm && Module1.sap(m_pLSOwner));
+                tbbtnRunAsAdmin.Visible = (!m_bRegAccessAdm && Module1.CanRunAsAdmin(m_pLSOwner));
                 btnClose.Text = "r";
                 // Falls die Tab-Seite per Kommandozeile vorgegeben wurde,
                 // verzweige direkt auf den korrekten Tab
@@ -420,10 +420,10 @@ namespace SELVONOR
                 else
                 {
                     // Update
-                    Module1.rdl(m_pGUIProp);
+                    Module1.GUIPropUpdate(m_pGUIProp);
 
                     // Beschriftung der letzten Summe ...
-                    Module1.rye(m_pLSOwner, null, 0x3);
+                    Module1.UpdateOwnerStatus(m_pLSOwner, null, 0x3);
 
                     // Ggf. das Timing einschalten
                     tmrOperationUpdate.Enabled = true;
@@ -684,7 +684,7 @@ namespace SELVONOR
         public bool DoReadTabManager(TabPage pTabPage, bool bSetEnabled)
         {
             // Verbunden?
-            bool bIsConnected = Module1.rzl(m_pLSOwner);
+            bool bIsConnected = Module1.IsManagerConnected(m_pLSOwner);
 
             pbManagerActive.Visible = bIsConnected;
             pbManagerInactive.Visible = !bIsConnected;
@@ -732,7 +732,7 @@ namespace SELVONOR
             tbStartService.Enabled = true;
             tbStopService.Enabled = true;
             tbRestartService.Enabled = true;
-            tbUSBInstall.Enabled = Module1.saa(m_pLSOwner, null);
+            tbUSBInstall.Enabled = Module1.IsUSBInstallAvailable(m_pLSOwner, null);
             pnlAdminProp.Enabled = m_bRegAccessAdm;
             DoSetEnabled(bSetEnabled || tvProp.Enabled);
             return true;
@@ -766,7 +766,7 @@ namespace SELVONOR
         {
             byte bIsConnected;
 
-            if (Module1.rzl(m_pLSOwner))
+            if (Module1.IsManagerConnected(m_pLSOwner))
             {
                 bIsConnected = 0;
             }
@@ -775,7 +775,7 @@ namespace SELVONOR
                 bIsConnected = 1;
             }
 
-            if (Module1.rkg(m_pGUIProp, (bIsConnected != 0 ? true : false), true, true))
+            if (Module1.ConnectManager(m_pGUIProp, (bIsConnected != 0 ? true : false), true, true))
             {
                 DoReadTabManager(tabManager, true);
             }
@@ -861,7 +861,7 @@ namespace SELVONOR
         {
             tbCryptDriveCheck.Enabled = false;
 
-            Module1.rkz(m_pGUIProp, lvCryptDrive, true);
+            Module1.CryptDrive_Check(m_pGUIProp, lvCryptDrive, true);
 
             tbCryptDriveCheck.Enabled = true;
         }
@@ -870,7 +870,7 @@ namespace SELVONOR
         {
             tbCryptDriveShortCut.Enabled = false;
 
-            Module1.rky(m_pGUIProp, lvCryptDrive, false, true, null);
+            Module1.CryptDrive_CreateShortcut(m_pGUIProp, lvCryptDrive, false, true, null);
 
             tbCryptDriveShortCut.Enabled = true;
         }
@@ -879,7 +879,7 @@ namespace SELVONOR
         {
             tbCryptDriveOpen.Enabled = false;
 
-            Module1.rks(m_pGUIProp, lvCryptDrive, null, true);
+            Module1.CryptDrive_OpenClose(m_pGUIProp, lvCryptDrive, null, true);
 
             tbCryptDriveOpen.Enabled = true;
         }
@@ -888,7 +888,7 @@ namespace SELVONOR
         {
             tbCryptDriveClose.Enabled = false;
 
-            Module1.rks(m_pGUIProp, lvCryptDrive, null, false);
+            Module1.CryptDrive_OpenClose(m_pGUIProp, lvCryptDrive, null, false);
 
             tbCryptDriveClose.Enabled = true;
         }
@@ -1017,9 +1017,9 @@ namespace SELVONOR
             btntabSSOReset.Enabled = tbSSOReset.Enabled;
             tbSSOReset4.Enabled = tbSSOReset.Enabled;
 
-            Module1.rym(m_pLSOwner, true);
+            Module1.SSO_Reset(m_pLSOwner, true);
 
-            Module1.rln(m_pGUIProp);
+            Module1.SSO_UpdateView(m_pGUIProp);
 
             tbSSOReset.Enabled = true;
             btntabSSOReset.Enabled = tbSSOReset.Enabled;
@@ -1058,7 +1058,7 @@ namespace SELVONOR
             // Gibt es etwas zum entfernen
             if (lvSSOApplications.SelectedItems.Count > 0)
             {
-                if (Module1.rls(m_pGUIProp, lvSSOApplications, null, false))
+                if (Module1.SSO_RemoveApplication(m_pGUIProp, lvSSOApplications, null, false))
                 {
                     DoReadTabSSO(tabSSO1, true);
                 }
@@ -1075,7 +1075,7 @@ namespace SELVONOR
             // Gibt es etwas zum entfernen
             if (tvSSOAccounts.SelectedNode != null)
             {
-                if (Module1.rlv(m_pGUIProp, null, tvSSOAccounts, false))
+                if (Module1.SSO_RemoveUser(m_pGUIProp, null, tvSSOAccounts, false))
                 {
                     DoReadTabSSO(tabSSO2, true);
                 }
@@ -1092,7 +1092,7 @@ namespace SELVONOR
             // Gibt es etwas zum entfernen
             if (tvSSOAccounts.SelectedNode != null)
             {
-                if (Module1.rls(m_pGUIProp, null, tvSSOAccounts, true))
+                if (Module1.SSO_RemoveApplication(m_pGUIProp, null, tvSSOAccounts, true))
                 {
                     DoReadTabSSO(tabSSO2, true);
                 }
@@ -1261,7 +1261,7 @@ namespace SELVONOR
             tnSelNode = tvSSOCards.SelectedNode;
             if (tnSelNode != null)
             {
-                if (Module1.rma(m_pGUIProp, tvSSOCards, true))
+                if (Module1.SSO_ChangeCard(m_pGUIProp, tvSSOCards, true))
                 {
                     DoReadTabSSO(tabSSO3, true);
                 }
@@ -1282,7 +1282,7 @@ namespace SELVONOR
             tnSelNode = tvSSOCards.SelectedNode;
             if (tnSelNode != null)
             {
-                if (Module1.rmb(m_pGUIProp, tvSSOCards, true))
+                if (Module1.SSO_RemoveCard(m_pGUIProp, tvSSOCards, true))
                 {
                     DoReadTabSSO(tabSSO3, true);
                 }
@@ -1297,7 +1297,7 @@ namespace SELVONOR
             tbSSOCardAddUser.Enabled = false;
             DoSetEnabled(false);
 
-            if (Module1.rlu(m_pGUIProp, null, tvSSOCards, true, false))
+            if (Module1.SSO_AddUser(m_pGUIProp, null, tvSSOCards, true, false))
             {
                 DoReadTabSSO(tabSSO3, true);
             }
@@ -1322,7 +1322,7 @@ namespace SELVONOR
                 pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
                 if (pSSOAccountItem != null)
                 {
-                    if (Module1.rlu(m_pGUIProp, null, tvSSOCards, false, false))
+                    if (Module1.SSO_AddUser(m_pGUIProp, null, tvSSOCards, false, false))
                     {
                         DoReadTabSSO(tabSSO3, true);
                     }
@@ -1348,7 +1348,7 @@ namespace SELVONOR
                 pSSOAccountItem = (TSSOAccountItem)tnSelNode.Tag;
                 if (pSSOAccountItem != null)
                 {
-                    if (Module1.rlv(m_pGUIProp, null, tvSSOCards, false))
+                    if (Module1.SSO_RemoveUser(m_pGUIProp, null, tvSSOCards, false))
                     {
                         DoReadTabSSO(tabSSO3, true);
                     }
@@ -1380,7 +1380,7 @@ namespace SELVONOR
                         pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
                         if (pAPMCardSSO != null)
                         {
-                            if (Module1.rlr(m_pGUIProp, null, tvSSOCards, false))
+                            if (Module1.SSO_AddApplication(m_pGUIProp, null, tvSSOCards, false))
                             {
                                 DoReadTabSSO(tabSSO3, true);
                             }
@@ -1414,7 +1414,7 @@ namespace SELVONOR
                         pAPMCardSSO = pSSOAccountItem.pAPMCardSSO;
                         if (pAPMCardSSO != null)
                         {
-                            if (Module1.rls(m_pGUIProp, null, tvSSOCards, true))
+                            if (Module1.SSO_RemoveApplication(m_pGUIProp, null, tvSSOCards, true))
                             {
                                 DoReadTabSSO(tabSSO3, true);
                             }
@@ -1506,7 +1506,7 @@ namespace SELVONOR
             btnSSOCardDefineAdmCard.Enabled = false;
             DoSetEnabled(false);
 
-            if (Module1.rlz(m_pGUIProp))
+            if (Module1.SSO_DefineAdminCard(m_pGUIProp))
             {
                 // Kartenauswahl neu übernehmen ...
                 DoReadTabSSO(tabSSO3, true);
@@ -1535,7 +1535,7 @@ namespace SELVONOR
             reCryptMailMapi.Enabled = tbCryptMailMapi.Enabled;
 
             // Um die Registry zu rufen
-            Module1.rmg(m_pGUIProp);
+            Module1.RegisterMailPlugIn(m_pGUIProp);
 
             tbCryptMailMapi.Enabled = true;
 

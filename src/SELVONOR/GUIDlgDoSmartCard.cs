@@ -324,25 +324,25 @@ namespace SELVONOR
 
         private unsafe void ReleaseResources()
         {
-            if (this.m_plblInfo != null) Module1.rvn(this.m_plblInfo);
+            if (this.m_plblInfo != null) Module1.FreeString(this.m_plblInfo);
             this.m_plblInfo = null;
-            if (this.m_plblStart != null) Module1.rvn(this.m_plblStart);
+            if (this.m_plblStart != null) Module1.FreeString(this.m_plblStart);
             this.m_plblStart = null;
-            if (this.m_pImageName != null) Module1.rvn(this.m_pImageName);
+            if (this.m_pImageName != null) Module1.FreeString(this.m_pImageName);
             this.m_pImageName = null;
-            if (this.m_pProductID != null) Module1.rvn(this.m_pProductID);
+            if (this.m_pProductID != null) Module1.FreeString(this.m_pProductID);
             this.m_pProductID = null;
-            if (this.m_pUsrNam != null) Module1.rvn(this.m_pUsrNam);
+            if (this.m_pUsrNam != null) Module1.FreeString(this.m_pUsrNam);
             this.m_pUsrNam = null;
-            if (this.m_pMsgStr != null) Module1.rvn(this.m_pMsgStr);
+            if (this.m_pMsgStr != null) Module1.FreeString(this.m_pMsgStr);
             this.m_pMsgStr = null;
-            if (this.m_psbInfoLogon != null) Module1.rvn(this.m_psbInfoLogon);
+            if (this.m_psbInfoLogon != null) Module1.FreeString(this.m_psbInfoLogon);
             this.m_psbInfoLogon = null;
-            if (this.m_pSecureID != null) Module1.rvn(this.m_pSecureID);
+            if (this.m_pSecureID != null) Module1.FreeString(this.m_pSecureID);
             this.m_pSecureID = null;
-            if (this.m_pLSOwner != null) Module1.ruv(this.m_pLSOwner);
+            if (this.m_pLSOwner != null) Module1.ReleaseOwner(this.m_pLSOwner);
             this.m_pLSOwner = null;
-            if (this.m_pLSFile != null) Module1.rvs(this.m_pLSFile);
+            if (this.m_pLSFile != null) Module1.FreeFile(this.m_pLSFile);
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null) Module1.delete(this.m_pLSUserConfig, 732UL);
             this.m_pLSUserConfig = null;
@@ -419,7 +419,7 @@ namespace SELVONOR
             while (this.m_bUpdateThreadRun && num > 0U)
             {
                 Application.DoEvents();
-                Module1.rww(50U);
+                Module1.XLS_Sleep(50U);
                 num--;
             }
             Module1.g_dwProgressCardStatus = 0U;
@@ -445,7 +445,7 @@ namespace SELVONOR
                 uint num = 20U;
                 while (this.m_bUpdateThreadRun && num > 0U)
                 {
-                    Module1.rww(50U);
+                    Module1.XLS_Sleep(50U);
                     if (num > 0U)
                     {
                         num--;
@@ -460,7 +460,7 @@ namespace SELVONOR
             while (this.m_bUpdateThreadRun && !this.m_bNotifyCloseThread)
             {
                 this.backgroundWorker.ReportProgress(0);
-                Module1.rww(100U);
+                Module1.XLS_Sleep(100U);
             }
             this.m_bUpdateThreadRun = false;
         }

@@ -77,35 +77,35 @@ namespace SELVONOR
         {
             if (null != m_TempName)
             {
-                Module1.rvn((void*)m_TempName);
+                Module1.FreeString((void*)m_TempName);
             }
 
             m_TempName = null;
 
             if (null != m_pProductID)
             {
-                Module1.rvn((void*)m_pProductID);
+                Module1.FreeString((void*)m_pProductID);
             }
 
             m_pProductID = null;
 
             if (null != m_pUsrNam)
             {
-                Module1.rvn((void*)m_pUsrNam);
+                Module1.FreeString((void*)m_pUsrNam);
             }
 
             m_pUsrNam = null;
 
             if (null != m_pLSOwner)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
 
             m_pLSOwner = null;
 
             if (null != m_pLSFile)
             {
-                Module1.rvs(m_pLSFile);
+                Module1.FreeFile(m_pLSFile);
             }
 
             m_pLSFile = null;
@@ -411,7 +411,7 @@ namespace SELVONOR
             if (Visible)
             {
                 TopMost = true;
-                Module1.rww((uint)50);
+                Module1.XLS_Sleep((uint)50);
                 TopMost = false;
 
                 edtName.Enabled = Module1.LSCheckIfReadOnlyInAPMPRFS(m_pLSOwner, m_pIMGFile, false, false, true) || Module1.LSCheckIfReadOnlyInBELRIRIAIncoming(m_pLSOwner, m_pIMGFile) ? false : true;
@@ -481,7 +481,7 @@ namespace SELVONOR
 
             if (null != m_TempName)
             {
-                Module1.rvn((void*)m_TempName);
+                Module1.FreeString((void*)m_TempName);
             }
 
             m_TempName = Module1.NewString(edtName.Text.Trim());

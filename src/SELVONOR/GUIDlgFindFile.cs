@@ -517,8 +517,8 @@ namespace SELVONOR {
 
         public PAPMFindItem* GetFindItem(UInt32 Index) {
             PAPMFindItem* result;
-            if (Index < Module1.rve(m_FIDList)) {
-                result = (PAPMFindItem*)Module1.rvd(m_FIDList, Index);
+            if (Index < Module1.List_GetCount(m_FIDList)) {
+                result = (PAPMFindItem*)Module1.List_GetItem(m_FIDList, Index);
             }
             else {
                 result = null;
@@ -550,7 +550,7 @@ namespace SELVONOR {
             }
             if (this.Visible) {
                 this.TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 this.TopMost = false;
             }
             DoStartUp();
@@ -620,7 +620,7 @@ namespace SELVONOR {
             m_bMouseDown = false;
         }
         private void btnAbout_Click(object sender, EventArgs e) {
-            Module1.rxz(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
+            Module1.XLS_AboutEx(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
         }
         private void btnUpdate_Click(object sender, EventArgs e) {
             tbbtnRunAsAdmin.Enabled = false;
@@ -628,7 +628,7 @@ namespace SELVONOR {
             tbbtnRunAsAdmin.Enabled = true;
         }
         private void tbbtnReg_Click(object sender, EventArgs e) {
-            Module1.ryk(m_pLSOwner, null, true);
+            Module1.XLS_APIRegister(m_pLSOwner, null, true);
             tbbtnRunAsAdmin.Visible = !m_bRegAccessAdm && Module1.XLS_RegisterNeeded(m_pLSOwner);
             btnReg.Visible = !Module1.XLS_IsRegOK(m_pLSOwner, m_pProductID, true);
             if (m_pLSOwner != null) {
@@ -643,15 +643,15 @@ namespace SELVONOR {
         }
 
         private void tbbtnSupport_Click(object sender, EventArgs e) {
-            Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private void btnFacebook_Click(object sender, EventArgs e) {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private void btnTwitter_Click(object sender, EventArgs e) {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private void edtSearchFiles_KeyPress(object sender, KeyPressEventArgs e) {
@@ -683,8 +683,8 @@ namespace SELVONOR {
         }
 
         private void btnNews_Click(object sender, EventArgs e) {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-            Module1.rww(100);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
         }
 
         private void toolStripTools_MouseDown(object sender, MouseEventArgs e) {
@@ -729,27 +729,27 @@ namespace SELVONOR {
             }
             m_pStartFolders = null;
             if (m_pSearchFor != null) {
-                Module1.rvn(m_pSearchFor);
+                Module1.FreeString(m_pSearchFor);
             }
             m_pSearchFor = null;
             if (m_pSearchText != null) {
-                Module1.rvn(m_pSearchText);
+                Module1.FreeString(m_pSearchText);
             }
             m_pSearchText = null;
             if (m_pProductID != null) {
-                Module1.rvn(m_pProductID);
+                Module1.FreeString(m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null) {
-                Module1.rvn(m_pUsrNam);
+                Module1.FreeString(m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pLSOwner != null) {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
             m_pLSOwner = null;
             if (m_pLSFile != null) {
-                Module1.rvs(m_pLSFile);
+                Module1.FreeFile(m_pLSFile);
             }
             m_pLSFile = null;
             if (m_pLSUserConfig != null) {
@@ -846,11 +846,11 @@ namespace SELVONOR {
             }
             DoClearFiles();
             if (m_pSearchFor != null) {
-                Module1.rvn(m_pSearchFor);
+                Module1.FreeString(m_pSearchFor);
             }
             m_pSearchFor = Module1.NewString(edtSearchFiles.Text.Trim().Length > 0 ? edtSearchFiles.Text.Trim() : "*.*");
             if (m_pSearchText != null) {
-                Module1.rvn(m_pSearchText);
+                Module1.FreeString(m_pSearchText);
             }
             m_pSearchText = (edtSearchText.Text.Length > 0) ? Module1.NewString(edtSearchText.Text) : null;
             m_bGlobalAbort = false;
@@ -883,7 +883,7 @@ namespace SELVONOR {
             if (m_FIDList == null) {
                 return;
             }
-            uint count = Module1.rve(m_FIDList);
+            uint count = Module1.List_GetCount(m_FIDList);
             if (count > (uint)lvFiles.Items.Count) {
                 lvFiles.BeginUpdate();
                 for (uint i = (uint)lvFiles.Items.Count; i < count; i++) {
@@ -945,8 +945,8 @@ namespace SELVONOR {
                 return false;
             }
             sbyte* link = Module1.NewString(path);
-            bool bOpened = Module1.rzi(m_pLSOwner, link, false);
-            Module1.rvn(link);
+            bool bOpened = Module1.XLS_Open(m_pLSOwner, link, false);
+            Module1.FreeString(link);
             lblStatusInfo.Text = (bOpened ? "Opened: " : "Could not open: ") + path;
             return bOpened;
         }
@@ -1002,7 +1002,7 @@ namespace SELVONOR {
         }
 
         private void tbbtnDSGVO_Click(object sender, EventArgs e) {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
         }
 
         private void GUIDlgFindFile_Deactivate(object sender, EventArgs e) {

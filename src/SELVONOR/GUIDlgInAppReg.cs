@@ -41,22 +41,22 @@ namespace SELVONOR
 		{
 			if (m_pProductID != null)
 			{
-				Module1.rvn(m_pProductID);
+				Module1.FreeString(m_pProductID);
 			}
 			m_pProductID = null;
 			if (m_pUsrNam != null)
 			{
-				Module1.rvn(m_pUsrNam);
+				Module1.FreeString(m_pUsrNam);
 			}
 			m_pUsrNam = null;
 			if (m_pLSOwner != null)
 			{
-				Module1.ruv(m_pLSOwner);
+				Module1.ReleaseOwner(m_pLSOwner);
 			}
 			m_pLSOwner = null;
 			if (m_pLSFile != null)
 			{
-				Module1.rvs(m_pLSFile);
+				Module1.FreeFile(m_pLSFile);
 			}
 			m_pLSFile = null;
 			if (m_pLSUserConfig != null)
@@ -135,22 +135,22 @@ namespace SELVONOR
 
 		private unsafe void btnFacebook_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
 		}
 
 		private unsafe void btnTwitter_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
 		}
 
 		private unsafe void tbbtnSupport_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
 		}
 
 		private unsafe void tbbtnAbout_Click(object sender, EventArgs e)
 		{
-			Module1.rxz(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
+			Module1.XLS_AboutEx(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -160,7 +160,7 @@ namespace SELVONOR
 
 		private unsafe void btnSupport_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
 		}
 
 		private void GUIDlgInAppReg_Shown(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace SELVONOR
 			if (Visible)
 			{
 				TopMost = true;
-				Module1.rww(50u);
+				Module1.XLS_Sleep(50u);
 				TopMost = false;
 				edtKey.Focus();
 			}
@@ -247,17 +247,17 @@ namespace SELVONOR
 
 		private unsafe void btnShop_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pModID), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pModID), false);
 		}
 
 		private unsafe void linkHomepage_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
 		}
 
 		private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
 		}
 
 		private void GUIDlgInAppReg_Deactivate(object sender, EventArgs e)

@@ -59,16 +59,16 @@ namespace SELVONOR
 
         unsafe private void ReleaseResources()
         {
-            if(m_pProductID != null) { Module1.rvn(m_pProductID); }
+            if(m_pProductID != null) { Module1.FreeString(m_pProductID); }
             m_pProductID = null;
-            if(m_pUsrNam != null) { Module1.rvn(m_pUsrNam); }
+            if(m_pUsrNam != null) { Module1.FreeString(m_pUsrNam); }
             m_pUsrNam = null;
-            if(m_pPassword != null) { Module1.rvn(m_pPassword); }
+            if(m_pPassword != null) { Module1.FreeString(m_pPassword); }
             m_pPassword = null;
 
-            if(m_pLSOwner != null) { Module1.ruv(m_pLSOwner); }
+            if(m_pLSOwner != null) { Module1.ReleaseOwner(m_pLSOwner); }
             m_pLSOwner = null;
-            if(m_pLSFile != null) { Module1.rvs(m_pLSFile); }
+            if(m_pLSFile != null) { Module1.FreeFile(m_pLSFile); }
             m_pLSFile = null;
             if(m_pLSUserConfig != null) { Module1.delete(m_pLSUserConfig, 732); }
             m_pLSUserConfig = null;
@@ -318,7 +318,7 @@ namespace SELVONOR
             if (Visible == true)
             {
                 TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 TopMost = false;
             }
         }
@@ -460,7 +460,7 @@ namespace SELVONOR
                 stufen[i].ForeColor = (i == iStufe) ? Color.Green : SystemColors.GrayText;
             }
             btnCreatPwd.Enabled = (iZeichen > 0 && m_udAnzahl > 0);
-            if (m_pPassword != null) { Module1.rvn(m_pPassword); }
+            if (m_pPassword != null) { Module1.FreeString(m_pPassword); }
             m_pPassword = null;
             m_bTmrValid = false;
             pbGenerierung.Value = 0;
@@ -486,7 +486,7 @@ namespace SELVONOR
                 }
             }
             while (!Array.TrueForAll(zeichen, s => new string(pwd).IndexOfAny(s.ToCharArray()) >= 0));
-            if (m_pPassword != null) { Module1.rvn(m_pPassword); }
+            if (m_pPassword != null) { Module1.FreeString(m_pPassword); }
             m_pPassword = (sbyte*)Module1.malloc(m_udAnzahl + 1);
             for (int i = 0; i < pwd.Length; i++)
             {

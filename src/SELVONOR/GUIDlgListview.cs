@@ -62,22 +62,22 @@ namespace SELVONOR
             this.DoClearListView();
             if (this.m_pProductID != null)
             {
-                Module1.rvn((void*)this.m_pProductID);
+                Module1.FreeString((void*)this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                Module1.rvn((void*)this.m_pUsrNam);
+                Module1.FreeString((void*)this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Module1.ruv(this.m_pLSOwner);
+                Module1.ReleaseOwner(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Module1.rvs(this.m_pLSFile);
+                Module1.FreeFile(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
@@ -260,7 +260,7 @@ namespace SELVONOR
             {
                 return;
             }
-            if (!Module1.sbl(this.m_pLSOwner))
+            if (!Module1.IsNewWindowDesign(this.m_pLSOwner))
             {
                 return;
             }
@@ -269,10 +269,10 @@ namespace SELVONOR
             int x = this.Location.X;
             int y = this.Location.Y;
             HWND__* shellWindow = Module1.GetShellWindow();
-            double scale = Module1.shb(hwnd);
+            double scale = Module1.GetWindowScale(hwnd);
             if (scale < 1.0)
             {
-                scale = Module1.shb(null);
+                scale = Module1.GetWindowScale(null);
             }
             width = (int)(width * scale);
             height = (int)(height * scale);
@@ -316,7 +316,7 @@ namespace SELVONOR
             Module1.SelectObject(hdcDest, (void*)buttonBitmap);
             Module1.BitBlt(hdcDest, 0, 0, this.btnOk.Size.Width, this.btnOk.Size.Height, dc, x + this.btnOk.Location.X, y + this.btnOk.Location.Y, 13369376U);
             uint col = Module1.GetPixel(hdcDest, 10, 10);
-            uint shadow = Module1.sha(col, 186);
+            uint shadow = Module1.LightenColor(col, 186);
             Color buttonColor = ColorTranslator.FromWin32((int)col);
             Color textColor = ColorTranslator.FromWin32((int)shadow);
             this.btnOk.BackColor = buttonColor;
@@ -422,7 +422,7 @@ namespace SELVONOR
             {
                 sbyte* selected = Module1.NewString(this.lvInfo.SelectedItems[0].Text);
                 Module1.strcpy(this.m_pSelected, selected);
-                Module1.rvn((void*)selected);
+                Module1.FreeString((void*)selected);
             }
             this.m_LSEvent = tag_TLSEvent.LSEVENT_OK;
             this.m_bGlobalAbort = false;

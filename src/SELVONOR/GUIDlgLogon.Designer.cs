@@ -121,22 +121,22 @@ namespace SELVONOR
 		{
 			if (this.m_pProductID != (sbyte*)0)
 			{
-				Module1.rvn((void*)this.m_pProductID);
+				Module1.FreeString((void*)this.m_pProductID);
 			}
 			this.m_pProductID = (sbyte*)0;
 			if (this.m_pUsrNam != (sbyte*)0)
 			{
-				Module1.rvn((void*)this.m_pUsrNam);
+				Module1.FreeString((void*)this.m_pUsrNam);
 			}
 			this.m_pUsrNam = (sbyte*)0;
 			if (this.m_pLSOwner != (TLSOwner*)0)
 			{
-				Module1.ruv(this.m_pLSOwner);
+				Module1.ReleaseOwner(this.m_pLSOwner);
 			}
 			this.m_pLSOwner = (TLSOwner*)0;
 			if (this.m_pLSFile != (TLSFile*)0)
 			{
-				Module1.rvs(this.m_pLSFile);
+				Module1.FreeFile(this.m_pLSFile);
 			}
 			this.m_pLSFile = (TLSFile*)0;
 			if (this.m_pLSUserConfig != (TLSUserConfig*)0)
@@ -362,7 +362,7 @@ namespace SELVONOR
 			{
 				return;
 			}
-			if (!Module1.sbl(m_pLSOwner))
+			if (!Module1.IsNewWindowDesign(m_pLSOwner))
 			{
 				return;
 			}
@@ -371,10 +371,10 @@ namespace SELVONOR
 			int left = this.Location.X;
 			int top = this.Location.Y;
 			HWND__* shellWindow = Module1.GetShellWindow();
-			double scale = Module1.shb(hwnd);
+			double scale = Module1.GetWindowScale(hwnd);
 			if (scale < 1.0)
 			{
-				scale = Module1.shb(null);
+				scale = Module1.GetWindowScale(null);
 			}
 			width = (int)(width * scale);
 			height = (int)(height * scale);
@@ -424,7 +424,7 @@ namespace SELVONOR
 			Point buttonLocation = this.btnPasswortSichtbar.Location;
 			Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + buttonLocation.Y, 13369376u);
 			uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
-			uint forePixel = Module1.sha(buttonPixel, 186);
+			uint forePixel = Module1.LightenColor(buttonPixel, 186);
 			Color colorBack = ColorTranslator.FromWin32((int)buttonPixel);
 			Color colorFore = ColorTranslator.FromWin32((int)forePixel);
 			if (buttonBitmap != null)
@@ -456,7 +456,7 @@ namespace SELVONOR
 			this.btnOk.ForeColor = colorFore;
 			this.btnCancel.ForeColor = colorFore;
 			Color labelBackColor = this.stPassword.BackColor;
-			uint labelPixel = Module1.sha((uint)labelBackColor.ToArgb(), 186);
+			uint labelPixel = Module1.LightenColor((uint)labelBackColor.ToArgb(), 186);
 			Color labelForeColor = ColorTranslator.FromWin32((int)labelPixel);
 			this.stUsername.ForeColor = labelForeColor;
 			this.stPassword.ForeColor = this.stUsername.ForeColor;
@@ -487,13 +487,13 @@ namespace SELVONOR
 				return;
 			}
 			this.TopMost = true;
-			Module1.rww(100u);
+			Module1.XLS_Sleep(100u);
 			this.TopMost = false;
-			Module1.rww(100u);
-			this.TopMost = Module1.sbl(m_pLSOwner);
-			Module1.rww(100u);
+			Module1.XLS_Sleep(100u);
+			this.TopMost = Module1.IsNewWindowDesign(m_pLSOwner);
+			Module1.XLS_Sleep(100u);
 			IntPtr handle = this.Handle;
-			Module1.rxm(m_pLSOwner, (HWND__*)handle.ToPointer(), true);
+			Module1.SetForegroundWindow(m_pLSOwner, (HWND__*)handle.ToPointer(), true);
 			if (this.edtUsername.Enabled && this.edtUsername.Visible)
 			{
 				this.edtUsername.Focus();
@@ -510,7 +510,7 @@ namespace SELVONOR
 			{
 				this.btnOk.Focus();
 			}
-			this.tmrTopMost.Enabled = Module1.sbl(m_pLSOwner);
+			this.tmrTopMost.Enabled = Module1.IsNewWindowDesign(m_pLSOwner);
 		}
 
 		private unsafe void GUIDlgLogon_Activated(object sender, EventArgs e)
@@ -524,7 +524,7 @@ namespace SELVONOR
 		private unsafe void btnExtKeybd_Click(object sender, EventArgs e)
 		{
 			sbyte* ptr = (sbyte*)(void*)Marshal.StringToHGlobalAnsi("osk.exe");
-			Module1.rzi(m_pLSOwner, ptr, false);
+			Module1.XLS_Open(m_pLSOwner, ptr, false);
 			Marshal.FreeHGlobal((IntPtr)(void*)ptr);
 			this.edtPassword.Focus();
 		}
@@ -800,7 +800,7 @@ namespace SELVONOR
 			{
 				this.TopMost = false;
 			}
-			Module1.rww(100u);
+			Module1.XLS_Sleep(100u);
 		}
 	}
 }

@@ -83,25 +83,25 @@ namespace SELVONOR
         {
             if ((IntPtr)m_pProductID != IntPtr.Zero)
             {
-                Module1.rvn((void*)m_pProductID);
+                Module1.FreeString((void*)m_pProductID);
                 m_pProductID = (sbyte*)(IntPtr)0;
             }
 
             if ((IntPtr)m_pUsrNam != IntPtr.Zero)
             {
-                Module1.rvn((void*)m_pUsrNam);
+                Module1.FreeString((void*)m_pUsrNam);
                 m_pUsrNam = (sbyte*)(IntPtr)0;
             }
 
             if ((IntPtr)m_AccountID != IntPtr.Zero)
             {
-                Module1.rvn((void*)m_AccountID);
+                Module1.FreeString((void*)m_AccountID);
                 m_AccountID = (sbyte*)(IntPtr)0;
             }
 
             if ((IntPtr)m_pLSOwner != IntPtr.Zero)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
                 m_pLSOwner = (TLSOwner*)(IntPtr)0;
             }
             if ((IntPtr)m_pLSUserConfig != IntPtr.Zero)
@@ -308,7 +308,7 @@ namespace SELVONOR
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public unsafe bool IsSyncClient()
         {
-            bool bRes = Module1.FLS_ISLIGHT_LOGON(m_pLSOwner) && !Module1.ryq(m_pLSOwner, (sbyte*)0);
+            bool bRes = Module1.FLS_ISLIGHT_LOGON(m_pLSOwner) && !Module1.IsSyncServerReachable(m_pLSOwner, (sbyte*)0);
 
 
 
@@ -333,7 +333,7 @@ namespace SELVONOR
             }
             else
             {
-                if ((!(Module1.sbl(m_pLSOwner))))
+                if ((!(Module1.IsNewWindowDesign(m_pLSOwner))))
                 {
                     return;
                 }
@@ -346,10 +346,10 @@ namespace SELVONOR
                 x = this.Location.X;
                 y = this.Location.Y;
                 hDesktopWnd = Module1.GetShellWindow();
-                dScale = Module1.shb(hwnd);
+                dScale = Module1.GetWindowScale(hwnd);
                 if (dScale < 1)
                 {
-                    dScale = Module1.shb((HWND__*)0);
+                    dScale = Module1.GetWindowScale((HWND__*)0);
                 }
                 width = (int)(width * dScale);
                 height = (int)(height * dScale);
@@ -407,7 +407,7 @@ namespace SELVONOR
                 Module1.BitBlt(hDstDC, 0, 0, cSize.Width, cSize.Height, hSrcDC, x + p1.X, y + p1.Y, 13369376u);
 
                 intArgb = Module1.GetPixel(hDstDC, 10, 10);               // COLORREF GetPixel([in] HDC hdc, [in] int x, [in] int y);
-                uint intArgb1 = Module1.sha(intArgb, 186);
+                uint intArgb1 = Module1.LightenColor(intArgb, 186);
 
                 System.Drawing.Color dwColor2 = System.Drawing.ColorTranslator.FromWin32((int)intArgb);
                 System.Drawing.Color dwColor3 = System.Drawing.ColorTranslator.FromWin32((int)intArgb1);
@@ -744,7 +744,7 @@ namespace SELVONOR
                 {
                     this.m_pLSPostLogon = pLSPostLogon;
                     this.m_dwLSPostLogon = dwLSPostLogon;
-                    Module1.rvn((void*)this.m_AccountID);
+                    Module1.FreeString((void*)this.m_AccountID);
                     this.m_AccountID = (sbyte*)(IntPtr)0;
                     this.DoListAccounts();
                     this.m_pSelNode = this.DoGetTreeNodeByIndex((int)dwLSPostLogon - 1);
@@ -778,7 +778,7 @@ namespace SELVONOR
                     {
                         this.m_pLSPostLogon = pLSPostLogon;
                         this.m_dwLSPostLogon = dwLSPostLogon;
-                        Module1.rvn((void*)this.m_AccountID);
+                        Module1.FreeString((void*)this.m_AccountID);
                         this.m_AccountID = (sbyte*)(IntPtr)0;
                         if ((IntPtr)this.m_piSelIndex != IntPtr.Zero)
                         {

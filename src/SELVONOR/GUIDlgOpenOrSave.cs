@@ -37,13 +37,13 @@ namespace SELVONOR
 
         unsafe private void ReleaseResources()
         {
-            if(m_pProductID != null) { Module1.rvn(m_pProductID); }
+            if(m_pProductID != null) { Module1.FreeString(m_pProductID); }
             m_pProductID = null;
-            if(m_pUsrNam != null) { Module1.rvn(m_pUsrNam); }
+            if(m_pUsrNam != null) { Module1.FreeString(m_pUsrNam); }
             m_pUsrNam = null;
-            if(m_pLSOwner != null) { Module1.ruv(m_pLSOwner); }
+            if(m_pLSOwner != null) { Module1.ReleaseOwner(m_pLSOwner); }
             m_pLSOwner = null;
-            if(m_pLSFile != null) { Module1.rvs(m_pLSFile); }
+            if(m_pLSFile != null) { Module1.FreeFile(m_pLSFile); }
             m_pLSFile = null;
             if(m_pLSUserConfig != null) { Module1.delete(m_pLSUserConfig, 732); }
             m_pLSUserConfig = null;
@@ -197,7 +197,7 @@ namespace SELVONOR
             if (Visible == true)
             {
                 TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 TopMost = false;
             }
         }

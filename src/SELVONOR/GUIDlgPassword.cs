@@ -73,7 +73,7 @@ namespace SELVONOR
                 return;
             }
 
-            if (false == Module1.sbl(m_pLSOwner))
+            if (false == Module1.IsNewWindowDesign(m_pLSOwner))
             {
 
             }
@@ -86,10 +86,10 @@ namespace SELVONOR
                 shWnd           = Module1.GetShellWindow();
                 
 
-                dbAspect        = Module1.shb(hwnd);
+                dbAspect        = Module1.GetWindowScale(hwnd);
                 if(dbAspect < 1.0)
                 {
-                    dbAspect    = Module1.shb(null);
+                    dbAspect    = Module1.GetWindowScale(null);
                 }
 
                 nWidthD         = (int)((double)nWidthD * dbAspect);
@@ -156,7 +156,7 @@ namespace SELVONOR
                     Module1.BitBlt(hdc2, 0, 0, nWidthD, nHeightD, hdc, xD + btnChangeSymmSystem.Location.X, yD + btnChangeSymmSystem.Location.Y, 0x00CC0020);
 
                     ulPixel                     = Module1.GetPixel(hdc2, 10, 10);
-                    ulShade                     = Module1.sha(ulPixel, 186);
+                    ulShade                     = Module1.LightenColor(ulPixel, 186);
                     color1                      = System.Drawing.ColorTranslator.FromWin32((int)ulPixel);
                     color2                      = System.Drawing.ColorTranslator.FromWin32((int)ulShade);
                     btnChangeSymmSystem.BackColor = color1;
@@ -206,7 +206,7 @@ namespace SELVONOR
 
                     color1									= stPassword.BackColor;
                     ulPixel									= (uint)color1.ToArgb();
-                    ulPixel									= Module1.sha(ulPixel, 186);
+                    ulPixel									= Module1.LightenColor(ulPixel, 186);
 
                     color1									= System.Drawing.ColorTranslator.FromWin32((int)ulPixel);
 
@@ -276,25 +276,25 @@ namespace SELVONOR
         {
             if (null != m_pszScramblePass)
             {
-                Module1.rvn(m_pszScramblePass);
+                Module1.FreeString(m_pszScramblePass);
             }
             m_pszScramblePass = null;
 
             if (null != m_pProductID)
             {
-                Module1.rvn(m_pProductID);
+                Module1.FreeString(m_pProductID);
             }
             m_pProductID = null;
 
             if (null != m_pUsrNam)
             {
-                Module1.rvn(m_pUsrNam);
+                Module1.FreeString(m_pUsrNam);
             }
             m_pUsrNam = null;
 
             if (null != m_pLSOwner)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
             m_pLSOwner = null;
 
@@ -358,7 +358,7 @@ namespace SELVONOR
         {
             tmrStartUp.Enabled = false;
             SetWindows10Style((HWND__*)Handle.ToPointer());
-            tmrTopMost.Enabled = Module1.sbl(m_pLSOwner);
+            tmrTopMost.Enabled = Module1.IsNewWindowDesign(m_pLSOwner);
             edtPassword.Focus();
             m_bChkUseScramblerOK = true;
         }
@@ -452,7 +452,7 @@ namespace SELVONOR
         private unsafe void btnExtKeybd_Click(object sender, EventArgs e)
         {
             sbyte* pOsk = (sbyte*)(void*)Marshal.StringToHGlobalAnsi("osk.exe");
-            Module1.rzi(m_pLSOwner, pOsk, false);
+            Module1.XLS_Open(m_pLSOwner, pOsk, false);
             Marshal.FreeHGlobal((IntPtr)(void*)pOsk);
             edtPassword.Focus();
         }
@@ -560,7 +560,7 @@ namespace SELVONOR
                         if (Module1.GetActiveWindow() == iGUIDlgPw.ToPointer())
                         {
                             iP = edtPassword.Handle;
-                            m_bMemScbler = Module1.sbb((HWND__*)iP.ToPointer(), (ushort)m_dwScrambleCode, true);
+                            m_bMemScbler = Module1.ScrambleKey((HWND__*)iP.ToPointer(), (ushort)m_dwScrambleCode, true);
                         }
 
                     }
@@ -617,7 +617,7 @@ namespace SELVONOR
 
 
 
-            while (m_bMemScbler) { Application.DoEvents(); Module1.rww(100); }
+            while (m_bMemScbler) { Application.DoEvents(); Module1.XLS_Sleep(100); }
             return;
         }
 
@@ -652,19 +652,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 72UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 106UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 33UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 32UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 57UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 42UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             // Check again after our work, do this only if we are inside the GUIDlgPw
             m_bScrambler = bScrambler;
@@ -678,7 +678,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -718,19 +718,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 98UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 73UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 64UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 114UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 41UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 43UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -743,7 +743,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -783,19 +783,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 104UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 110UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 100UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 40UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 45UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 36UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -808,7 +808,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -848,19 +848,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 87UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 100UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 61UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 51UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 60UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 52UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -873,7 +873,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -913,19 +913,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 120UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 103UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 33UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 97UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 124UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 121UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -938,7 +938,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -979,19 +979,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 58UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 107UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 59UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 97UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 49UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 118UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -1004,7 +1004,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1044,19 +1044,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 73UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 90UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 63UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 97UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 96UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 110UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -1069,7 +1069,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1110,19 +1110,19 @@ namespace SELVONOR
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 67UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 114UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 18446744073709551527UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 32UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 256u, 40UL, 0L);
             iP = edtPassword.Handle;
             Module1.PostMessageW((HWND__*)iP.ToPointer(), 257u, 80UL, 0L);
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             m_bScrambler = bScrambler;
             if (true == m_bScrambler &&
@@ -1135,7 +1135,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1210,7 +1210,7 @@ namespace SELVONOR
                 TopMost = false;
             }
 
-            Module1.rww(100u);
+            Module1.XLS_Sleep(100u);
         }
 
 

@@ -472,7 +472,7 @@ namespace SELVONOR
     {
       if (m_bNewLogonDesign == true)
       {
-        if (Module1.sbl(m_pLSOwner) == true)
+        if (Module1.IsNewWindowDesign(m_pLSOwner) == true)
         {
 
           int nWidth = Width;
@@ -482,10 +482,10 @@ namespace SELVONOR
 
           HWND__* hWnd = Module1.GetShellWindow();
 
-          double dProz = Module1.shb(hwnd);
+          double dProz = Module1.GetWindowScale(hwnd);
           if (dProz < 1)
           {
-            dProz = Module1.shb(null);
+            dProz = Module1.GetWindowScale(null);
           }
 
           nWidth = (int)(nWidth * dProz);
@@ -554,7 +554,7 @@ namespace SELVONOR
 
             uint nColorChgSym = Module1.GetPixel(hScrDC, 10, 10);
 
-            uint nColorChgSymOp = Module1.sha(nColorChgSym, 186);
+            uint nColorChgSymOp = Module1.LightenColor(nColorChgSym, 186);
 
             Color cl2 = ColorTranslator.FromWin32((int)nColorChgSym);
 
@@ -605,7 +605,7 @@ namespace SELVONOR
 
             Color aa = stPassword.BackColor;
 
-            uint nColorFore = Module1.sha((uint)aa.ToArgb(), 186);
+            uint nColorFore = Module1.LightenColor((uint)aa.ToArgb(), 186);
 
             var dlgclr = ColorTranslator.FromWin32((int)nColorFore);
             stPassword.ForeColor = dlgclr;
@@ -714,7 +714,7 @@ namespace SELVONOR
 
           if (sender == edtPassword1)
           {
-            Module1.rxl((HWND__*)(edtPassword2.Handle).ToPointer(), (HWND__*)(this.Handle).ToPointer());
+            Module1.SetFocusToWindow((HWND__*)(edtPassword2.Handle).ToPointer(), (HWND__*)(this.Handle).ToPointer());
           }
           else if (sender == edtPassword2)
           {
@@ -741,7 +741,7 @@ namespace SELVONOR
           tmrScrambler2.Enabled = false;
           if (sender == edtPassword1)
           {
-            Module1.rxl((HWND__*)(edtPassword2.Handle).ToPointer(), (HWND__*)(this.Handle).ToPointer());
+            Module1.SetFocusToWindow((HWND__*)(edtPassword2.Handle).ToPointer(), (HWND__*)(this.Handle).ToPointer());
           }
           else if (sender == edtPassword2)
           {
@@ -772,7 +772,7 @@ namespace SELVONOR
       while (m_bMemScbler1 == true)
       {
         Application.DoEvents();
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
       }
     }
 
@@ -786,7 +786,7 @@ namespace SELVONOR
       while (m_bMemScbler2 == true)
       {
         Application.DoEvents();
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
       }
     }
 
@@ -841,17 +841,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 72uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 106uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 33uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 32uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 57uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 42uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -877,7 +877,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -942,17 +942,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 98uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 73uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 64uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 114uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 41uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 43uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -978,7 +978,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1043,17 +1043,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 104uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 110uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 100uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 40uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 45uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 36uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -1079,7 +1079,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1145,17 +1145,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 87uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 100uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 61uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 51uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 60uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 52uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -1181,7 +1181,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1246,17 +1246,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 120uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 103uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 33uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 97uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 124uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 121uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -1282,7 +1282,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1348,17 +1348,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 58uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 107uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 59uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 97uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 49uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 118uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -1384,7 +1384,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1450,17 +1450,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 73uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 90uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 63uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 97uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 96uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 110uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         m_bScrambler = bScrambler;
 
@@ -1486,7 +1486,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1552,17 +1552,17 @@ namespace SELVONOR
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 67uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 114uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 256u, 18446744073709551527uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 32uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(),  256u, 40uL, 0);
         Module1.PostMessageW((HWND__*)edt.Handle.ToPointer(), 257u, 80uL, 0);
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
 
         m_bScrambler = bScrambler;
@@ -1589,7 +1589,7 @@ namespace SELVONOR
           }
         }
 
-        Module1.rww(100);
+        Module1.XLS_Sleep(100);
 
         imgPass1.Enabled = true;
         imgPass2.Enabled = true;
@@ -1606,25 +1606,25 @@ namespace SELVONOR
     private void ReleaseResources()
     {
       if (m_pszScramblePass1 != null)
-        Module1.rvn(m_pszScramblePass1);
+        Module1.FreeString(m_pszScramblePass1);
       m_pszScramblePass1 = null;
       if (m_pszScramblePass2 != null)
-        Module1.rvn(m_pszScramblePass2);
+        Module1.FreeString(m_pszScramblePass2);
       m_pszScramblePass2 = null;
       if (m_pProductID != null)
-        Module1.rvn(m_pProductID);
+        Module1.FreeString(m_pProductID);
       m_pProductID = null;
       if (m_pUsrNam != null)
-        Module1.rvn(m_pUsrNam);
+        Module1.FreeString(m_pUsrNam);
       m_pUsrNam = null;
       if (m_pEncAlgRegKey != null)
-        Module1.rvn(m_pEncAlgRegKey);
+        Module1.FreeString(m_pEncAlgRegKey);
       m_pEncAlgRegKey = null;
       if (m_pEncAlgRegNam != null)
-        Module1.rvn(m_pEncAlgRegNam);
+        Module1.FreeString(m_pEncAlgRegNam);
       m_pEncAlgRegNam = null;
       if (m_pLSOwner != null)
-        Module1.ruv(m_pLSOwner);
+        Module1.ReleaseOwner(m_pLSOwner);
       m_pLSOwner = null;
       if (m_pLSUserConfig != null)
         Module1.delete(m_pLSUserConfig, 732uL);
@@ -1843,7 +1843,7 @@ namespace SELVONOR
     private void btnExtKeybd_Click(Object sender, EventArgs e)
     {
       sbyte* pOsk = (sbyte*)Marshal.StringToHGlobalAnsi("osk.exe").ToPointer();
-      Module1.rzi(m_pLSOwner, pOsk, false);
+      Module1.XLS_Open(m_pLSOwner, pOsk, false);
       Marshal.FreeHGlobal((System.IntPtr)pOsk);
       edtPassword1.Focus();
     }
@@ -1898,7 +1898,7 @@ namespace SELVONOR
               {
                 if (Module1.GetActiveWindow() == (HWND__*)(this.Handle).ToPointer())
                 {
-                  m_bMemScbler1 = Module1.sbb((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
+                  m_bMemScbler1 = Module1.ScrambleKey((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
                 }
               }
               else
@@ -1974,7 +1974,7 @@ namespace SELVONOR
               {
                 if (Module1.GetActiveWindow() == (HWND__*)(this.Handle).ToPointer())
                 {
-                  m_bMemScbler2 = Module1.sbb((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
+                  m_bMemScbler2 = Module1.ScrambleKey((HWND__*)(edt.Handle).ToPointer(), (UInt16)m_dwScrambleCode, true);
                 }
               }
               else

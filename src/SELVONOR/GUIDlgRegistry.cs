@@ -59,25 +59,25 @@ namespace SELVONOR
             sbyte* m_pProductID = this.m_pProductID;
             if (m_pProductID != null)
             {
-                Module1.rvn((void*) m_pProductID);
+                Module1.FreeString((void*) m_pProductID);
             }
             this.m_pProductID = null;
             sbyte* m_pUsrNam = this.m_pUsrNam;
             if (m_pUsrNam != null)
             {
-                Module1.rvn((void*) m_pUsrNam);
+                Module1.FreeString((void*) m_pUsrNam);
             }
             this.m_pUsrNam = null;
             TLSOwner* m_pLSOwner = this.m_pLSOwner;
             if (m_pLSOwner != null)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
             this.m_pLSOwner = null;
             TLSFile* m_pLSFile = this.m_pLSFile;
             if (m_pLSFile != null)
             {
-                Module1.rvs(m_pLSFile);
+                Module1.FreeFile(m_pLSFile);
             }
             this.m_pLSFile = null;
             TLSUserConfig* m_pLSUserConfig = this.m_pLSUserConfig;
@@ -342,33 +342,33 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
         }
 
         private unsafe void btnTwitter_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
         }
 
         private unsafe void btnSupport_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_MAIL_Support(this.m_pLSOwner, null), false);
         }
 
         private unsafe void btnShop_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(this.m_pLSOwner, null), false);
         }
 
         private unsafe void btnOnlineReg_Click(object sender, EventArgs e)
         {
             if (this.m_bRabattDay)
             {
-                Module1.rzi(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_RABATTURL(this.m_pLSOwner, null), false);
+                Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_RABATTURL(this.m_pLSOwner, null), false);
             }
             else
             {
-                Module1.rzi(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_URL(this.m_pLSOwner, null), false);
+                Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_PROGRAM_ORDER_URL(this.m_pLSOwner, null), false);
             }
         }
 
@@ -376,9 +376,9 @@ namespace SELVONOR
         {
             if (this.Visible)
             {
-                Module1.rye(this.m_pLSOwner, null, 3);
+                Module1.UpdateOwnerStatus(this.m_pLSOwner, null, 3);
                 this.TopMost = true;
-                Module1.rww(50);
+                Module1.XLS_Sleep(50);
                 this.edtName.Focus();
             }
         }
@@ -437,7 +437,7 @@ namespace SELVONOR
 
         private unsafe void btnAbout_Click(object sender, EventArgs e)
         {
-            Module1.rxz(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), false);
+            Module1.XLS_AboutEx(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), false);
         }
 
         private unsafe void reText_LinkClicked(object sender, LinkClickedEventArgs e)
@@ -447,8 +447,8 @@ namespace SELVONOR
                 sbyte* s = (sbyte*) Marshal.StringToHGlobalAnsi(e.LinkText.ToString()).ToPointer();
                 if (s != null)
                 {
-                    Module1.rzi(this.m_pLSOwner, s, false);
-                    Module1.rww(100);
+                    Module1.XLS_Open(this.m_pLSOwner, s, false);
+                    Module1.XLS_Sleep(100);
                 }
                 Marshal.FreeHGlobal((IntPtr) ((void*) s));
                 s = null;
@@ -573,12 +573,12 @@ namespace SELVONOR
 
         private unsafe void linkHomepage_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
         }
 
         private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
         {
-            Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+            Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -594,7 +594,7 @@ namespace SELVONOR
         private unsafe void btnDonate_Click(object sender, EventArgs e)
         {
             this.btnDonate.Enabled = false;
-            Module1.rya(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
+            Module1.ShowDonate(this.m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(this.m_pLSOwner, null, false), true, false);
             this.btnDonate.Enabled = true;
         }
 

@@ -1981,8 +1981,8 @@ namespace SELVONOR
             bool bRes = true;
 
 
-            bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
-            Module1.rww(100);
+            bRes = Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
 
 
             return (bRes);
@@ -1998,8 +1998,8 @@ namespace SELVONOR
             bool bRes = true;
 
 
-            bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
-            Module1.rww(100);
+            bRes = Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
 
 
             return (bRes);
@@ -2010,7 +2010,7 @@ namespace SELVONOR
         {
             bool bRes = true;
 
-            bRes = Module1.rxz(m_pLSOwner, null, Module1.XLS_TXT_BZN_SAFE(m_pLSOwner), false);
+            bRes = Module1.XLS_AboutEx(m_pLSOwner, null, Module1.XLS_TXT_BZN_SAFE(m_pLSOwner), false);
 
 
             return (bRes);
@@ -2021,7 +2021,7 @@ namespace SELVONOR
         {
             bool bRes = false;
 
-            Module1.rzh(m_pLSOwner, null, 21, false);
+            Module1.ShowHelp(m_pLSOwner, null, 21, false);
             bRes = true;
 
             return (bRes);
@@ -2158,7 +2158,7 @@ namespace SELVONOR
             }
 
 
-            Module1.rwv(0, 0, 0);
+            Module1.ProcessMessages(0, 0, 0);
 
 
             return (bRes);
@@ -2309,7 +2309,7 @@ namespace SELVONOR
 
             OnLSAction();
             m_pLastNode = null;
-            bRes = Module1.rmv(m_pGUIProp, m_pUsrNam, m_pAPMSafeCred, tvBezeichnung);
+            bRes = Module1.APMSafeOpen(m_pGUIProp, m_pUsrNam, m_pAPMSafeCred, tvBezeichnung);
             if (bRes == true)
             {
                 m_lvLastSSOSelItem = null;
@@ -2447,7 +2447,7 @@ namespace SELVONOR
 
         private unsafe void btnUpdate_Click(object sender, EventArgs e)
         {
-            Module1.rmx(m_pGUIProp);
+            Module1.PrepareUpdate(m_pGUIProp);
             OnUpdate();
         }
 
@@ -2476,11 +2476,11 @@ namespace SELVONOR
         {
             if (sender != null)
             {
-                Module1.rob(m_pGUIProp, true, false);
+                Module1.GUIPropCheckForUpdate(m_pGUIProp, true, false);
             }
             else
             {
-                Module1.rob(m_pGUIProp, false, false);
+                Module1.GUIPropCheckForUpdate(m_pGUIProp, false, false);
             }
                
             
@@ -2512,7 +2512,7 @@ namespace SELVONOR
         private unsafe void tbKeySafeDefault_Click(object sender, EventArgs e)
         {
             tbKeySafeDefault.Enabled = false;
-            if (Module1.rml(m_pGUIProp, lvKeySafe))
+            if (Module1.APMSafeSetCurrentKeySafe(m_pGUIProp, lvKeySafe))
             {
                 DoChangeKeySafeFile();
             }
@@ -2525,7 +2525,7 @@ namespace SELVONOR
             tbKeySafeOpen.Enabled = false;
             DoSetInputGUI(false);
 
-            if (Module1.rml(m_pGUIProp, lvKeySafe))
+            if (Module1.APMSafeSetCurrentKeySafe(m_pGUIProp, lvKeySafe))
             {
                 if (DoChangeKeySafeFile())
                 {
@@ -2762,7 +2762,7 @@ namespace SELVONOR
             m_bSaveSSOInfo = true;
             if (tvBezeichnung.SelectedNode != null)
             {
-                Module1.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, m_bSaveSSOInfo,
+                Module1.APMSafeShowSSOInfo(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, m_bSaveSSOInfo,
                                chkSSOInfoSendUser, chkSSOInfoSendPass, chkSSOInfoSendOK, chkSSOInfoPassword, rbSSOInfoExact, rbSSOInfoNonExact, rbSSOInfoDisable,
                                cmbSSOInfoAlgorithm, edtSSOInfoTab, edtSSOInfoApplication, edtSSOInfoCaption);
             }
@@ -2775,7 +2775,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (Module1.rmz(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 1, 0, false, true) != null)
+            if (Module1.APMSafeAddItem(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 1, 0, false, true) != null)
             {
                 DoClearFields();
             }
@@ -2788,7 +2788,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (Module1.rmz(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 2, 0, false, true) != null)
+            if (Module1.APMSafeAddItem(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, null, 2, 0, false, true) != null)
             {
                 DoClearFields();
             }
@@ -2800,7 +2800,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (Module1.rnb(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, tvBezeichnung.SelectedNode, true, true))
+            if (Module1.APMSafeDeleteItem(m_pGUIProp, m_pAPMSafeCred, m_pUsrNam, tvBezeichnung, tvBezeichnung.SelectedNode, true, true))
             {
                 DoSaveToReg();
             }
@@ -2819,7 +2819,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
+            if (Module1.APMSafeShowEntry(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
             {
                 pd = new System.Drawing.Printing.PrintDocument();
                 m_pStrReader = new System.IO.StringReader(reTemp.Text);
@@ -2853,7 +2853,7 @@ namespace SELVONOR
             bool bEnabled;
             bEnabled = edtPassword.Enabled;
             DoSetInputGUI(false);
-            Module1.rnh(m_pGUIProp, edtPassword, bEnabled);
+            Module1.APMSafeGeneratePassword(m_pGUIProp, edtPassword, bEnabled);
             DoSetInputGUI(true);
         }
 
@@ -2888,7 +2888,7 @@ namespace SELVONOR
             btnExecute.Enabled = false;
             DoSaveToReg();
             OnLSAction();
-            Module1.rni(m_pGUIProp, tvBezeichnung, edtExecute);
+            Module1.APMSafeExecute(m_pGUIProp, tvBezeichnung, edtExecute);
 
             btnExecute.Enabled = true;
         }
@@ -3021,8 +3021,8 @@ namespace SELVONOR
                     sbyte* pText1 = (sbyte*)Marshal.StringToHGlobalAnsi(e.LinkText.ToString());
                     if (pText1 != null)
                     {
-                        Module1.rzi(m_pLSOwner, pText1, false);
-                        Module1.rww(100);
+                        Module1.XLS_Open(m_pLSOwner, pText1, false);
+                        Module1.XLS_Sleep(100);
                     }
                     Marshal.FreeHGlobal((IntPtr)pText1);
                     pText1 = null;
@@ -3041,7 +3041,7 @@ namespace SELVONOR
             DoSaveToReg();            
             OnLSAction();
             DoSetInputGUI(false);
-            bChanged = Module1.ryb(m_pLSOwner, null, 11200, 8192, 0, false, true);
+            bChanged = Module1.ShowExtendedSettings(m_pLSOwner, null, 11200, 8192, 0, false, true);
             tbExtendedSettings.Enabled = true;
             DoSetInputGUI(true);
 
@@ -3062,7 +3062,7 @@ namespace SELVONOR
         private void contextMenuStripRichText_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             contextMenuStripRichText.Close();
-            Module1.rww(100);
+            Module1.XLS_Sleep(100);
             if ((e != null) && (e.ClickedItem != null) && (e.ClickedItem.Text == toolStripMenuItemRichTextCut.Text))
             {
                 richTextCred.Cut();
@@ -3096,7 +3096,7 @@ namespace SELVONOR
         {
             sbyte *pText1 = Module1.XLS_MAIL_Support(m_pLSOwner, null);
 
-            Module1.rzi(m_pLSOwner, pText1, false);
+            Module1.XLS_Open(m_pLSOwner, pText1, false);
         }
 
 
@@ -3149,8 +3149,8 @@ namespace SELVONOR
         private unsafe void btnNews_Click(object sender, EventArgs e)
         {
 
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-            Module1.rww(100);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
         }
 
 
@@ -3249,14 +3249,14 @@ namespace SELVONOR
             if (m_dwClipboardTimer > 0)
             {
                 m_dwClipboardTimer--;
-                Module1.sbh(m_pLSOwner, 1, 8002, 0);
+                Module1.SendTrayStatus(m_pLSOwner, 1, 8002, 0);
                 tmrClibboard.Enabled = true;
             }
             else
             {
                 edtBenutzername.BackColor = m_BackColorUser;
                 edtPassword.BackColor = m_BackColorPass;
-                Module1.sbh(m_pLSOwner, 2, 8002, 0);
+                Module1.SendTrayStatus(m_pLSOwner, 2, 8002, 0);
                 m_dwClipboardTimer = 10;
                 IntPtr pHandle = edtPassword.Handle;
                 Module1.OpenClipboard((HWND__*)pHandle.ToPointer());
@@ -3382,10 +3382,10 @@ namespace SELVONOR
 
             if ((m_pLastNode != null) && (m_pLastNode.TreeView == tvBezeichnung))
             {
-                bRes = Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, m_pLastNode, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, true, 0);
+                bRes = Module1.APMSafeShowEntry(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, m_pLastNode, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, true, 0);
                 if (m_bSaveSSOInfo == true)
                 {
-                    Module1.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pLastNode, true,
+                    Module1.APMSafeShowSSOInfo(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pLastNode, true,
                                    chkSSOInfoSendUser, chkSSOInfoSendPass, chkSSOInfoSendOK, chkSSOInfoPassword, rbSSOInfoExact, rbSSOInfoNonExact, rbSSOInfoDisable,
                                    cmbSSOInfoAlgorithm, edtSSOInfoTab, edtSSOInfoApplication, edtSSOInfoCaption);
                 }
@@ -3479,16 +3479,16 @@ namespace SELVONOR
 
         public unsafe bool OnHomepage()
         {
-            bool bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
-            Module1.rww(100);
+            bool bRes = Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
             return (bRes);
         }
 
 
         public unsafe bool OnReg()
         {
-            bool bRes = Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pProductID), false);
-            Module1.rww(100);
+            bool bRes = Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pProductID), false);
+            Module1.XLS_Sleep(100);
             return (bRes);
         }
 
@@ -3568,8 +3568,8 @@ namespace SELVONOR
 
         private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
-            Module1.rww(100);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
         }
 
 
@@ -3640,7 +3640,7 @@ namespace SELVONOR
             m_pLastNode = tvBezeichnung.SelectedNode;
             if (m_pLastNode != null)
             {
-                Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, m_pLastNode, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0);
+                Module1.APMSafeShowEntry(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, m_pLastNode, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0);
                 m_bSaveSSOInfo = false;
             }
             tbEintragLoeschen.Enabled = m_pLastNode != null;
@@ -3790,7 +3790,7 @@ namespace SELVONOR
             DoSaveToReg();
             OnLSAction();
             DoSetInputGUI(false);
-            if (Module1.rnc(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
+            if (Module1.APMSafeShowEntry(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, m_pUsrNam, null, edtBenutzername, lblBenutzername, edtPassword, lblPassword, edtExecute, lblExecute, richTextCred, reTemp, lvCred, false, 0) == true)
             {
                 using (SaveFileDialog dlg = new SaveFileDialog())
                 {
@@ -3928,7 +3928,7 @@ namespace SELVONOR
             OnLSAction();
             if (tvBezeichnung.SelectedNode != null)
             {
-                Module1.rnm(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, true,
+                Module1.APMSafeShowSSOInfo(m_pGUIProp, m_pAPMSafeCred, tvBezeichnung, tvBezeichnung.SelectedNode, true,
                                chkSSOInfoSendUser, chkSSOInfoSendPass, chkSSOInfoSendOK, chkSSOInfoPassword, rbSSOInfoExact, rbSSOInfoNonExact, rbSSOInfoDisable,
                                cmbSSOInfoAlgorithm, edtSSOInfoTab, edtSSOInfoApplication, edtSSOInfoCaption);
                 DoSaveToReg();
@@ -4001,22 +4001,22 @@ namespace SELVONOR
             if (m_pCachePass != null)
             {
                 Module1.memset(m_pCachePass, 0, Module1.strlen(m_pCachePass));
-                Module1.rvn(m_pCachePass);
+                Module1.FreeString(m_pCachePass);
             }
             m_pCachePass = null;
             if (m_pProductID != null)
             {
-                Module1.rvn(m_pProductID);
+                Module1.FreeString(m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                Module1.rvn(m_pUsrNam);
+                Module1.FreeString(m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pCaption != null)
             {
-                Module1.rvn(m_pCaption);
+                Module1.FreeString(m_pCaption);
             }
             m_pCaption = null;
             if (m_pAPMSafeCred != null)
@@ -4032,12 +4032,12 @@ namespace SELVONOR
             m_pGUIProp = null;
             if (m_pLSOwner != null)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
             m_pLSOwner = null;
             if (m_pLSFile != null)
             {
-                Module1.rvs(m_pLSFile);
+                Module1.FreeFile(m_pLSFile);
             }
             m_pLSFile = null;
             if (m_pLSUserConfig != null)

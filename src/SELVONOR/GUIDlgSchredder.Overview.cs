@@ -473,7 +473,7 @@ namespace SELVONOR
 		{
 			tbResetFreeBAT.Enabled = false;
 
-			Module1.rww(250u);
+			Module1.XLS_Sleep(250u);
 
 			Module1.SendOwnerMessage(m_pLSOwner, 0, 0, 0, true);
 
@@ -666,8 +666,8 @@ namespace SELVONOR
 
 		private unsafe void btnNews_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-			Module1.rww(100u);
+			Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+			Module1.XLS_Sleep(100u);
 		}
 
 		private void toolStripTools_MouseDown(object sender, MouseEventArgs e)

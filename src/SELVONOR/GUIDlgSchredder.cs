@@ -85,18 +85,18 @@ namespace SELVONOR
          if (bResult && !m_bGlobalAbort)
          {
             uint iRow = 0;
-            while ((iRow < Module1.rve((TLSList*) pLSDropFiles)))
+            while ((iRow < Module1.List_GetCount((TLSList*) pLSDropFiles)))
             {
                if (!Module1.List_IsInList(m_pDropFileList, 
-                                         Module1.ryg((TLSStringList*) pLSDropFiles, iRow)))
+                                         Module1.StringList_GetItem((TLSStringList*) pLSDropFiles, iRow)))
                {
                   Module1.List_Add(m_pDropFileList, 
-                                  Module1.ryg((TLSStringList*) pLSDropFiles, iRow));
+                                  Module1.StringList_GetItem((TLSStringList*) pLSDropFiles, iRow));
                }
                iRow++;
             } // while
 
-            if (Module1.rve((TLSList*) m_pDropFileList) > 0)
+            if (Module1.List_GetCount((TLSList*) m_pDropFileList) > 0)
             {
                m_bGlobalAbort = false;
             }
@@ -252,13 +252,13 @@ namespace SELVONOR
             result = null;
             return result;
          }
-         if (Index >= Module1.rve(pList))
+         if (Index >= Module1.List_GetCount(pList))
          {
             result = null;
             return result;
          }
          result = 
-            (PAPMWipeItem*) Module1.rvd(pList, (uint) Index);
+            (PAPMWipeItem*) Module1.List_GetItem(pList, (uint) Index);
          return result;
       }
 
@@ -392,12 +392,12 @@ namespace SELVONOR
 
       private unsafe void btnFacebook_Click(object sender, EventArgs e)
       {
-         Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+         Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
       }
 
       private unsafe void btnTwitter_Click(object sender, EventArgs e)
       {
-         Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+         Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
       }
 
       private unsafe void btnHelp_Click(object sender, EventArgs e)
@@ -409,13 +409,13 @@ namespace SELVONOR
 
       private unsafe void btnSupport_Click(object sender, EventArgs e)
       {
-         Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+         Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
       }
 
       private unsafe void btnShop_Click(object sender, EventArgs e)
       {
          // XLS_TXT_REGISTRATIONSPAGE
-         Module1.rzi(m_pLSOwner, 
+         Module1.XLS_Open(m_pLSOwner, 
                                            Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
       }
 
@@ -489,7 +489,7 @@ namespace SELVONOR
       {
          tbWindowsTrash.Enabled = false;
          DoSetEnable(false, true);
-         Module1.rww(250);
+         Module1.XLS_Sleep(250);
          DoClearRecycle(lvWipeFiles, m_pWipeFileList, m_pWorkFileList, 
                         m_pRemoveFileList);
          DoSetEnable(true, true);
@@ -1165,19 +1165,19 @@ namespace SELVONOR
          }
          m_LSMessageWipeFilter = null;
          m_pDropFileList = null;
-         Module1.rup(m_pWorkFileList);
+         Module1.FreeStringList(m_pWorkFileList);
          m_pWorkFileList = null;
-         Module1.rup(m_pWorkDupeList);
+         Module1.FreeStringList(m_pWorkDupeList);
          m_pWorkDupeList = null;
-         Module1.rup(m_pWipeFileList);
+         Module1.FreeStringList(m_pWipeFileList);
          m_pWipeFileList = null;
-         Module1.rup(m_pDupeFileList);
+         Module1.FreeStringList(m_pDupeFileList);
          m_pDupeFileList = null;
-         Module1.rup(m_pExtensionList);
+         Module1.FreeStringList(m_pExtensionList);
          m_pExtensionList = null;
-         Module1.rup(m_pRemoveFileList);
+         Module1.FreeStringList(m_pRemoveFileList);
          m_pRemoveFileList = null;
-         Module1.rup(m_pProgressList);
+         Module1.FreeStringList(m_pProgressList);
          m_pProgressList = null;
          if (m_psbInfoWipeFile != null)
          {
@@ -1191,17 +1191,17 @@ namespace SELVONOR
          m_pSelFiles = null;
          if (m_pDrives != null)
          {
-            Module1.rvn(m_pDrives);
+            Module1.FreeString(m_pDrives);
          }
          m_pDrives = null;
          if (m_pProductID != null)
          {
-            Module1.rvn(m_pProductID);
+            Module1.FreeString(m_pProductID);
          }
          m_pProductID = null;
          if (m_pUsrNam != null)
          {
-            Module1.rvn(m_pUsrNam);
+            Module1.FreeString(m_pUsrNam);
          }
          m_pUsrNam = null;
          if (m_pGUIProp != null)
@@ -1211,12 +1211,12 @@ namespace SELVONOR
          m_pGUIProp = null;
          if (m_pLSOwner != null)
          {
-            Module1.ruv(m_pLSOwner);
+            Module1.ReleaseOwner(m_pLSOwner);
          }
          m_pLSOwner = null;
          if (m_pLSFile != null)
          {
-            Module1.rvs(m_pLSFile);
+            Module1.FreeFile(m_pLSFile);
          }
          m_pLSFile = null;
          if (m_pLSUserConfig != null)
@@ -1371,7 +1371,7 @@ namespace SELVONOR
          if (this.Visible)
          {
             this.TopMost = true;
-            Module1.rww(50u);
+            Module1.XLS_Sleep(50u);
             this.TopMost = false;
          }
       }
@@ -1411,14 +1411,14 @@ namespace SELVONOR
          btnReg.Enabled = false;
          if (!Module1.XLS_IsRegOK(m_pLSOwner, m_pProductID, false))
          {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pProductID), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, m_pProductID), false);
          }
          btnReg.Enabled = true;
       }
 
       private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
       {
-         Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+         Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
       }
 
       private void btnAdminCall_Click(object sender, EventArgs e)
@@ -1527,9 +1527,9 @@ namespace SELVONOR
          }
          pLV.BeginUpdate();
          pLV.Items.Clear();
-         for (uint iRow = 0; iRow < Module1.rve((TLSList*) pList); iRow++)
+         for (uint iRow = 0; iRow < Module1.List_GetCount((TLSList*) pList); iRow++)
          {
-            string sFile = new string(Module1.ryg(pList, iRow));
+            string sFile = new string(Module1.StringList_GetItem(pList, iRow));
             ListViewItem pItem = pLV.Items.Add(sFile);
             pItem.Name = sFile;
             pItem.SubItems.Add(System.IO.File.Exists(sFile) ? new System.IO.FileInfo(sFile).Length.ToString() : "");
@@ -1593,8 +1593,8 @@ namespace SELVONOR
       [return: MarshalAs(UnmanagedType.U1)]
       public unsafe bool DoReadTabOverview(TabPage pTabPage, bool bForce)
       {
-         bool bWipeFiles = Module1.rve((TLSList*) m_pWipeFileList) > 0;
-         bool bDupeFiles = Module1.rve((TLSList*) m_pDupeFileList) > 0;
+         bool bWipeFiles = Module1.List_GetCount((TLSList*) m_pWipeFileList) > 0;
+         bool bDupeFiles = Module1.List_GetCount((TLSList*) m_pDupeFileList) > 0;
          btnPlayWipeFiles.Enabled = bWipeFiles;
          btnPlayWipeFilesFast.Enabled = bWipeFiles;
          btnSubWipeFiles.Enabled = bWipeFiles;
@@ -1911,7 +1911,7 @@ namespace SELVONOR
                {
                   Module1.List_Add(pList, pszFile);
                }
-               Module1.rvn(pszFile);
+               Module1.FreeString(pszFile);
             }
             else if (!pLV.Items.ContainsKey(sFile))
             {
@@ -1937,7 +1937,7 @@ namespace SELVONOR
             {
                sbyte* pszFile = Module1.NewString(pItem.Text);
                Module1.StringList_Remove(pList, pszFile);
-               Module1.rvn(pszFile);
+               Module1.FreeString(pszFile);
             }
             pLV.Items.Remove(pItem);
          }
@@ -1956,13 +1956,13 @@ namespace SELVONOR
          ListViewItem pItem = GetFirstSelcted(pLV);
          if (pFileName != null)
          {
-            bResult = Module1.rzi(m_pLSOwner, pFileName, false);
+            bResult = Module1.XLS_Open(m_pLSOwner, pFileName, false);
          }
          else if (pItem != null)
          {
             sbyte* pszFile = Module1.NewString(pItem.Text);
-            bResult = Module1.rzi(m_pLSOwner, pszFile, false);
-            Module1.rvn(pszFile);
+            bResult = Module1.XLS_Open(m_pLSOwner, pszFile, false);
+            Module1.FreeString(pszFile);
          }
          return bResult;
       }
@@ -1988,7 +1988,7 @@ namespace SELVONOR
          m_bWipeBusy = true;
          m_bGlobalAbort = false;
          DoSetEnable(false, true);
-         m_dwMaxFile = Module1.rve((TLSList*) pWipeList);
+         m_dwMaxFile = Module1.List_GetCount((TLSList*) pWipeList);
          m_dwCurFile = 0;
          pbAll.Maximum = (int) Math.Max(m_dwMaxFile, 1uL);
          pbAll.Value = 0;
@@ -1999,10 +1999,10 @@ namespace SELVONOR
             while (btnStartProgress.Visible && !m_bGlobalAbort)
             {
                Application.DoEvents();
-               Module1.rww(50u);
+               Module1.XLS_Sleep(50u);
             }
             bAbort = m_bGlobalAbort;
-            sbyte* pszFile = Module1.ryg(pWipeList, iRow);
+            sbyte* pszFile = Module1.StringList_GetItem(pWipeList, iRow);
             if (Module1.XWipe_File(m_pLSOwner, pszFile, iLevel, m_psbInfoWipeFile, &bAbort))
             {
                Module1.List_Add(m_pRemoveFileList, pszFile);
@@ -2017,9 +2017,9 @@ namespace SELVONOR
             pbAll.Value = (int) m_dwCurFile;
             Application.DoEvents();
          }
-         for (iRow = 0; (pRemoveFrom != null) && (iRow < Module1.rve((TLSList*) m_pRemoveFileList)); iRow++)
+         for (iRow = 0; (pRemoveFrom != null) && (iRow < Module1.List_GetCount((TLSList*) m_pRemoveFileList)); iRow++)
          {
-            Module1.StringList_Remove(pRemoveFrom, Module1.ryg(m_pRemoveFileList, iRow));
+            Module1.StringList_Remove(pRemoveFrom, Module1.StringList_GetItem(m_pRemoveFileList, iRow));
          }
          Module1.StringList_Clear(m_pRemoveFileList);
          m_bWipeBusy = false;
@@ -2064,9 +2064,9 @@ namespace SELVONOR
       // Gathers the files of a list of files and folders into pResult
       private unsafe void DoExpandFiles(TLSStringList* pList, TLSStringList* pExtensions, TLSStringList* pResult)
       {
-         for (uint iRow = 0; iRow < Module1.rve((TLSList*) pList); iRow++)
+         for (uint iRow = 0; iRow < Module1.List_GetCount((TLSList*) pList); iRow++)
          {
-            sbyte* pszFile = Module1.ryg(pList, iRow);
+            sbyte* pszFile = Module1.StringList_GetItem(pList, iRow);
             if (System.IO.Directory.Exists(new string(pszFile)))
             {
                Module1.XWipe_FindFiles(m_pLSOwner, pszFile, pExtensions, pResult);
@@ -2094,7 +2094,7 @@ namespace SELVONOR
          {
             sbyte* pszFile = Module1.NewString(pItem.Text);
             string sHash = Module1.XDupeFiles_GetHash(m_pLSOwner, pszFile);
-            Module1.rvn(pszFile);
+            Module1.FreeString(pszFile);
             if ((sHash != null) && sFirst.ContainsKey(sHash))
             {
                pItem.Checked = true;
@@ -2130,7 +2130,7 @@ namespace SELVONOR
          {
             sbyte* pszFile = Module1.NewString(pItem.Text);
             Module1.List_Add(m_pWorkDupeList, pszFile);
-            Module1.rvn(pszFile);
+            Module1.FreeString(pszFile);
          }
          DoWipeList(m_pWorkDupeList, m_pDupeFileList, m_iWipeLevel);
       }
@@ -2165,14 +2165,14 @@ namespace SELVONOR
          {
             sbyte* pszExt = Module1.NewString(pItem.Text);
             Module1.List_Add(m_pExtensionList, pszExt);
-            Module1.rvn(pszExt);
+            Module1.FreeString(pszExt);
          }
          Module1.StringList_Clear(m_pWorkFileList);
          foreach (string sFolder in sFolders)
          {
             sbyte* pszFolder = Module1.NewString(sFolder);
             Module1.XWipe_FindFiles(m_pLSOwner, pszFolder, m_pExtensionList, m_pWorkFileList);
-            Module1.rvn(pszFolder);
+            Module1.FreeString(pszFolder);
          }
          DoWipeList(m_pWorkFileList, null, tbWipeTempRmvLevel.Value);
       }
@@ -2185,7 +2185,7 @@ namespace SELVONOR
          {
             sbyte* pszExt = Module1.NewString(sExt);
             Module1.List_Add(m_pExtensionList, pszExt);
-            Module1.rvn(pszExt);
+            Module1.FreeString(pszExt);
          }
          foreach (string sDir in Module1.XCommon_GetSetting("TempDirs", new string[0]))
          {
@@ -2193,7 +2193,7 @@ namespace SELVONOR
             {
                sbyte* pszDir = Module1.NewString(sDir.Substring(1));
                Module1.XWipe_FindFiles(m_pLSOwner, pszDir, m_pExtensionList, m_pWipeFileList);
-               Module1.rvn(pszDir);
+               Module1.FreeString(pszDir);
             }
          }
          DoReadTabFromReg(tsWipeFiles, true);
@@ -2211,7 +2211,7 @@ namespace SELVONOR
          {
             sbyte* pszDir = Module1.NewString(pItem.Text);
             Module1.XWipe_FindFiles(m_pLSOwner, pszDir, null, m_pWorkFileList);
-            Module1.rvn(pszDir);
+            Module1.FreeString(pszDir);
          }
          DoWipeList(m_pWorkFileList, null, tbWipeTempRmvLevel.Value);
       }
@@ -2227,7 +2227,7 @@ namespace SELVONOR
          {
             sbyte* pszFile = Module1.NewString(pItem.Text);
             Module1.List_Add(m_pWorkFileList, pszFile);
-            Module1.rvn(pszFile);
+            Module1.FreeString(pszFile);
          }
          DoWipeList(m_pWorkFileList, null, tbWipeTempRmvLevel.Value);
       }
@@ -2293,7 +2293,7 @@ namespace SELVONOR
             {
                Module1.XWipe_ScanDrive(m_pLSOwner, pszDrive, lvScanDriveResult, m_psbInfoWipeFile, &bAbort);
             }
-            Module1.rvn(pszDrive);
+            Module1.FreeString(pszDrive);
             DoShowReport();
          }
          DoSetEnable(true, true);
@@ -2435,8 +2435,8 @@ namespace SELVONOR
          if (tvTmpFolder.SelectedNode != null)
          {
             sbyte* pszFolder = Module1.NewString(tvTmpFolder.SelectedNode.Name);
-            Module1.rzi(m_pLSOwner, pszFolder, false);
-            Module1.rvn(pszFolder);
+            Module1.XLS_Open(m_pLSOwner, pszFolder, false);
+            Module1.FreeString(pszFolder);
          }
       }
 

@@ -92,22 +92,22 @@ namespace SELVONOR
         {
             if (m_pProductID != null)
             {
-                Module1.rvn((void*)m_pProductID);
+                Module1.FreeString((void*)m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                Module1.rvn((void*)m_pUsrNam);
+                Module1.FreeString((void*)m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pLSOwner != null)
             {
-                Module1.ruv(m_pLSOwner);
+                Module1.ReleaseOwner(m_pLSOwner);
             }
             m_pLSOwner = null;
             if (m_pLSFile != null)
             {
-                Module1.rvs(m_pLSFile);
+                Module1.FreeFile(m_pLSFile);
             }
             m_pLSFile = null;
             if (m_pLSUserConfig != null)
@@ -622,27 +622,27 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnTwitter_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnShop_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
         }
 
         private unsafe void btnHelp_Click(Object sender, EventArgs e)
         {
-            Module1.rzh(m_pLSOwner, null, 23, false);
+            Module1.ShowHelp(m_pLSOwner, null, 23, false);
         }
 
         private unsafe void btnAbout_Click(Object sender, EventArgs e)
         {
-            Module1.rxz(m_pLSOwner, null, Module1.XLS_TXT_BZN_SELF(m_pLSOwner), false);
+            Module1.XLS_AboutEx(m_pLSOwner, null, Module1.XLS_TXT_BZN_SELF(m_pLSOwner), false);
         }
 
         private void btnCancel_Click(Object sender, EventArgs e)
@@ -653,7 +653,7 @@ namespace SELVONOR
         private unsafe void btnCreate_Click(Object sender, EventArgs e)
         {
             btnCreate.Enabled = false;
-            if (Module1.rzb(m_pLSOwner, null, Module1.XLS_CREATECERTIFICATE_WARNING(m_pLSOwner, null), null, null, null, null, null, null))
+            if (Module1.MsgBoxYesNo(m_pLSOwner, null, Module1.XLS_CREATECERTIFICATE_WARNING(m_pLSOwner, null), null, null, null, null, null, null))
             {
                 DoErstellen();
             }
@@ -756,14 +756,14 @@ namespace SELVONOR
             finally
             {
                 Cursor = Cursors.Default;
-                Module1.rvn(pSubject);
+                Module1.FreeString(pSubject);
             }
             return result;
         }
 
         private unsafe void tbbtnDSGVO_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
         }
 
         private unsafe void tbbtnChkUpdate_Click(Object sender, EventArgs e)
@@ -783,17 +783,17 @@ namespace SELVONOR
 
         private unsafe void linkHomepage_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
         }
 
         private unsafe void linkAndroidShop_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_ANDROIDSHOPLINK(m_pLSOwner), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_ANDROIDSHOPLINK(m_pLSOwner), false);
         }
 
         private unsafe void tbbtnSupport_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private void edtZertifikatsinhaber_KeyPress(Object sender, KeyPressEventArgs e)
@@ -930,8 +930,8 @@ namespace SELVONOR
 
         private unsafe void btnNews_Click(Object sender, EventArgs e)
         {
-            Module1.rzi(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-            Module1.rww(100);
+            Module1.XLS_Open(m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+            Module1.XLS_Sleep(100);
         }
 
         private void toolStripTop_MouseDown(Object sender, MouseEventArgs e)
@@ -977,7 +977,7 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(Object sender, EventArgs e)
         {
-            Module1.ryk(m_pLSOwner, null, true);
+            Module1.XLS_APIRegister(m_pLSOwner, null, true);
             btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(m_pLSOwner, m_pProductID, false);
         }
 

@@ -117,13 +117,13 @@ namespace SELVONOR
             DoClearListView();
             if (this.m_pMsgStr != null)
             {
-                Module1.rvn(this.m_pMsgStr);
+                Module1.FreeString(this.m_pMsgStr);
             }
             this.m_pMsgStr = null;
             sbyte* pStatusMsg = this.m_pStatusMsg;
             if (pStatusMsg != null)
             {
-                Module1.rvn((void*)pStatusMsg);
+                Module1.FreeString((void*)pStatusMsg);
             }
             this.m_pStatusMsg = null;
             Module1.FreeWCHandle(this.m_CryptHandle);
@@ -137,25 +137,25 @@ namespace SELVONOR
             sbyte* pProductID = this.m_pProductID;
             if (pProductID != null)
             {
-                Module1.rvn((void*)pProductID);
+                Module1.FreeString((void*)pProductID);
             }
             this.m_pProductID = null;
             sbyte* pUsrNam = this.m_pUsrNam;
             if (pUsrNam != null)
             {
-                Module1.rvn((void*)pUsrNam);
+                Module1.FreeString((void*)pUsrNam);
             }
             this.m_pUsrNam = null;
             TLSOwner* pLSOwner = this.m_pLSOwner;
             if (pLSOwner != null)
             {
-                Module1.ruv(pLSOwner);
+                Module1.ReleaseOwner(pLSOwner);
             }
             this.m_pLSOwner = null;
             TLSFile* pLSFile = this.m_pLSFile;
             if (pLSFile != null)
             {
-                Module1.rvs(pLSFile);
+                Module1.FreeFile(pLSFile);
             }
             this.m_pLSFile = null;
             TLSUserConfig* pLSUserConfig = this.m_pLSUserConfig;
@@ -605,12 +605,12 @@ namespace SELVONOR
             }
             this.m_pCertInfoRec = Module1.New<TCertInfoRec>();
             this.lvSigInfo.BeginUpdate();
-            while (num < Module1.rve(this.m_pLSList))
+            while (num < Module1.List_GetCount(this.m_pLSList))
             {
-                if (!Module1.XLS_GetCertInfo(this.m_pLSOwner, (TLSCryptCert*)Module1.rvd(this.m_pLSList, num), this.m_pCertInfoRec) && this.m_pCertInfoRec->szSubject[0] == 0)
+                if (!Module1.XLS_GetCertInfo(this.m_pLSOwner, (TLSCryptCert*)Module1.List_GetItem(this.m_pLSList, num), this.m_pCertInfoRec) && this.m_pCertInfoRec->szSubject[0] == 0)
                 {
                     // a certificate that cannot be read is named by its file
-                    Module1.CopyToField(this.m_pCertInfoRec->szSubject, 512, System.IO.Path.GetFileName(new string(((TLSCryptCert*)Module1.rvd(this.m_pLSList, num))->szFile)));
+                    Module1.CopyToField(this.m_pCertInfoRec->szSubject, 512, System.IO.Path.GetFileName(new string(((TLSCryptCert*)Module1.List_GetItem(this.m_pLSList, num))->szFile)));
                 }
                 listViewItem = this.lvSigInfo.Items.Add(new string(this.m_pCertInfoRec->szSubject));
                 listViewItem.SubItems.Add(new string(this.m_pCertInfoRec->szEmail));
@@ -652,7 +652,7 @@ namespace SELVONOR
             {
                 return null;
             }
-            return (TLSCryptCert*)Module1.rvd(this.m_pLSList, (uint)listViewItem.Tag);
+            return (TLSCryptCert*)Module1.List_GetItem(this.m_pLSList, (uint)listViewItem.Tag);
         }
 
         private unsafe void DoShowDetails()
@@ -713,7 +713,7 @@ namespace SELVONOR
             TLSCryptCert* pCert = this.GetSelectedCert();
             if (pCert != null)
             {
-                Module1.rzi(this.m_pLSOwner, pCert->szFile, false);
+                Module1.XLS_Open(this.m_pLSOwner, pCert->szFile, false);
             }
         }
 
@@ -751,8 +751,8 @@ namespace SELVONOR
         {
             // the engine's certificate store is a folder of X.509 files: open it
             sbyte* pDir = Module1.NewString(Module1.CertStoreDir());
-            Module1.rzi(this.m_pLSOwner, pDir, false);
-            Module1.rvn(pDir);
+            Module1.XLS_Open(this.m_pLSOwner, pDir, false);
+            Module1.FreeString(pDir);
         }
 
         private void lvSigInfo_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
@@ -775,7 +775,7 @@ namespace SELVONOR
             if (this.Visible)
             {
                 this.TopMost = true;
-                Module1.rww(50u);
+                Module1.XLS_Sleep(50u);
                 this.TopMost = false;
                 this.DoListSigInfo();
             }
@@ -803,7 +803,7 @@ namespace SELVONOR
 
         private unsafe void btnReg_Click(object sender, EventArgs e)
         {
-            Module1.ryk(this.m_pLSOwner, null, true);
+            Module1.XLS_APIRegister(this.m_pLSOwner, null, true);
             this.btnReg.Visible = !Module1.FLS_IS_FREEWARE_COMMERCIAL_REGOK(this.m_pLSOwner, this.m_pProductID, false);
         }
         #endregion GUIDlgSigInfo Private Methods

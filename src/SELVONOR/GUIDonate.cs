@@ -99,22 +99,22 @@ namespace SELVONOR
 		{
 			if (this.m_pProductID != null)
 			{
-				Module1.rvn(this.m_pProductID);
+				Module1.FreeString(this.m_pProductID);
 			}
 			this.m_pProductID = null;
 			if (this.m_pUsrNam != null)
 			{
-				Module1.rvn(this.m_pUsrNam);
+				Module1.FreeString(this.m_pUsrNam);
 			}
 			this.m_pUsrNam = null;
 			if (this.m_pLSOwner != null)
 			{
-				Module1.ruv(this.m_pLSOwner);
+				Module1.ReleaseOwner(this.m_pLSOwner);
 			}
 			this.m_pLSOwner = null;
 			if (this.m_pLSFile != null)
 			{
-				Module1.rvs(this.m_pLSFile);
+				Module1.FreeFile(this.m_pLSFile);
 			}
 			this.m_pLSFile = null;
 			if (this.m_pLSUserConfig != null)
@@ -350,12 +350,12 @@ namespace SELVONOR
 
 		private unsafe void btnFacebook_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
+			Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(this.m_pLSOwner), false);
 		}
 
 		private unsafe void btnTwitter_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
+			Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(this.m_pLSOwner), false);
 		}
 
 		private void pictureBoxEMail_MouseLeave(object sender, EventArgs e)
@@ -373,7 +373,7 @@ namespace SELVONOR
 			if (base.Visible)
 			{
 				base.TopMost = true;
-				Module1.rww(50u);
+				Module1.XLS_Sleep(50u);
 				base.TopMost = false;
 			}
 		}
@@ -422,18 +422,18 @@ namespace SELVONOR
 
 		private unsafe void linkHomepage_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
+			Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(this.m_pLSOwner), false);
 		}
 
 		private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e)
 		{
-			Module1.rzi(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
+			Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(this.m_pLSOwner), false);
 		}
 
 		private unsafe void btnDonate_Click(object sender, EventArgs e)
 		{
 			this.btnDonate.Enabled = false;
-			Module1.rzi(this.m_pLSOwner, Module1.XLS_GLOBAL_SPENDENLINK(this.m_pLSOwner), false);
+			Module1.XLS_Open(this.m_pLSOwner, Module1.XLS_GLOBAL_SPENDENLINK(this.m_pLSOwner), false);
 			this.btnDonate.Enabled = true;
 			this.btnClose_Click(sender, e);
 		}

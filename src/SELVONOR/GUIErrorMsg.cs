@@ -50,22 +50,22 @@ using global::System.Windows.Forms;
         {
             if (this.m_pProductID != null)
             {
-                Module1.rvn(this.m_pProductID);
+                Module1.FreeString(this.m_pProductID);
             }
             this.m_pProductID = null;
             if (this.m_pUsrNam != null)
             {
-                Module1.rvn(this.m_pUsrNam);
+                Module1.FreeString(this.m_pUsrNam);
             }
             this.m_pUsrNam = null;
             if (this.m_pLSOwner != null)
             {
-                Module1.ruv(this.m_pLSOwner);
+                Module1.ReleaseOwner(this.m_pLSOwner);
             }
             this.m_pLSOwner = null;
             if (this.m_pLSFile != null)
             {
-                Module1.rvs(this.m_pLSFile);
+                Module1.FreeFile(this.m_pLSFile);
             }
             this.m_pLSFile = null;
             if (this.m_pLSUserConfig != null)
@@ -235,7 +235,7 @@ using global::System.Windows.Forms;
             {
                 return;
             }
-            if (!Module1.sbl(this.m_pLSOwner))
+            if (!Module1.IsNewWindowDesign(this.m_pLSOwner))
             {
                 return;
             }
@@ -244,10 +244,10 @@ using global::System.Windows.Forms;
             int x = this.Location.X;
             int y = this.Location.Y;
             HWND__* shellWindow = Module1.GetShellWindow();
-            double factor = Module1.shb(hwnd);
+            double factor = Module1.GetWindowScale(hwnd);
             if (factor < 1.0)
             {
-                factor = Module1.shb(null);
+                factor = Module1.GetWindowScale(null);
             }
             width = (int) (((double) width) * factor);
             height = (int) (((double) height) * factor);
@@ -291,7 +291,7 @@ using global::System.Windows.Forms;
             Point buttonLocation = this.btnJa.Location;
             Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, hdc, x + buttonLocation.X, y + buttonLocation.Y, 0xcc0020);
             uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
-            uint underCol = Module1.sha(buttonPixel, 0xba);
+            uint underCol = Module1.LightenColor(buttonPixel, 0xba);
             Color buttonBackColor = ColorTranslator.FromWin32((int) buttonPixel);
             Color buttonForeColor = ColorTranslator.FromWin32((int) underCol);
             this.btnJa.BackColor = buttonBackColor;
@@ -328,7 +328,7 @@ using global::System.Windows.Forms;
             this.btnClose.ForeColor = buttonForeColor;
             this.btnJa.ForeColor = buttonForeColor;
             Color back = this.chkbShowNext.BackColor;
-            uint checkBoxPixel = Module1.sha((uint) back.ToArgb(), 0xba);
+            uint checkBoxPixel = Module1.LightenColor((uint) back.ToArgb(), 0xba);
             Color checkBoxForeColor = ColorTranslator.FromWin32((int) checkBoxPixel);
             this.chkbShowNext.ForeColor = checkBoxForeColor;
             if (screenBitmap != null)
@@ -437,8 +437,8 @@ using global::System.Windows.Forms;
                 sbyte* linkText = (sbyte*) Marshal.StringToHGlobalAnsi(e.LinkText.ToString()).ToPointer();
                 if (linkText != null)
                 {
-                    Module1.rzi(this.m_pLSOwner, linkText, false);
-                    Module1.rww(100);
+                    Module1.XLS_Open(this.m_pLSOwner, linkText, false);
+                    Module1.XLS_Sleep(100);
                 }
                 Marshal.FreeHGlobal(new IntPtr(linkText));
                 linkText = null;

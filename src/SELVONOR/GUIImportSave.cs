@@ -72,22 +72,22 @@ namespace SELVONOR
 		{
 			if (this.m_pProductID != null)
 			{
-				Module1.rvn((void*)this.m_pProductID);
+				Module1.FreeString((void*)this.m_pProductID);
 			}
 			this.m_pProductID = null;
 			if (this.m_pUsrNam != null)
 			{
-				Module1.rvn((void*)this.m_pUsrNam);
+				Module1.FreeString((void*)this.m_pUsrNam);
 			}
 			this.m_pUsrNam = null;
 			if (this.m_pLSOwner != null)
 			{
-				Module1.ruv(this.m_pLSOwner);
+				Module1.ReleaseOwner(this.m_pLSOwner);
 			}
 			this.m_pLSOwner = null;
 			if (this.m_pLSFile != null)
 			{
-				Module1.rvs(this.m_pLSFile);
+				Module1.FreeFile(this.m_pLSFile);
 			}
 			this.m_pLSFile = null;
 			if (this.m_pLSUserConfig != null)
@@ -327,7 +327,7 @@ namespace SELVONOR
 				return;
 			}
 			base.TopMost = true;
-			Module1.rww(50u);
+			Module1.XLS_Sleep(50u);
 			base.TopMost = false;
 			this.btnClose.Text = "r";
 		}

@@ -78,22 +78,22 @@ namespace SELVONOR
 		{
 			if (this.m_pProductID != null)
 			{
-				Module1.rvn(this.m_pProductID);
+				Module1.FreeString(this.m_pProductID);
 			}
 			this.m_pProductID = null;
 			if (this.m_pUsrNam != null)
 			{
-				Module1.rvn(this.m_pUsrNam);
+				Module1.FreeString(this.m_pUsrNam);
 			}
 			this.m_pUsrNam = null;
 			if (this.m_pLSOwner != null)
 			{
-				Module1.ruv(this.m_pLSOwner);
+				Module1.ReleaseOwner(this.m_pLSOwner);
 			}
 			this.m_pLSOwner = null;
 			if (this.m_pLSFile != null)
 			{
-				Module1.rvs(this.m_pLSFile);
+				Module1.FreeFile(this.m_pLSFile);
 			}
 			this.m_pLSFile = null;
 			if (this.m_pLSUserConfig != null)
@@ -269,7 +269,7 @@ namespace SELVONOR
 			if (this.Visible)
 			{
 				base.TopMost = true;
-				Module1.rww(50u);
+				Module1.XLS_Sleep(50u);
 				base.TopMost = false;
 				this.btnClose.Text = "r";
 			}

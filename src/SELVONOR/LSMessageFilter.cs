@@ -10,14 +10,14 @@ namespace SELVONOR {
 		public unsafe LSMessageFilter(TLSOwner* pLSOwner, GUIDlgSafe aOwner) {
 			m_pLSOwner = pLSOwner;
 			if (m_pLSOwner != null) {
-				Module1.ruu(m_pLSOwner);
+				Module1.AddRefOwner(m_pLSOwner);
 			}
 			FOwner = aOwner;
 		}
 
 		private unsafe void ReleaseOwner() {
 			if (m_pLSOwner != null) {
-				Module1.ruv(m_pLSOwner);
+				Module1.ReleaseOwner(m_pLSOwner);
 			}
 			m_pLSOwner = (TLSOwner*)0;
 		}

@@ -89,10 +89,10 @@ namespace SELVONOR
 			location = Location;
 			int y = location.Y;
 			HWND__* shellWindow = Module1.GetShellWindow();
-			double scale = Module1.shb(hwnd);
+			double scale = Module1.GetWindowScale(hwnd);
 			if (scale < 1.0)
 			{
-				scale = Module1.shb(null);
+				scale = Module1.GetWindowScale(null);
 			}
 			width = (int)((double)width * scale);
 			height = (int)((double)height * scale);
@@ -162,7 +162,7 @@ namespace SELVONOR
 		{
 			tmrStartUp.Enabled = false;
 			tmrCheckCloseEvent.Start();
-			Module1.rww(50u);
+			Module1.XLS_Sleep(50u);
 			if (m_pbReady != null)
 			{
 				*m_pbReady = true;
@@ -209,17 +209,17 @@ namespace SELVONOR
 		{
 			if (m_pLSOwner != null)
 			{
-				Module1.ruv(m_pLSOwner);
+				Module1.ReleaseOwner(m_pLSOwner);
 			}
 			m_pLSOwner = null;
 			if (m_WaitDlgCap != null)
 			{
-				Module1.rvn(m_WaitDlgCap);
+				Module1.FreeString(m_WaitDlgCap);
 			}
 			m_WaitDlgCap = null;
 			if (m_LastDlgCap != null)
 			{
-				Module1.rvn(m_LastDlgCap);
+				Module1.FreeString(m_LastDlgCap);
 			}
 			m_LastDlgCap = null;
 			if (m_pLSUserConfig != null)

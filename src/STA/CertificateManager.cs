@@ -14,7 +14,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCertmgr dlg = new GUIDlgCertmgr())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_ppLSCryptCert = ppLSCryptCertP;
 				dlg.m_pdwCryptCert = pdwCryptCert;

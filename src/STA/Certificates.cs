@@ -10,7 +10,7 @@ internal partial class Module1
 		{
 			using (GUIDlgSelfCert dlg = new GUIDlgSelfCert())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pSubject = pSubject;
 				dlg.m_pEmail = pEmail;
@@ -55,7 +55,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCheckCert dlg = new GUIDlgCheckCert())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pRegKey = pRegKey;
 				dlg.m_pLSCryptCert = CopyCryptCerts(pLSCryptCert, dwCryptCert);
@@ -79,7 +79,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCrlInfo dlg = new GUIDlgCrlInfo())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pLSCryptCert = pLSCryptCert;
 				dlg.m_dwCryptCert = dwCryptCert;

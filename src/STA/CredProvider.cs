@@ -15,7 +15,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCredProvider dlg = new GUIDlgCredProvider())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pPassword = pPassword;
 				dlg.m_dwPasswordSize = dwPasswordSize;

@@ -11,7 +11,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCryptProp dlg = new GUIDlgCryptProp())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pGUIProp = New<TGUIProp>();
 				dlg.m_dwShowOptions = dwShowOptions;
@@ -37,7 +37,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCryptIxletra dlg = new GUIDlgCryptIxletra())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pSelFiles = pSelFiles;
 				dlg.m_dwSelFiles = dwSelFiles;

@@ -53,7 +53,7 @@ internal partial class Module1
 		{
 			using (GUIYesNoAll dlg = new GUIYesNoAll())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pbAbort = pbAbort;
 				dlg.m_pTmpStr = pMsgStr;
@@ -80,7 +80,7 @@ internal partial class Module1
 		{
 			using (GUIErrorMsg dlg = new GUIErrorMsg())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pTmpStr = pMessage;
 				dlg.m_bGlobalAbort = true;
@@ -120,7 +120,7 @@ internal partial class Module1
 		{
 			using (GUIDlgOpenOrSave dlg = new GUIDlgOpenOrSave())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pFileName = pFile;
 				dlg.m_pSaveTo = pSaveTo;
@@ -147,7 +147,7 @@ internal partial class Module1
 		{
 			using (GUIImportSave dlg = new GUIImportSave())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_dwOption = dwOption;
 				dlg.m_pImportText = pImportText;
@@ -171,7 +171,7 @@ internal partial class Module1
 		{
 			using (WaitFrm dlg = new WaitFrm())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_WaitDlgCap = CopyString(pCaption);
 				dlg.m_pdwHandle = pdwHandle;

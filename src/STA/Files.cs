@@ -11,7 +11,7 @@ internal partial class Module1
 		{
 			using (GUIDlgFileProperties dlg = new GUIDlgFileProperties())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pFileName = pFileName;
 				dlg.m_pIMGFile = pIMGFile;
@@ -40,7 +40,7 @@ internal partial class Module1
 		{
 			using (GUIDlgListview dlg = new GUIDlgListview())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pLSInList = pLSInList;
 				dlg.m_dwInList = dwInList;
@@ -77,7 +77,7 @@ internal partial class Module1
 		{
 			using (GUIDlgAddDrive dlg = new GUIDlgAddDrive())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pLSDriveImage = pLSDriveImage;
 				dlg.m_dwOption = dwOption;
@@ -101,7 +101,7 @@ internal partial class Module1
 		{
 			using (GUIDlgFindFile dlg = new GUIDlgFindFile())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				if (pStartFolders != null && dwStartFolders > 0)
 				{

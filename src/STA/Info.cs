@@ -17,7 +17,7 @@ internal partial class Module1
 		{
 			using (GUIDlgKeyGenerator dlg = new GUIDlgKeyGenerator())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pAbort = pbAbort;
 				dlg.m_pResultPwd = pPassword;
@@ -39,7 +39,7 @@ internal partial class Module1
 		{
 			using (GUIAboutZenritor dlg = new GUIAboutZenritor())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pCaption = pCaption;
 				if (dlg.LSInitializeComponent())
@@ -60,7 +60,7 @@ internal partial class Module1
 		{
 			using (GUIDonate dlg = new GUIDonate())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_bShowSure = bShowSure;
 				if (dlg.LSInitializeComponent())
@@ -89,7 +89,7 @@ internal partial class Module1
 		{
 			using (GUIDlgInAppReg dlg = new GUIDlgInAppReg())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pThisMod = pThisMod;
 				dlg.m_pModID = pModID;
@@ -115,7 +115,7 @@ internal partial class Module1
 		{
 			using (GUIDlgRegistry dlg = new GUIDlgRegistry())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_bShowSure = bShow;
 				dlg.LSEvent = tag_TLSEvent.LSEVENT_NONE;

@@ -35,7 +35,7 @@ internal partial class Module1
 		{
 			using (GUIDlgPassword dlg = new GUIDlgPassword())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pPassword = pPassword;
 				dlg.m_dwPasswordSize = dwPasswordSize;
@@ -67,7 +67,7 @@ internal partial class Module1
 		{
 			using (GUIDlgPasswordChange dlg = new GUIDlgPasswordChange())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pPassword = pPassword;
 				dlg.m_dwPasswordSize = dwPasswordSize;
@@ -140,7 +140,7 @@ internal partial class Module1
 		{
 			using (GUIDlgLogon dlg = new GUIDlgLogon())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pbAbort = pbAbort;
 				dlg.m_LSEvent = tag_TLSEvent.LSEVENT_NONE;
@@ -202,7 +202,7 @@ internal partial class Module1
 		{
 			using (GUIDlgDoSmartCard dlg = new GUIDlgDoSmartCard())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pPassword = pPassword;
 				dlg.m_dwPasswordSize = dwPasswordSize;

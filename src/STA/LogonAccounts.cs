@@ -15,7 +15,7 @@ internal partial class Module1
 		{
 			using (GUIDlgLogonAccounts dlg = new GUIDlgLogonAccounts())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pKeyFile = pKeyFile;
 				dlg.m_pAccountID = pAccountID;
@@ -64,7 +64,7 @@ internal partial class Module1
 		{
 			using (GUIDlgCredLogon dlg = new GUIDlgCredLogon())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_dwOption = dwOption;
 				dlg.m_pvParam = pvParam;

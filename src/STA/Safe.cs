@@ -12,7 +12,7 @@ internal partial class Module1
 		{
 			using (GUIDlgSafe dlg = new GUIDlgSafe())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pbAbort = pbAbort;
 				dlg.m_pCachePass = pKeyCache == null ? null : NewString(new string(pKeyCache, 0, (int)dwKeyCache));

@@ -10,7 +10,7 @@ internal partial class Module1
 		{
 			using (GUIDlgSchredder dlg = new GUIDlgSchredder())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				if (pSelFiles != null && dwSelFiles > 0)
 				{

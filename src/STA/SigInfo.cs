@@ -15,7 +15,7 @@ internal partial class Module1
 		{
 			using (GUIDlgSigInfo dlg = new GUIDlgSigInfo())
 			{
-				dlg.m_pLSOwner = ruu(pLSOwner);
+				dlg.m_pLSOwner = AddRefOwner(pLSOwner);
 				dlg.m_hWndParent = hWndOwner;
 				dlg.m_pLSList = pLSList;
 				dlg.m_pAbort = pbAbort;

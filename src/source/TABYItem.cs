@@ -42,17 +42,17 @@ public class TABYItem : tag_TABYItem, System.IDisposable
 	{
 		if (pName != null)
 		{
-			Module1.rvn(pName);
+			Module1.FreeString(pName);
 		}
 		pName = null;
 		if (pszPara1 != null)
 		{
-			Module1.rvn(pszPara1);
+			Module1.FreeString(pszPara1);
 		}
 		pszPara1 = null;
 		if (pszPara2 != null)
 		{
-			Module1.rvn(pszPara2);
+			Module1.FreeString(pszPara2);
 		}
 		pszPara2 = null;
 		if (pLSCryptCert != null)

@@ -20,7 +20,7 @@ public class TAPMLSCheckCertItem : tag_TAPMLSCheckCertItem, System.IDisposable
 			void* value;
 			if (item != null)
 			{
-				value = Module1.rgf(item, 1u);
+				value = Module1.DeleteCheckCertItem(item, 1u);
 			}
 			else
 			{
