@@ -735,11 +735,7 @@ namespace SELVONOR
                     {
                         System.IO.File.Copy(file, dlg.FileName, true);
                     }
-                    catch (System.IO.IOException ex)
-                    {
-                        MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
                     {
                         MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
