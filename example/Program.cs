@@ -55,7 +55,7 @@ internal static unsafe class Program
 			["ErrorMsg"] = () => Module1.DoInputErrorMsg(null, owner, null, S(2, "Security"), S(3, "Yes"), S(4, "No"), S(5, "Close"), S(1, "Something went wrong."), null),
 			["ImportSave"] = () => Module1.DoInputImportSave(null, owner, null, 0, S(1, "Import a file"), S(2, "Save a new file")),
 			["OpenOrSave"] = () => { sbyte* to = Buffer(); bool r = Module1.rfh(null, owner, null, S(1, "file.txt"), to, flag, abort); return r + " save=" + *flag + " to=" + R(to); },
-			["Wait"] = () => { uint* handle = (uint*)Module1.malloc(4); new System.Threading.Thread(() => { System.Threading.Thread.Sleep(int.Parse(a.Length > 2 ? a[2] : "2000")); *handle = 0; }).Start(); return Module1.rfj(null, owner, null, S(1, "Please wait"), handle, flag); },
+			["Wait"] = () => { uint* handle = (uint*)Module1.malloc(4); new System.Threading.Thread(() => { while (!*flag) System.Threading.Thread.Sleep(10); System.Threading.Thread.Sleep(int.Parse(a.Length > 2 ? a[2] : "2000")); *handle = 0; }).Start(); return Module1.rfj(null, owner, null, S(1, "Please wait"), handle, flag); },
 			["AskSelectDir"] = () => { sbyte* dir = Buffer(); return Module1.AskSelectDir(null, owner, dir, abort, null) + " " + R(dir); },
 			["FileSaveAs"] = () => { sbyte* file = Buffer(); return Module1.DoFileSaveAs(null, owner, null, file, S(1, "txt"), abort) + " " + R(file); },
 			["AskFileSaveAs"] = () => { sbyte* file = Buffer(); return Module1.DoAskFileSaveAs(null, owner, null, file, S(1, "file.txt"), abort) + " " + R(file); },

@@ -210,10 +210,12 @@ public unsafe class CryptDialogsTests
 	{
 		bool* abort = stackalloc bool[1];
 		string[] listed = null;
+		// Several hundred files at once, on the 1 MB stack a Windows thread has.
+		string[] files = Enumerable.Range(0, 600).Select(i => "/tmp/f" + i + ".txt").ToArray();
 		Ui.Drive(() => Module1.DoInputCryptFiles(null, null, null, null, 0, 0, abort), form =>
 		{
 			// A DROPFILES block as Windows hands it with WM_DROPFILES: offset of the names, point, flags, wide names.
-			string names = "/tmp/a.txt\0/tmp/b.txt\0\0";
+			string names = string.Join("\0", files) + "\0\0";
 			System.IntPtr hDrop = System.Runtime.InteropServices.Marshal.AllocHGlobal(20 + names.Length * 2);
 			System.Runtime.InteropServices.Marshal.Copy(new int[] { 20, 0, 0, 0, 1 }, 0, hDrop, 5);
 			System.Runtime.InteropServices.Marshal.Copy(names.ToCharArray(), 0, hDrop + 20, names.Length);
@@ -222,8 +224,8 @@ public unsafe class CryptDialogsTests
 			listed = Ui.Get<ListView>(form, "lvFiles").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 			Ui.Click(form, "btnClose");
 			return true;
-		});
-		Assert.Equal(new[] { "/tmp/a.txt", "/tmp/b.txt" }, listed);
+		}, 1024 * 1024);
+		Assert.Equal(files, listed);
 		Assert.True(*abort);
 	}
 }

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 internal static class Ui
 {
 	/// <summary>Runs <paramref name="call"/>; <paramref name="act"/> gets the first form that opens (called again while it returns false).</summary>
-	public static void Drive(Action call, Func<Form, bool> act)
+	public static void Drive(Action call, Func<Form, bool> act, int maxStackSize = 0)
 	{
 		Exception error = null;
 		var thread = new Thread(() =>
@@ -58,7 +58,7 @@ internal static class Ui
 				error = error ?? ex;
 			}
 			timer.Stop();
-		});
+		}, maxStackSize);
 		thread.SetApartmentState(ApartmentState.STA);
 		thread.Start();
 		Assert.True(thread.Join(60000), "the dialog did not close");

@@ -39,9 +39,9 @@ namespace CircularSaw
                 }
                 m_pDropStringList = Module1.StringList_Create();
                 uint dwFiles = Module1.DragQueryFileW(m.WParam, 0xFFFFFFFF, null, 0);
+                char* pszFile = stackalloc char[1024];
                 for (uint i = 0; i < dwFiles; i++)
                 {
-                    char* pszFile = stackalloc char[1024];
                     Module1.DragQueryFileW(m.WParam, i, pszFile, 1024);
                     Module1.StringList_Add(m_pDropStringList, new string(pszFile));
                 }
